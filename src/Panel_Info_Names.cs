@@ -1,0 +1,29 @@
+namespace TALVIZO
+{
+    public enum Panel_Info_Names
+    {
+        LD_Tray_In,
+        LD_Handler_1_1,
+        LD_Handler_1_2,
+        LD_Reverse_Stage_1,
+        LD_Reverse_Stage_2,
+        LD_Handler_2_1,
+        LD_Handler_2_2,
+        Pre_Align_Stage_1,
+        Pre_Align_Stage_2,
+        Ablation_1_1,
+        Ablation_1_2,
+        Ablation_2_1,
+        Ablation_2_2,
+        ULD_Handler_1_1,
+        ULD_Handler_1_2,
+        AOI_Stage_1,
+        AOI_Stage_2,
+        ULD_Reverse_Stage_1,
+        ULD_Reverse_Stage_2,
+        ULD_Handler_2_1,
+        ULD_Handler_2_2,
+        ULD_Tray_Ok,
+        ULD_Tray_Ng
+    }
+}

@@ -1,0 +1,54 @@
+using TORROZO.TIS.LOG;
+using Navigation;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TALVIZO.Screen
+{
+    public partial class Form_Recipe : Form
+    {
+        Form_Frame _Parent;
+
+
+        Navigator navi;
+
+        public Form_Recipe(Form_Frame _Parent)
+        {
+            InitializeComponent();
+
+            this._Parent = _Parent;
+            Init_Frame_Button();
+        }
+
+        private void Init_Frame_Button()
+        {
+            // Set_User_Level uses navi, so this must run in the constructor before any user level
+            // is set.
+            navi = new Navigator(this, pnl_Right, pnl_Main, Navigator.Menu_Sort.Vertical_Down, Navigator.Navigation_Location.Right);
+            navi.Set_Menu_Color(Color.LightSkyBlue, Color.LightSkyBlue);
+            navi.Set_Menu_Size(100, 120);
+            navi.Set_Menu_Font(15, Color.White, FontStyle.Bold, ContentAlignment.BottomCenter);
+            navi.Set_Navigation_Color(Color.White);
+
+            // Both menu buttons log through btn_Menu_Click, and _Parent must already hold both
+            // recipe screens when this form is built.
+            navi.Create_Menu("Main", _Parent.Screen_Recipe_Main, Navigator.User_Level.Worker, btn_Menu_Click, Navigator.Screen_State.Show);
+            navi.Create_Menu("Type", _Parent.Screen_Recipe_Type, Navigator.User_Level.Worker, btn_Menu_Click, Navigator.Screen_State.Show);
+
+            navi.Set_Margin(20);
+        }
+
+        private void btn_Menu_Click(object sender, EventArgs e)
+        {
+            // Any sender that is not a Button throws InvalidCastException here.
+            Button btn = (Button)sender;
+            _Parent.WriteButtonLog(string.Format(@"{0},{1}", this.Name, btn.Name));
+        }
+
+        public void Set_User_Level(Navigator.User_Level level)
+        {
+            navi.Set_User_Level(level);
+        }
+    }
+}

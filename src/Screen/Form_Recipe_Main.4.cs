@@ -1,0 +1,15 @@
+using DIT.SharedMemory.Blob_Service;
+using DIT.SharedMemory.SharedMemoryAccessor_Service;
+using TALVIZO.Connect_Class;
+using System.Windows.Forms;
+
+namespace TALVIZO.Screen
+{
+    public partial class Form_Recipe_Main : Form
+    {
+        /// <summary>
+        /// Recipe event handlers must match this signature: sender, then RecipeEventArgs.
+        /// </summary>
+        public delegate void RecipeEvent(object obj, RecipeEventArgs e);
+    }
+}
