@@ -1,4 +1,3 @@
-using DitException;
 using DIT.SharedMemory;
 using System;
 using System.Collections.Generic;
@@ -257,7 +256,7 @@ namespace TALVIZO
                     Seq_Home();
                 }
             }
-            else if (UnitMode == En_Equipment_Mode.Idle || UnitMode == En_Equipment_Mode.Manual)
+            else if (UnitMode == En_Equipment_Mode.Auto || UnitMode == En_Equipment_Mode.Manual)
             {
                 // Start, not Restart: if the stopwatch was paused, the time already spent in the
                 // step is kept.
@@ -273,8 +272,6 @@ namespace TALVIZO
                     }
                 }
 
-                // Only Idle or Manual reach this point, so this check never matches and Seq_Auto
-                // does not run from here.
                 if (UnitMode == En_Equipment_Mode.Auto)
                 {
                     Seq_Auto();

@@ -1,5 +1,3 @@
-using UiControlSet;
-
 namespace TALVIZO
 {
     /// <summary>

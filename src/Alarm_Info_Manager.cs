@@ -1,4 +1,3 @@
-using DIT.Log;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using System.Text;
 using Microsoft.Win32;
 using log4net.Repository.Hierarchy;
 using System.Windows;
-using System.Windows.Media.Effects;
 using log4net;
 using log4net.Appender;
 using log4net.Layout;
@@ -93,7 +92,7 @@ namespace TALVIZO
         public Alarm_Manager()
         {
 
-            sm = new SharedMemory( "VALNELIX", 10000, true );
+            sm = new SharedMemory( "SHARP_CLAS", 10000, true );
             sm.Open();
 
             Create_Alarm_logger();
@@ -268,7 +267,7 @@ namespace TALVIZO
 
             if( Alarm_List.Count <= 0 )
                 return false;
-            if( Code < 0 || Alarm_List.Count < Code )
+            if( Code < 0 || Alarm_List.Count <= Code )
                 return false;
 
             if( Alarm_List[code].Code == code  )

@@ -31,7 +31,7 @@ namespace TALVIZO
         {
             IsDisposed = false;
             Is_Heavy = false;
-            sm = new SharedMemory( "VALNELIX", 10000, true );
+            sm = new SharedMemory( "SHARP_CLAS", 10000, true );
             sm.Open();
             Alarm_Occured_List = new List<AlarmOccurredInfo>();
             Alarm_Occured_List.Clear();

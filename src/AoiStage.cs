@@ -1,5 +1,4 @@
 using System;
-using TORROZO.TLC.UI.Common;
 
 namespace TALVIZO
 {

@@ -1,4 +1,3 @@
-using SharedMemory;
 
 namespace TALVIZO
 {

@@ -1,5 +1,3 @@
-using SharedMemory;
-
 namespace TALVIZO
 {
     /// <summary>
@@ -23,11 +21,11 @@ namespace TALVIZO
 
         Equipment _equipment = null;
 
-        private OutputData _clampSol = null;
-        private InputData _isClampSensor1 = null;
-        private InputData _isClampSensor2 = null;
-        private InputData _isUnclampSensor1 = null;
-        private InputData _isUnclampSensor2 = null;
+        private OutputData _clampSol;
+        private InputData _isClampSensor1;
+        private InputData _isClampSensor2;
+        private InputData _isUnclampSensor1;
+        private InputData _isUnclampSensor2;
 
         private En_Alarm_List _clampSensor1Alarm;
         private En_Alarm_List _clampSensor2Alarm;

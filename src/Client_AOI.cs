@@ -119,7 +119,7 @@ namespace TALVIZO
             this._equip = _equip;
             // The shared-memory block name and size must match what the other processes reading
             // these Vision_Address flags open.
-            sm = new SharedMemory("VALNELIX", 10000, true); ;
+            sm = new SharedMemory("SHARP_CLAS", 10000, true); ;
             sm.Open();
             vision_control = new Vision_Control();
             this.ip = ip;

@@ -76,9 +76,9 @@ namespace TALVIZO
 
             this._equip = _equip;
 
-            // Opens the shared block named "VALNELIX" of size 10000 that the machine side reads the
+            // Opens the shared block named "SHARP_CLAS" of size 10000 that the machine side reads the
             // Ack and result fields from.
-            sm = new SharedMemory("VALNELIX", 10000, true);
+            sm = new SharedMemory("SHARP_CLAS", 10000, true);
             sm.Open();
 
             vision_control = new Vision_Control();

@@ -12,15 +12,8 @@ using Microsoft.Win32;
 
 ///////////////////////////////////////////////////////
 using MMCE_Test;
-using MMCE_Test.NMCSDKLib;
-using MMCE_Test.NMCSDKLib.Singleton;
-using MMCE_Test.ClsCommon;
-using NMCSDKLib;
+using static MMCE_Test.NMCSDKLib;
 using DIT.SharedMemory;
-using DIT.Vision_System;
-using DIT.CIM_System.Singleton;
-using DIT.CIM_System;
-using DIT.CIM_System.Receive_Set;
 
 namespace TALVIZO
 {
@@ -373,8 +366,8 @@ namespace TALVIZO
         {
             get
             {
-                // A true Film_Judge_Mode flag means judging both sides (Side2).
-                return Mode.Film_Judge_Mode ? En_Film_Judge_Mode.Side2 : En_Film_Judge_Mode.Side1;
+                // A true Film_Judge_Mode flag means judging at the pre-align stage, false at the tray.
+                return Mode.Film_Judge_Mode ? En_Film_Judge_Mode.Pre_Align : En_Film_Judge_Mode.Tray_In;
             }
         }
         public bool LD_Stop { get; set; }

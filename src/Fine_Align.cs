@@ -1,4 +1,3 @@
-using TORROZO.SharedMemory;
 using System;
 using System.Collections.Generic;
 using System.Linq;

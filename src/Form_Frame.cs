@@ -69,7 +69,7 @@ namespace TALVIZO
 
             // Opened here and closed in Form_Frame_FormClosing. UI_Update reads the lamp, light
             // and dust-collector bits from it.
-            sm = new DIT.SharedMemory.SharedMemory("VALNELIX", 10000, true);
+            sm = new DIT.SharedMemory.SharedMemory("SHARP_CLAS", 10000, true);
             sm.Open();
 
             interlock_view = new Interlock_View(this);

@@ -1,7 +1,4 @@
 using log4net;
-using LogCreator;
-using static TALVIZO.BaseFunction;
-using static TALVIZO.CommonData;
 
 namespace TALVIZO
 {

@@ -1,8 +1,5 @@
 using log4net;
-using LogCreator;
-using static TALVIZO.BaseFunction;
 using System.Windows.Forms;
-using static TALVIZO.CommonData;
 
 namespace TALVIZO
 {

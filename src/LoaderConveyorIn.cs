@@ -1,5 +1,4 @@
 using System;
-using Parse_Option;
 
 namespace TALVIZO
 
@@ -175,7 +174,7 @@ namespace TALVIZO
             AlignerY.ExecuteProcess();
 
             // The handshake and return sequences advance in every mode except Home, including Stop
-            // and Pause. Loading advances only in Ready or Manual.
+            // and Pause. Loading advances only in Auto or Manual.
             if (UnitMode != En_Equipment_Mode.Home)
             {
                 AgvLoading();
@@ -202,7 +201,7 @@ namespace TALVIZO
                     ExecuteHome();
                 }
             }
-            else if (UnitMode == En_Equipment_Mode.Ready || UnitMode == En_Equipment_Mode.Manual)
+            else if (UnitMode == En_Equipment_Mode.Auto || UnitMode == En_Equipment_Mode.Manual)
             {
                 sequenceChangedTime.Start();
 

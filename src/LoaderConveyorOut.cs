@@ -70,7 +70,7 @@ namespace TALVIZO
 
             this.AlignerY.Initialize(OutputData.LD_Tray_Out_Align_Y_Sol_Valve, InputData.LD_Tray_Out_Align_Y_1_Fwd_Sensor, InputData.LD_Tray_Out_Align_Y_2_Fwd_Sensor, InputData.LD_Tray_Out_Align_Y_1_Bwd_Sensor, InputData.LD_Tray_Out_Align_Y_2_Bwd_Sensor, 
             En_Alarm_List.AL_0598_LD_TRAY_OUT_ALIGN_Y_1_FWD_SENSOR_CHECK, 
-            En_Alarm_List.AL_0559_LD_TRAY_IN_ALIGN_Y_2_FWD_SENSOR_CHECK, 
+            En_Alarm_List.AL_0599_LD_TRAY_OUT_ALIGN_Y_2_FWD_SENSOR_CHECK, 
             En_Alarm_List.AL_0600_LD_TRAY_OUT_ALIGN_Y_1_BWD_SENSOR_CHECK, 
             En_Alarm_List.AL_0601_LD_TRAY_OUT_ALIGN_Y_2_BWD_SENSOR_CHECK);
 
@@ -217,7 +217,7 @@ namespace TALVIZO
                 if (!this.IsHomeComplete)
                     this.ExecuteHome();
             }
-            else if (this.UnitMode == En_Equipment_Mode.Init || this.UnitMode == En_Equipment_Mode.Manual)
+            else if (this.UnitMode == En_Equipment_Mode.Auto || this.UnitMode == En_Equipment_Mode.Manual)
             {
                 // item 장비 mode가 Unit Mode로 쓰임
                 this.sequenceChangedTime.Start();
@@ -267,7 +267,7 @@ namespace TALVIZO
             {
                 return;
             }
-            else if (this.UnitMode == En_Equipment_Mode.Init || this.UnitMode == En_Equipment_Mode.Manual || this.UnitMode == En_Equipment_Mode.Pause)
+            else if (this.UnitMode == En_Equipment_Mode.Auto || this.UnitMode == En_Equipment_Mode.Manual || this.UnitMode == En_Equipment_Mode.Pause)
             {
                 if (this.UnitMode == En_Equipment_Mode.Auto)
                 {

@@ -355,7 +355,7 @@ namespace TALVIZO
                             if (equipment.Cur_Main_Recipe.tray_info.Ld_Reverse && (equipment.Mode.Film_Judge_Skip || (Stage1_Film_Judge_OK & Stage2_Film_Judge_OK))) Step = LoaderHandler1Steps.S7000_PLACE_REVERSE_STAGE_START;
                             else Step = LoaderHandler1Steps.S5000_PLACE_PRE_ALIGN_START;
                         }
-                        else if (reverseStage.IsPlaceEnable && pre_Align_Stage.Step >= PreAlignSteps.S2100_FILM_JUDGE_CHECK && pre_Align_Stage.Step <= PreAlignSteps.S3500_X1_Y1_T_ALIGN_END) Step = LoaderHandler1Steps.S8000_PRE_ALIGN_START;
+                        else if (reverseStage.IsPlaceEnable && pre_Align_Stage.Step >= PreAlignSteps.S2100_FILM_JUDGE_CHECK && pre_Align_Stage.Step <= PreAlignSteps.S3999_PRE_ALIGN_END) Step = LoaderHandler1Steps.S8000_PRE_ALIGN_START;
                         else { if (!IsStayPosition) Step = LoaderHandler1Steps.S1000_MOVE_STAY_POSITION_START; } //Pick 할 Tray Panel이 없다면 대기 위치로 이동. 필름이 온전하지 않은 패널은 Pick 하지 않는다.
                     }
                     else
@@ -373,7 +373,7 @@ namespace TALVIZO
                                 else Interlock_Manager.Add_Interlock_Msg("Pre Align panel can't pick", "Scrap Pre Align Stage Panel.");
                             }
                             else if (pre_Align_Stage.Step == PreAlignSteps.S2100_FILM_JUDGE_CHECK) Step = LoaderHandler1Steps.S6000_PRE_ALIGN_FILM_JUDGE_START;
-                            else if (pre_Align_Stage.Step >= PreAlignSteps.S2110_FILM_JUDGE_LEFT_COMMAND && pre_Align_Stage.Step <= PreAlignSteps.S3500_X1_Y1_T_ALIGN_END) Step = LoaderHandler1Steps.S8000_PRE_ALIGN_START;
+                            else if (pre_Align_Stage.Step >= PreAlignSteps.S3000_PRE_ALIGN_START && pre_Align_Stage.Step <= PreAlignSteps.S3999_PRE_ALIGN_END) Step = LoaderHandler1Steps.S8000_PRE_ALIGN_START;
                         }
                         else
                         {

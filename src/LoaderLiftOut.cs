@@ -1,4 +1,3 @@
-using VALNELIX_Library.SharedMemory;
 using System;
 
 namespace TALVIZO

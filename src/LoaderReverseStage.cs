@@ -1,5 +1,3 @@
-using DIT.SharedMemory.UI; 
-using SECSLibrary;
 using System;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using TALVIZO.AlarmManager;
 using System;
 using System.Linq;
 

@@ -101,7 +101,7 @@ namespace TALVIZO
                     Main_Recipe recipe = new Main_Recipe();
                     // A file that fails to read is skipped without an error. The dictionary key
                     // comes from the Name inside the file, not from the file name.
-                    if (xml_manager.Try_Read_File(file_path + file_info, out recipe))
+                    if (xml_manager.Try_Read_File(file_path + file_info.Name, out recipe))
                     {
                         // When two files carry the same Name, the one enumerated later replaces
                         // the earlier one instead of throwing on Add.

@@ -171,7 +171,7 @@ namespace TALVIZO
                 {
                     Panel_Type_Info_Recipe Temp = new Panel_Type_Info_Recipe();
                     // Files that fail to read are skipped silently.
-                    if (xml_manager.Try_Read_File(file_path + SubFileInfo, out Temp) == false) continue;
+                    if (xml_manager.Try_Read_File(file_path + SubFileInfo.Name, out Temp) == false) continue;
 
                     // If two files hold the same Name, the one enumerated later replaces the
                     // earlier one.

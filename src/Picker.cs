@@ -1,4 +1,3 @@
-using SharedMemory;
 namespace TALVIZO
 {
     /// <summary>
@@ -21,9 +20,9 @@ namespace TALVIZO
         }
         Equipment _equip = null;
 
-        private OutputData _pickerDownSol = null;
-        private InputData _isUpSensor = null;
-        private InputData _isDownSensor = null;
+        private OutputData _pickerDownSol;
+        private InputData _isUpSensor;
+        private InputData _isDownSensor;
         private En_Alarm_List _pickerUpSensorAlarm;
         private En_Alarm_List _pickerDownSensorAlarm;
 

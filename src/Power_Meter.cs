@@ -101,7 +101,7 @@ namespace TALVIZO
 
         public void Set_Zero()
         {
-            SendWaitData("CONFIqure:ZERO");
+            SendWaitData("CONFigure:ZERO");
         }
 
     }

@@ -1,7 +1,6 @@
 using System;
 
 using DIT.SharedMemory;
-using Log_Manager;
 
 namespace TALVIZO
 {
@@ -774,8 +773,8 @@ namespace TALVIZO
                         (!Stage1.IsExist || Panel1.Film_Judge_Ack) && (!Stage2.IsExist || Panel2.Film_Judge_Ack)))
                     {
                         // Film Judge 2가 비전 검사 중일때는 못 갖고 가야됨
-                        if (equipment.loader.Handler1.Step >= HandlerSteps.S7200_Tr1_PREALIGN_UNLOAD_START &&
-                            equipment.loader.Handler1.Step <= HandlerSteps.S7380_Tr1_PREALIGN_MOVE_READY_POSITION)
+                        if (equipment.loader.Handler1.Step >= LoaderHandler1Steps.S6000_PRE_ALIGN_FILM_JUDGE_START &&
+                            equipment.loader.Handler1.Step <= LoaderHandler1Steps.S6999_PRE_ALIGN_FILM_JUDGE_END)
                         {
                             break;
                         }
@@ -923,8 +922,8 @@ namespace TALVIZO
                         ((!Stage1.IsExist || Panel1.Pre_Align_Result) && (!Stage2.IsExist || Panel2.Pre_Align_Result)))
                     {
                         // Pre Align 2가 비전 검사 중일때는 못 갖고 가야됨
-                        if (equipment.loader.Handler1.Step >= HandlerSteps.S7400_Tr2_PREALIGN_UNLOAD_START &&
-                            equipment.loader.Handler1.Step <= HandlerSteps.S7580_Tr2_PREALIGN_MOVE_READY_POSITION)
+                        if (equipment.loader.Handler1.Step >= LoaderHandler1Steps.S8000_PRE_ALIGN_START &&
+                            equipment.loader.Handler1.Step <= LoaderHandler1Steps.S8999_PRE_ALIGN_END)
                         {
                             break;
                         }
@@ -1177,7 +1176,7 @@ namespace TALVIZO
 
             // 패널 턴각도에 따른 스테이지 턴값 가져옴
 
-            equipment.sm.Get_Value(Position_Parameter_Address.Align_Stage_2_T_Cell_Loading_Position, out pos);
+            equipment.sm.Get_Value(Position_Parameter_Address.Align_Stage_1_T_Cell_Loading_Position, out pos);
             new_position = Double.Parse(string.Format("{0}", pos));
             // The T base depends on the recipe turn, so changing Pre_Align_CW moves the load
             // check, the align target and the pick target together.

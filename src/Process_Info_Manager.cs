@@ -95,7 +95,7 @@ namespace TALVIZO
                     Process_Info_Recipe temp = new Process_Info_Recipe();
                     // Files that fail to read are skipped without notice. When two files hold the
                     // same Name, the one read later replaces the earlier one.
-                    if (xml_manager.Try_Read_File(file_path + file, out temp))
+                    if (xml_manager.Try_Read_File(file_path + file.Name, out temp))
                     {
                         // The key is the Name stored inside the file, not the file name. A renamed
                         // file still loads under its old Name.

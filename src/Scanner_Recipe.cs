@@ -150,7 +150,7 @@ namespace TALVIZO
 
          this.process_area_start_x = process_area_start_x;
          this.process_area_start_y = process_area_start_y;
-         this.process_area_end_x = process_area_start_x;
+         this.process_area_end_x = process_area_end_x;
          this.process_area_end_y = process_area_end_y;
 
 

@@ -1,5 +1,4 @@
 using Navigation;
-using Navigation.Vision;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -417,7 +416,7 @@ namespace TALVIZO
                 {
                     Tray_Info_Recipe info = new Tray_Info_Recipe();
 
-                    if (xml_manager.Try_Read_File(file_path + file, out info))
+                    if (xml_manager.Try_Read_File(file_path + file.Name, out info))
                     {
                         // Recipes are keyed by the Name inside the file, not by the file name. If
                         // two files hold the same Name, the one read later replaces the earlier

@@ -1,4 +1,3 @@
-using APP_Message_DEF;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using CommAgent;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -111,7 +110,7 @@ namespace TALVIZO
 
         public override void MonitoringStatus()
         {
-            if ((22 < (int)Step && (int)Step < 29 && 31 < (int)Step && (int)Step <= 38) || Step == ConveyorInSteps.S0000_WAIT)
+            if ((22 < (int)Step && (int)Step < 29) || (31 < (int)Step && (int)Step <= 38) || Step == ConveyorInSteps.S0000_WAIT)
             {
                 // In S0000_WAIT, or any step the band test covers, nothing should be moving, so
                 // any leftover motion is stopped with the same 300 value used elsewhere.
@@ -170,7 +169,7 @@ namespace TALVIZO
             AlignerY.ExecuteProcess();
 
             // The return and AGV handshake sequences run in every mode except Home, including Stop
-            // and Pause. LoadingTray runs only in None or Manual, further down.
+            // and Pause. LoadingTray runs only in Auto or Manual, further down.
             if (UnitMode != En_Equipment_Mode.Home)
             {
                 UnloadingTray();
@@ -193,7 +192,7 @@ namespace TALVIZO
                     ExecuteHome();
                 }
             }
-            else if (UnitMode == En_Equipment_Mode.None || UnitMode == En_Equipment_Mode.Manual)
+            else if (UnitMode == En_Equipment_Mode.Auto || UnitMode == En_Equipment_Mode.Manual)
             {
                 sequenceChangedTime.Start();
                 if (equipment.equip_mode == En_Equipment_Mode.Pause)
@@ -208,8 +207,6 @@ namespace TALVIZO
                     }
                 }
 
-                // UnitMode is None or Manual in this branch, so ExecuteStepAuto is never reached
-                // from here as written.
                 if (UnitMode == En_Equipment_Mode.Auto) ExecuteStepAuto();
                 LoadingTray();
 

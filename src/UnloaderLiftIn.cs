@@ -824,12 +824,12 @@ namespace TALVIZO
                             {
                                 if(!IsLiftInSensor1)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0565_LD_TRAY_IN_LIFT_UP_2_1_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0715_ULD_TRAY_EMPTY_LIFT_UP_2_1_SENSOR_CHECK);
                                 }
 
                                 if(!IsLiftInSensor2)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0566_LD_TRAY_IN_LIFT_UP_2_2_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0716_ULD_TRAY_EMPTY_LIFT_UP_2_2_SENSOR_CHECK);
                                 }
 
                                 Step = LiftInSteps.S1340_LIFT_DOWN;
@@ -944,7 +944,7 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S1520_PORT_STATUS_CIM_SEND:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S1999_LIFT_LOAD_END;
                     }
@@ -955,14 +955,14 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S1525_PORT_STATUS_CIM_SEND_CHECK:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S1999_LIFT_LOAD_END;
                     }
                     else if (equipment.cim_client.Get_Command_Ack(En_Cim_Command.PTSTR))
                     {
                         // A negative result from the host resends the FUL port status. Leaving CIM
-                        // Enable mode skips the exchange at any point.
+                        // Online mode skips the exchange at any point.
                         if (equipment.cim_client.Get_Command_Result(En_Cim_Command.PTSTR))
                         {
                             Step = LiftInSteps.S1999_LIFT_LOAD_END;
@@ -1249,12 +1249,12 @@ namespace TALVIZO
 
                                 if (!IsLiftInSensor1)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0565_LD_TRAY_IN_LIFT_UP_2_1_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0715_ULD_TRAY_EMPTY_LIFT_UP_2_1_SENSOR_CHECK);
                                 }
 
                                 if (!IsLiftInSensor2)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0566_LD_TRAY_IN_LIFT_UP_2_2_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0716_ULD_TRAY_EMPTY_LIFT_UP_2_2_SENSOR_CHECK);
                                 }
                                 
                                 Step = LiftInSteps.S2340_LIFT_DOWN;
@@ -1356,7 +1356,7 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S2520_PORT_STATUS_CIM_SEND:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S2999_LIFT_UP_END;
                     }
@@ -1367,7 +1367,7 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S2525_PORT_STATUS_CIM_SEND_CHECK:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S2999_LIFT_UP_END;
                     }
@@ -1576,7 +1576,7 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S3500_PORT_STATUS_CIM_SEND:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S3999_TRAY_UNLOADING_END;
                     }
@@ -1587,7 +1587,7 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S3505_PORT_STATUS_CIM_SEND_CHECK:
-                    if (!equipment.cim_mode.Equals(En_CIM_Mode.Enable))
+                    if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S3999_TRAY_UNLOADING_END;
                     }

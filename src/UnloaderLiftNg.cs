@@ -1,4 +1,3 @@
-using Navigate;
 using System;
 using System.Linq;
 

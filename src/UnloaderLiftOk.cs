@@ -1,7 +1,3 @@
-using Common.Data;
-using Common.Mexpress;
-using Common.Parameter;
-using LogSpace;
 using System;
 using System.Linq;
 
@@ -782,11 +778,11 @@ namespace TALVIZO
                             {
                                 if (!IsLiftInSensor1)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0565_LD_TRAY_IN_LIFT_UP_2_1_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0755_ULD_TRAY_OK_LIFT_UP_2_1_SENSOR_CHECK);
                                 }
                                 if (!IsLiftInSensor2)
                                 {
-                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0566_LD_TRAY_IN_LIFT_UP_2_2_SENSOR_CHECK);
+                                    Alarm_Manager.Instance.Occurred(En_Alarm_List.AL_0756_ULD_TRAY_OK_LIFT_UP_2_2_SENSOR_CHECK);
                                 }
                                 _pitchPosition = 0;
                             }

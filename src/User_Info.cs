@@ -3,17 +3,6 @@ using System.Windows.Forms;
 
 namespace TALVIZO
 {
-    public enum En_User_Level
-    {
-        Operator,
-
-        Engineer,
-
-        Admin,
-
-        Master
-    };
-
     [Serializable]
     public class User_Info
     {

@@ -87,7 +87,7 @@ namespace TALVIZO
                 {
                     User_Info info = new User_Info();
 
-                    if (xml_manager.Try_Read_File(file_path + file, out info))
+                    if (xml_manager.Try_Read_File(file_path + file.Name, out info))
                     {
                         if (User_Infos.ContainsKey(info.ID))
                         {

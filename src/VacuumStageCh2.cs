@@ -1,5 +1,3 @@
-using WindowsApp.Log;
-
 namespace TALVIZO
 {
     /// <summary>

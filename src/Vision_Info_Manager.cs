@@ -95,7 +95,7 @@ namespace TALVIZO
                     Vision_Info_Recipe temp = new Vision_Info_Recipe();
                     // Unreadable files are dropped silently. A duplicate inner Name keeps
                     // whichever file was read last.
-                    if (xml_manager.Try_Read_File(file_path + file, out temp))
+                    if (xml_manager.Try_Read_File(file_path + file.Name, out temp))
                     {
                         // The dictionary key comes from the Name inside the XML, not from the file
                         // name.

@@ -1,4 +1,4 @@
-using TORROZO.SharedMemory;
+using DIT.SharedMemory;
 using TORROZO.TIS.LOG;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using Navigation;
-using UI_Core;
 
 namespace TALVIZO.Screen
 {
@@ -170,9 +168,9 @@ namespace TALVIZO.Screen
         /// </summary>
         public void Set_User_Level(Navigator.User_Level level)
         {
-            // This relies on the enum order of Navigator.User_Level: Operator and every value
+            // This relies on the enum order of En_User_Level: Operator and every value
             // below it count as restricted, and anything above gets full access.
-            if (_Parent._equip.User.Level <= Navigator.User_Level.Operator)
+            if (_Parent._equip.User.Level <= En_User_Level.Operator)
             {
 
                 btn_Main_Recipe_Copy.Enabled = false;

@@ -1,6 +1,3 @@
-using DIT.SharedMemory.Blob_Service;
-using DIT.SharedMemory.SharedMemoryAccessor_Service;
-using TALVIZO.Connect_Class;
 using System.Windows.Forms;
 
 namespace TALVIZO.Screen

@@ -1,5 +1,4 @@
 using DIT.SharedMemory;
-using TALVIZO.FrameClass;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -842,7 +841,7 @@ namespace TALVIZO.Screen
             // main recipe. Nothing is stored until Save. The three handlers below follow the same
             // rule.
             cur_main_recipe.tray_info = Tray_Info_Manager.Instance.Get_Recipe(cbb_Tray_Info_Recipe.Text);
-            On_Process_Info_Receipe_Event(Recipe_Event_Status.Update);
+            On_Main_Receipe_Event(Recipe_Event_Status.Update);
         }
 
         private void Cbb_Process_Info_Recipe_SelectedIndexChanged(object sender, EventArgs e)
@@ -851,7 +850,7 @@ namespace TALVIZO.Screen
                 return;
 
             cur_main_recipe.process_info = Process_Info_Manager.Instance.Get_Recipe(Cbb_Process_Info_Recipe.Text);
-            On_Process_Info_Receipe_Event(Recipe_Event_Status.Update);
+            On_Main_Receipe_Event(Recipe_Event_Status.Update);
         }
 
         private void cbb_Vision_Info_Recipe_SelectedIndexChanged(object sender, EventArgs e)
@@ -860,7 +859,7 @@ namespace TALVIZO.Screen
                 return;
 
             cur_main_recipe.vision_info = Vision_Info_Manager.Instance.Get_Recipe(cbb_Vision_Info_Recipe.Text);
-            On_Process_Info_Receipe_Event(Recipe_Event_Status.Update);
+            On_Main_Receipe_Event(Recipe_Event_Status.Update);
         }
 
         private void cbb_Panel_Type_Info_Recipe_SelectedIndexChanged(object sender, EventArgs e)
@@ -869,7 +868,7 @@ namespace TALVIZO.Screen
                 return;
 
             cur_main_recipe.panel_type_info = Panel_Type_Info_Manager.Instance.Get_Recipe(cbb_Panel_Type_Info_Recipe.Text);
-            On_Process_Info_Receipe_Event(Recipe_Event_Status.Update);
+            On_Main_Receipe_Event(Recipe_Event_Status.Update);
         }
         #endregion
     }

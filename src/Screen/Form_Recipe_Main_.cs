@@ -1,7 +1,3 @@
-using DIT.TLS.CTRL.Interface;
-using TALVIZO.IniFile;
-using TALVIZO.LASER;
-using TALVIZO.UI;
 using System;
 using System.Windows.Forms;
 
@@ -189,7 +185,7 @@ namespace TALVIZO.Screen
 			if (this.cur_process_info == null)
                 return;
 
-            _Parent.sm.Set_Value(TALVIZO.LASER.Process_Memory_Address.Process_Info_Recipe_Name, cur_process_info.Name);
+            _Parent.sm.Set_Value(Process_Memory_Address.Process_Info_Recipe_Name, cur_process_info.Name);
         }
 
         /// <summary>
@@ -244,7 +240,7 @@ namespace TALVIZO.Screen
 
             // Only levels strictly above OPERATOR may edit. The check runs on every click, so the
             // panel follows the user who is logged in at the time of that click.
-            if (_Parent._equip.User.Level > Data.ENUM_USER_LEVEL.OPERATOR)
+            if (_Parent._equip.User.Level > En_User_Level.Operator)
             {
                 this.pnl_Process_Info_Recipe.Enabled = true;
             }

@@ -1,19 +1,8 @@
-using TALVIZO.Usercontrol;
 using System.Drawing;
 using System.Windows.Forms;
 
 using System.Xml.Serialization;
-using Log;
-using UCF.Controls;
-using UCF.Controls.UserControls;
-using Dit.Framework.PLC;
-using TALVIZO.Comm;
 using System.Collections.Concurrent;
-using Dit.Framework.Comm;
-using Dit.Framework.SECSDRIVER;
-using Dit.Framework.Log;
-using WindowsFormsApp1.Com;
-using Dit.Framework.UI;
 
 namespace TALVIZO.Screen
 {

@@ -500,7 +500,7 @@ namespace TALVIZO.Screen
 
             // Users at Engineer level or below see the tray panel but cannot edit it. Only higher
             // levels get editable fields.
-            if (_Parent._equip.User.Level <= LoginInfo.MemberLevel.Engineer)
+            if (_Parent._equip.User.Level <= En_User_Level.Engeener)
             {
                 Set_Tray_Info_Recipe_Enable(false);
             }
@@ -671,7 +671,7 @@ namespace TALVIZO.Screen
                 On_Vision_Info_Receipe_Event(Recipe_Event_Status.Update);
             }
 
-            if (_Parent._equip.User.Level <= LoginInfo.MemberLevel.Engineer)
+            if (_Parent._equip.User.Level <= En_User_Level.Engeener)
             {
                 pnl_Vision_Info_Recipe.Enabled = false;
             }

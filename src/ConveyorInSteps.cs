@@ -1,0 +1,68 @@
+namespace TALVIZO
+{
+    /// <summary>
+    /// Steps of the in-conveyors (loader and unloader). Each member's value is its declaration position,
+    /// written out because Equipment (light curtain muted for steps 1-22) and UnloaderConveyorIn test the
+    /// numbers: 0-22 AGV loading, 23-38 tray loading, 39-53 tray unloading.
+    /// </summary>
+    public enum ConveyorInSteps
+    {
+        S0000_WAIT = 0,
+
+        S0100_AGV_LOADING_START = 1,
+        S0110_EQP_LOAD_ENABLE_ON = 2,
+        S0120_EQP_LOAD_ENABLE_ON_CHECK = 3,
+        S0130_AGV_LOAD_STATUS_ON_CHECK = 4,
+        S0140_EQP_LOAD_STATUS_ON = 5,
+        S0150_EQP_LOAD_STATUS_ON_CHECK = 6,
+        S0160_AGV_LOAD_ENABLE_ON_STOP_REQUEST_OFF_CHECK = 7,
+        S0200_EQP_CONVEYOR_RUN_ON = 8,
+        S0210_EQP_CONVEYOR_RUN_ON_CHECK = 9,
+        S0220_EQP_LOAD_ENABLE_OFF = 10,
+        S0230_EQP_LOAD_ENABLE_OFF_CHECK = 11,
+        S0240_AGV_CONVEYOR_RUN_ON_CHECK = 12,
+        S0250_CONVEYOR_RUN = 13,
+        S0300_CONVEYOR_COMPLETE_SENSOR_ON_CHECK = 14,
+        S0310_CONVEYOR_STOP = 15,
+        S0320_CONVEYOR_STOP_CHECK = 16,
+        S0330_EQP_CONVEYOR_RUN_OFF = 17,
+        S0340_EQP_CONVEYOR_RUN_OFF_CHECK = 18,
+        S0350_EQP_LOAD_STATUS_OFF = 19,
+        S0360_EQP_LOAD_STATUS_OFF_CHECK = 20,
+        S0370_AGV_CONVEYOR_OFF_LOAD_STATUS_OFF_LOAD_ENABLE_OFF_CEHCK = 21,
+        S0999_AGV_LOADING_END = 22,
+
+        S1000_TRAY_LOADING_START = 23,
+        S1100_LIFT_POSITION_STAY_CHECK = 24,
+        S1110_CONVEYOR_IN_SENSOR_CHECK = 25,
+        S1120_LIFT_IN_SENSOR_CHECK = 26,
+        S1130_ALIGN_X_BWD = 27,
+        S1140_ALIGN_Y_FWD = 28,
+        S1200_CONVEYOR_MOVE_IN = 29,
+        S1210_LIFT_IN_SENSOR_CHECK = 30,
+        S1220_LIFT_COMPLETE_SENSOR_CHECK = 31,
+        S1230_CONVEYOR_STOP = 32,
+        S1300_ALIGN_X_FWD = 33,
+        S1320_ALIGN_Y_BWD = 34,
+        S1340_WAIT_TIME = 35,
+        S1400_ALIGN_Y_FWD = 36,
+        S1420_ALIGN_X_BWD = 37,
+        S1999_TRAY_LOADING_END = 38,
+
+        S2000_TRAY_UNLOADING_START = 39,
+        S2100_LIFT_POSITION_STAY_CHECK = 40,
+        S2110_LIFT_SENSOR_CHECK = 41,
+        S2120_CONVEYOR_SENSOR_CHECK = 42,
+        S2200_ALIGN_X_FWD = 43,
+        S2220_ALIGN_Y_BWD = 44,
+        S2240_WAIT_TIME = 45,
+        S2250_ALIGN_Y_FWD = 46,
+        S2270_ALIGN_X_BWD = 47,
+        S2300_CONVEYOR_MOVE_OUT = 48,
+        S2310_CONVEYOR_IN_COMPLETE_SENSOR_CHECK = 49,
+        S2320_CONVEYOR_IN_SENSOR_CHECK = 50,
+        S2330_CONVEYOR_STOP = 51,
+        S2340_CONVEYOR_STOP_CHECK = 52,
+        S2999_TRAY_UNLOADING_END = 53
+    }
+}

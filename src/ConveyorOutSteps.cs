@@ -1,0 +1,47 @@
+namespace TALVIZO
+{
+    /// <summary>
+    /// Steps of the out-conveyors (loader and unloader). Each member's value is its declaration position,
+    /// written out because Equipment mutes the light curtain for steps 16-34 (AGV unloading).
+    /// </summary>
+    public enum ConveyorOutSteps
+    {
+        S0000_WAIT = 0,
+
+        S1000_TRAY_UNLOADING_START = 1,
+        S1100_LIFT_POSITION_STAY_CHECK = 2,
+        S1110_CONVEYOR_SENSOR_CHECK = 3,
+        S1120_LIFT_SENSOR_CHECK = 4,
+        S1200_ALIGN_X_FWD = 5,
+        S1220_ALIGN_Y_BWD = 6,
+        S1240_WAIT_TIME = 7,
+        S1250_ALIGN_Y_FWD = 8,
+        S1270_ALIGN_X_BWD = 9,
+        S1300_CONVEYOR_MOVE_OUT = 10,
+        S1310_CONVEYOR_COMPLETE_SENSOR_CHECK = 11,
+        S1320_CONVEYOR_IN_SENSOR_CHECK = 12,
+        S1400_CONVEYOR_STOP = 13,
+        S1410_CONVEYOR_STOP_CHECK = 14,
+        S1999_TRAY_UNLOADING_END = 15,
+
+        S2000_AGV_UNLOADING_START = 16,
+        S2100_EQP_UNLOAD_ENABLE_ON = 17,
+        S2110_EQP_UNLOAD_ENABLE_ON_CHECK = 18,
+        S2120_AGV_UNLOAD_STATUS_ON_CHECK = 19,
+        S2130_EQP_UNLOAD_STATUS_ON = 20,
+        S2140_EQP_UNLOAD_STATUS_ON_CHECK = 21,
+        S2150_AGV_UNLOAD_ENABLE_CONVEYOR_RUN_ON_CHECK = 22,
+        S2200_EQP_CONVEYOR_RUN_ON = 23,
+        S2210_EQP_CONVEYOR_RUN_ON_CHECK = 24,
+        S2220_EQP_UNLOAD_ENABLE_OFF = 25,
+        S2230_EQP_UNLOAD_ENABLE_OFF_CHECK = 26,
+        S2240_CONVEYOR_RUN = 27,
+        S2300_AGV_CONVEYOR_RUN_UNLOAD_STATUS_UNLOAD_ENABLE_OFF_CHECK = 28,
+        S2310_CONVEYOR_STOP_CHECK = 29,
+        S2320_EQP_CONVEYOR_RUN_OFF = 30,
+        S2330_EQP_CONVEYOR_RUN_OFF_CHECK = 31,
+        S2340_EQP_UNLOAD_STATUS_OFF = 32,
+        S2350_EQP_UNLOAD_STATUS_OFF_CHECK = 33,
+        S2999_AGV_UNLOADING_END = 34
+    }
+}

@@ -1,0 +1,67 @@
+namespace TALVIZO
+{
+    /// <summary>
+    /// Steps of the loader and unloader tray transfers; the S4xxx block is the unloader's only.
+    /// s3300, s3310 and s3320 are spelled with a lower-case s where they are used.
+    /// </summary>
+    public enum TrayTransferSteps
+    {
+        S0000_WAIT = 0,
+
+        S1000_MOVE_STAY_POSITION_START,
+        S1100_PICKER_UP,
+        S1110_LIFT_LIMIT_SENSOR_CHECK,
+        S1200_MOVE_STAY_POSITION,
+        S1205_MOVE_STAY_POSITION_CHECK,
+        S1999_MOVE_STAY_POSITION_END,
+
+        S2000_PICK_TRAY_START,
+        S2100_PICKER_UP,
+        S2110_LIFT_LIMIT_SENSOR_CHECK,
+        S2120_HANDLER_POSITION_CHECK,
+        S2130_LIFT_IN_SENSOR_CHECK,
+        S2200_MOVE_PICK_POSITION,
+        S2205_MOVE_PICK_POSITION_CHECK,
+        S2300_PICKER_DOWN,
+        S2310_VACUUM_ON,
+        S2320_ALIGN_TOP_BACKWARD,
+        S2330_STACKER_BACKWARD,
+        S2340_UNCLAMP,
+        S2350_PICKER_UP,
+        S2360_VACUUM_CHECK,
+        S2370_TRAY_COUNT_SET,
+        S2999_PICK_TRAY_END,
+
+        S3000_PLACE_TRAY_START,
+        S3100_PICKER_UP,
+        S3110_LIFT_LIMIT_SENSOR_CHECK,
+        S3120_HANDLER_POSITION_CHECK,
+        S3200_MOVE_PLACE_POSITION,
+        S3205_MOVE_PLACE_POSITION_CHECK,
+        s3300_ALIGN_TOP_BACKWARD,
+        s3310_STACKER_BACKWARD,
+        s3320_UNCLAMP,
+        S3330_PICKER_DOWN,
+        S3340_VACUUM_OFF,
+        S3350_PICKER_UP,
+        S3360_VACUUM_CHECK,
+        S3370_TRAY_COUNT_SET,
+        S3999_PLACE_TRAY_END,
+
+        S4000_PLACE_TRAY_START,
+        S4100_PICKER_UP,
+        S4110_LIFT_LIMIT_SENSOR_CHECK,
+        S4120_HANDLER_POSITION_CHECK,
+        S4200_MOVE_PLACE_POSITION,
+        S4205_MOVE_PLACE_POSITION_CHECK,
+        S4300_ALIGN_TOP_BACKWARD,
+        S4310_STACKER_BACKWARD,
+        S4320_UNCLAMP,
+        S4330_PICKER_DOWN,
+        S4340_VACUUM_OFF,
+        S4350_PICKER_UP,
+        S4360_VACUUM_CHECK,
+        S4370_TRAY_COUNT_SET,
+        S4999_PLACE_TRAY_END
+    }
+}

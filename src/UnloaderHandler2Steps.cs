@@ -1,0 +1,44 @@
+namespace TALVIZO
+{
+    /// <summary>
+    /// Steps of unloader handler 2, declared in the order the sequence runs them; S3230 and the first
+    /// S4220 run before the moves they precede.
+    /// </summary>
+    public enum UnloaderHandler2Steps
+    {
+        S0000_WAIT = 0,
+        S1000_MOVE_STAY_POSITION_START,
+        S1100_PICKER_UP,
+        S1200_MOVE_STAY_POSITION,
+        S1205_POSITION_CHECK,
+        S1999_MOVE_STAY_POSITION_END,
+
+        S2000_PICK_ABLATION_STAGE_1_START,
+        S2100_ABLATION_STAGE_1_POSITION_CHECK,
+        S2200_PICKER_UP,
+        S2210_MOVE_ABLATION_STAGE_1,
+        S2215_POSITION_CHECK,
+        S2220_PLACE_START,
+        S2225_PLACE_WAIT,
+        S2999_PICK_ABLATION_STAGE_1_END,
+
+        S3000_PICK_ABLATION_STAGE_2_START,
+        S3100_ABLATION_STAGE_2_POSITION_CHECK,
+        S3230_PICKER_UP,
+        S3200_MOVE_ABLATION_STAGE_2,
+        S3220_POSITION_CHECK,
+        S3300_PLACE_START,
+        S3310_PLACE_WAIT,
+        S3999_PICK_ABLATION_STAGE_2_END,
+
+        S4000_PLACE_AOI_STAGE_START,
+        S4100_ULD_HANDLER_1_POSITION_CHECK,
+        S4110_ULD_REVERSE_STAGE_POSITION_CHECK,
+        S4220_PICKER_UP,
+        S4200_MOVE_AOI_STAGE,
+        S4220_POSITION_CHECK,
+        S4300_PLACE_START,
+        S4310_PLACE_WAIT,
+        S4999_PLACE_AOI_STAGE_END,
+    }
+}
