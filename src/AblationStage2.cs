@@ -515,10 +515,10 @@ namespace TALVIZO
                     }
                     break;
                 case AblationStageSteps.S2100_FINE_ALIGN_STATUS_CHECK:
-                    // This step waits while ablation stage 1 is in its Y2 check/wait range. The
-                    // test depends on the numeric order of the AblationStage1Steps values, so
+                    // This step waits while ablation stage 1 reads its panel ID or fine aligns. The
+                    // test depends on the numeric order of the AblationStageSteps values, so
                     // reordering that enum changes which steps block here.
-                    if ((AblationStage1Steps.S1200_STAGE_Y2_CHECK <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStage1Steps.S1250_STAGE_Y2_WAIT_START)) break;
+                    if ((AblationStageSteps.S2300_READ_BCR_START <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStageSteps.S3999_FINE_ALIGN_END)) break;
 
                     Tact_Move.Start();
                     equipment.Write_Tact_Time_Log("Ablation Stage 2, Panel ID Reading [Start]");
@@ -582,9 +582,9 @@ namespace TALVIZO
                     break;
                 case AblationStageSteps.S3110_FINE_ALIGN_LEFT_START:
                     // The left vision request is held while ablation stage 1's step lies
-                    // numerically between these two AblationStage1Steps values. The test relies on
+                    // numerically between these two AblationStageSteps values. The test relies on
                     // that enum's ordering.
-                    if (AblationStage1Steps.S3000_FINE_ALIGN_LEFT_START <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStage1Steps.S2500_PANEL_UNLOAD_END) break;
+                    if (AblationStageSteps.S3120_FINE_ALIGN_LEFT_WAIT <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStageSteps.S3999_FINE_ALIGN_END) break;
 
                     if (equipment.process.fine_align.Stage2FineAlignLeftStart())
                     {
@@ -994,9 +994,10 @@ namespace TALVIZO
                 case AblationStageSteps.S4110_ABLATION_STATUS_CHECK:
                     // The left ablation waits until the ablation process is back in WAIT and
                     // ablation stage 1 is outside its laser range. That range test depends on the
-                    // numeric order of AblationStage1Steps.
+                    // numeric order of AblationStageSteps; it leaves out stage 1's S4110, which
+                    // waits on this stage, so the two stages never wait on each other there.
                     if (equipment.process.ablation.Step != AblationSteps.S0000_WAIT 
-                        || (AblationStage1Steps.S3200_LASER_Y_Y2_CHECK <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStage1Steps.S3700_LASER_Y_UNLOAD)) break;
+                        || (AblationStageSteps.S4120_ABLATION_LEFT_START <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStageSteps.S4999_ABLATION_END)) break;
 
                     Step = AblationStageSteps.S4120_ABLATION_LEFT_START;
                     break;
@@ -1141,10 +1142,10 @@ namespace TALVIZO
                     }
                     break;
                 case AblationStageSteps.S5110_PLASMA_STATUS_CHECK:
-                    // The left plasma start waits while ablation stage 1 is between its plasma Y1
-                    // check and its unload start. The test depends on the numeric order of
-                    // AblationStage1Steps.
-                    if ((AblationStage1Steps.S4000_PLASMA_Y1_CHECK <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStage1Steps.S4800_PANEL_UNLOAD_START)) break;
+                    // The left plasma start waits while ablation stage 1 is between its left plasma
+                    // start and its last plasma wait. The test depends on the numeric order of
+                    // AblationStageSteps.
+                    if ((AblationStageSteps.S5120_PLASMA_LEFT_START <= equipment.process.ablation_stage_1.Step && equipment.process.ablation_stage_1.Step <= AblationStageSteps.S5230_PLASMA_WAIT)) break;
 
                     Step = AblationStageSteps.S5120_PLASMA_LEFT_START;
                     break;

@@ -736,10 +736,10 @@ namespace TALVIZO
                     if (equipment.Mode.Measurement_Skip || ((!Stage1.IsExist || Panel1.Measurement_Ack) && (!Stage2.IsExist || Panel2.Measurement_Ack)))
                     {
                         // Measurement ends only while the first unloader handler is outside its
-                        // stage-unload steps (S3000 to S3999, both included). This keeps the stage
-                        // from leaving measurement while that handler is unloading a stage.
-                        if(equipment.unloader.Handler1.Step < Unloader_H1_Step.S3000_STAGE_UNLOAD_START || 
-                           Unloader_H1_Step.S3999_STAGE_UNLOAD_END < equipment.unloader.Handler1.Step)
+                        // measurement steps (S4000 to S4999, both included). This keeps the stage
+                        // from leaving measurement while that handler is measuring its panel.
+                        if(equipment.unloader.Handler1.Step < UnloaderHandler1Steps.S4000_MEASUREMENT_START || 
+                           UnloaderHandler1Steps.S4999_MEASUREMENT_END < equipment.unloader.Handler1.Step)
                         {
                             Step = AoiStageSteps.S2999_MEASUREMENT_END;
                         }                        

@@ -1,4 +1,3 @@
-using DIT.Log;
 using Keyence.AutoID.SDK;
 using System;
 using System.Windows.Forms;

@@ -104,8 +104,8 @@ namespace TALVIZO
 
         Thread communicationThread;
 
-        private Dictionary<En_Cim_Command, bool> Command_Acks = new Dictionary<En_Cim_Command, bool>();
-        private Dictionary<En_Cim_Command, bool> Command_Results = new Dictionary<En_Cim_Command, bool>();
+        private Dictionary<En_Cim_Command, bool> Command_Acks = Enum.GetValues(typeof(En_Cim_Command)).Cast<En_Cim_Command>().ToDictionary(c => c, c => false);
+        private Dictionary<En_Cim_Command, bool> Command_Results = Enum.GetValues(typeof(En_Cim_Command)).Cast<En_Cim_Command>().ToDictionary(c => c, c => false);
 
         public CIM_Server(Equipment _equip,int port=5571)
         {
@@ -235,21 +235,21 @@ namespace TALVIZO
                                     //Set system time
                                     if (SetLocalTime(ref sysTime))
                                     {
-                                        _equip.cim_server.Set_Command_Result(En_Cim_Command.ONLCK, false);
+                                        _equip.cim_server.Set_Command_Result(En_Cim_Command.TMSET, true);
                                         _ = SendCommand(r_command.Requester, string.Format("{0},{1},ACK,0", UID, cmd));
                                     }
                                     else
                                     {
-                                        _equip.cim_server.Set_Command_Result(En_Cim_Command.ONLCK, true);
+                                        _equip.cim_server.Set_Command_Result(En_Cim_Command.TMSET, false);
                                         _ = SendCommand(r_command.Requester, string.Format("{0},{1},ACK,1", UID, cmd));
                                     }
                                 }
                                 else
                                 {
-                                    _equip.cim_server.Set_Command_Result(En_Cim_Command.ONLCK, true);
+                                    _equip.cim_server.Set_Command_Result(En_Cim_Command.TMSET, false);
                                     _ = SendCommand(r_command.Requester, string.Format("{0},{1},ACK,1", UID, cmd));
                                 }
-                                _equip.cim_server.Set_Command_Ack(En_Cim_Command.ONLCK, true);
+                                _equip.cim_server.Set_Command_Ack(En_Cim_Command.TMSET, true);
                                 break;
 
                             case En_Cim_Command.INCRT:

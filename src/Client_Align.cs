@@ -131,8 +131,6 @@ namespace TALVIZO
             appender.Layout = patternLayout;
             appender.ActivateOptions();
 
-            log4net.ILog log_test = hier.GetLogger("VALNELIX_VISION_AOI_Vision");
-
             log4net.ILog file_logger =
                 log4net.LogManager.GetLogger("VALNELIX_VISION_Align_Vision");
             log4net.Repository.Hierarchy.Logger logger =

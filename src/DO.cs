@@ -1,6 +1,5 @@
 using MMCE_Test;
 using static MMCE_Test.NMCSDKLib;
-using SharedMemory;
 using System;
 using System.Collections.Generic;
 using System.Linq;

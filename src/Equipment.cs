@@ -479,7 +479,7 @@ namespace TALVIZO
             sm.Open();
 
             _user = new User_Info();
-            power_meter = new Power_Meter(this, "COM3");
+            power_meter = new Power_Meter(this, Get_Setting("POWER_METER_PORT", "COM3"));
             power_meter.Open();
 
             Create_Exception_logger();
@@ -495,20 +495,20 @@ namespace TALVIZO
             cim_mode = En_Cim_Mode.Offline;
 
             Board_Control = new Sharp_Board_Control(this);
-            LD_Tray_BCR = new BCR_Module("203.0.113.101");
+            LD_Tray_BCR = new BCR_Module(Get_Setting("LD_TRAY_BCR_IP", "203.0.113.101"));
 
-            Cell_ID_Left_BCR = new BCR_Module("203.0.113.102");
-            Cell_ID_Right_BCR = new BCR_Module("203.0.113.103");
+            Cell_ID_Left_BCR = new BCR_Module(Get_Setting("CELL_ID_LEFT_BCR_IP", "203.0.113.102"));
+            Cell_ID_Right_BCR = new BCR_Module(Get_Setting("CELL_ID_RIGHT_BCR_IP", "203.0.113.103"));
 
-            ULD_Tray_BCR = new BCR_Module("203.0.113.104");
+            ULD_Tray_BCR = new BCR_Module(Get_Setting("ULD_TRAY_BCR_IP", "203.0.113.104"));
 
             scanner = new Scanner(this);
 
             cim_server = new CIM_Server(this, 5571);
             cim_server.Open();
-            cim_client = new CIM_Client(this, "10.214.122.84", 5571);
-            Align_vision = new Client_Align(this, "203.0.113.11", 8119);
-            Aoi_vision = new Client_AOI(this, "203.0.113.12", 8119);
+            cim_client = new CIM_Client(this, Get_Setting("CIM_HOST_IP", "10.214.122.84"), int.Parse(Get_Setting("CIM_HOST_PORT", "5571")));
+            Align_vision = new Client_Align(this, Get_Setting("ALIGN_VISION_IP", "203.0.113.11"), 8119);
+            Aoi_vision = new Client_AOI(this, Get_Setting("AOI_VISION_IP", "203.0.113.12"), 8119);
             Align_vision.Connect();
             Aoi_vision.Connect();
 
@@ -547,6 +547,29 @@ namespace TALVIZO
             // Threads start last, after every unit, client and logger they use has been created.
             Thread_Init();
             Thread_Start();
+        }
+
+        /// <summary>
+        /// Reads a peer address setting under Registry_Path; when it is missing, the default is
+        /// written there and returned, as the managers do with their file paths.
+        /// </summary>
+        private string Get_Setting(string name, string default_value)
+        {
+            RegistryKey registry_key = Registry.CurrentUser.CreateSubKey(Registry_Path);
+            try
+            {
+                object value = registry_key.GetValue(name);
+                if (value == null)
+                {
+                    registry_key.SetValue(name, default_value);
+                    return default_value;
+                }
+                return value.ToString();
+            }
+            finally
+            {
+                registry_key.Close();
+            }
         }
 
         private string _programVersion = "001.001.001";

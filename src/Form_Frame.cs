@@ -272,7 +272,7 @@ namespace TALVIZO
             // RollingFileAppender로 일별 로그 설정 및 100 MB 사이즈 파일 최대 10개 설정
             fileappender.Name = "Position_Parameter_RoolingFile";
             fileappender.LockingModel = new FileAppender.MinimalLock();
-            fileappender.File = string.Format(@"D:\Logger\Position_Parameter\{0}\{1}\Position_Parameter.csv", DateTime.Now.Year, DateTime.Now.Month) ;
+            fileappender.File = @"D:\Logger\Position_Parameter\";
 
             // Log 위치
             fileappender.AppendToFile = true;

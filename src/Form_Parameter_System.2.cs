@@ -1,8 +1,6 @@
-using DITUtility;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SharpParameter;
 
 namespace TALVIZO
 {

@@ -1,9 +1,6 @@
 using log4net;
-using SocketCommunication.Communication;
 using System.Windows.Forms;
-using SocketCommunication.PLC;
 using DIT.SharedMemory;
-using PriteTo;
 
 namespace TALVIZO
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Navigation;
-using TALVIZO.ui_canvas;
 using static Navigation.Navigator;
 namespace TALVIZO
 {
@@ -641,14 +640,14 @@ namespace TALVIZO
             {
                 try
                 {
-                    // The whole form is disabled while the machine is in stop mode and re-enabled
+                    // The whole form is disabled while the machine is in auto mode and re-enabled
                     // in any other mode. The Enabled checks avoid setting the property again on
                     // every 100 ms tick.
-                    if (_Parent._equip.equip_mode == equipment_mode.stop && this.Enabled == true)
+                    if (_Parent._equip.equip_mode == En_Equipment_Mode.Auto && this.Enabled == true)
                     {
                         this.Enabled = false;
                     }
-                    else if (_Parent._equip.equip_mode != equipment_mode.stop && this.Enabled == false)
+                    else if (_Parent._equip.equip_mode != En_Equipment_Mode.Auto && this.Enabled == false)
                     {
                         this.Enabled = true;
                     }

@@ -236,7 +236,7 @@ namespace TALVIZO
             // The length covers the body only, never the 6 header bytes, so this 8-byte body makes
             // a 14-byte frame. BitConverter writes in host byte order.
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_RecipeChange));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_RecipeChange_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             // Goes into the receive queue, not onto the socket. The equipment side handles it as
@@ -263,7 +263,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_GrabReady));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_GrabReady_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -290,7 +290,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_GrabStart));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_GrabStart_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -304,7 +304,7 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
             // Always Film Judge, whatever the Seq Type combo shows.
-            int iSeqType = (int)Vision_SeqTyep.SEQ_Film_Judge;
+            int iSeqType = (int)VisionSeq.AVI_FILM;
             int iModuleIdx = ((rb_Align_Left.Checked == true) ? 0 : 1);
             int iResult = 1;
 
@@ -316,10 +316,10 @@ namespace TALVIZO
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
 
             // Left and right use different command codes; the body is the same for both.
-            if (iModuleIdx == (int)Vision_ModuleIdx.MODULE_LEFT)
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_FilmJudge_Ready_Left));
+            if (iModuleIdx == (int)VisionModule.LEFT)
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_FilmJudgeResult_Ack));
             else
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_FilmJudge_Ready_Right));
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_FilmJudgeResult_Ack1));
 
             clist.InsertRange(clist.Count, slist.ToArray());
 
@@ -357,10 +357,10 @@ namespace TALVIZO
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
 
-            if (iModuleIdx == (int)Vision_ModuleIdx.MODULE_LEFT)
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_Align_Left));
+            if (iModuleIdx == (int)VisionModule.LEFT)
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_AlignResult_Ack));
             else
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_Align_Right));
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_AlignResult_Ack1));
 
             clist.InsertRange(clist.Count, slist.ToArray());
 
@@ -388,7 +388,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iResult));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_MotorPos));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_MotorPosMove_Req));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -413,7 +413,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_UserCommand));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_UserCommand_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -436,7 +436,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_TimeSync));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_SystemTimeSync_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -451,7 +451,7 @@ namespace TALVIZO
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
             // The Align side sends a literal 1 as the PC id; the AOI side uses
-            // Vision_PcId.PCID_AOI.
+            // Vision_Controller.AOI.
             int iPcId = 1;
             // Sends the opposite of the shown heartbeat: "1" gives 0, any other text gives 1. Once
             // the label refreshes, each click flips it.
@@ -462,7 +462,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iHeartBeat));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_VisionAlive));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_Vision_Alive_Req));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Align_vision.commandlist.Enqueue(clist.ToArray());
@@ -483,7 +483,7 @@ namespace TALVIZO
         {
 
             // The AOI screen has a single seq type, so the combo is not read.
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iModuleIdx = (rb_AOI_Left.Checked == true) ? 0 : 1;
             // Panel direction is fixed at 1 here; only the camera angle follows the Short/Long
             // radio.
@@ -497,7 +497,7 @@ namespace TALVIZO
             // The grab ready bit and the module's measurement bit are both cleared before the
             // request.
             _Parent.sm.Set_Bit(Vision_Address.Measurement_Grab_Ready_Ack, false);
-            if (iModuleIdx == (int)Vision_ModuleIdx.MODULE_LEFT)
+            if (iModuleIdx == (int)VisionModule.LEFT)
                 _Parent.sm.Set_Bit(Vision_Address.Measurement_Left_Ack, false);
             else
                 _Parent.sm.Set_Bit(Vision_Address.Measurement_Right_Ack, false);
@@ -508,13 +508,13 @@ namespace TALVIZO
 
         private void btn_AOI_Grab_Start_Req_Click(object sender, EventArgs e)
         {
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iModuleIdx = ((rb_AOI_Left.Checked == true) ? 0 : 1);
             int iMarkIdx = ((rb_AOI_Mark_1.Checked == true) ? 0 : 1);
             double.TryParse(tb_AOI_Motor_Offset_X.Text, out double iOffsetX);
             double.TryParse(tb_AOI_Motor_Offset_Y.Text, out double iOffsetY);
 
-            if (iModuleIdx == (int)Vision_ModuleIdx.MODULE_LEFT)
+            if (iModuleIdx == (int)VisionModule.LEFT)
                 _Parent.sm.Set_Bit(Vision_Address.Measurement_Grab_Start_Left_Ack, false);
             else
                 _Parent.sm.Set_Bit(Vision_Address.Measurement_Grab_Start_Right_Ack, false);
@@ -537,7 +537,7 @@ namespace TALVIZO
 
         private void btn_AOI_User_Command_Req_Click(object sender, EventArgs e)
         {
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iModuleIdx = (rb_AOI_Left.Checked == true) ? 0 : 1;
             int.TryParse(tb_AOI_Pnl_Idx.Text, out int iPnlIdx);
             string sPnlId = tb_AOI_Panel_Id.Text;
@@ -571,7 +571,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_RecipeChange));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_RecipeChange_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -585,7 +585,7 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iAck = 1;
 
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iTime));
@@ -593,7 +593,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_GrabReady));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_GrabReady_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -607,7 +607,7 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iModuleIdx = (rb_AOI_Left.Checked == true) ? 0 : 1;
             int iAck = 1;
 
@@ -617,7 +617,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_GrabStart));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_GrabStart_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -656,10 +656,10 @@ namespace TALVIZO
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
 
-            if (iModuleIdx == (int)Vision_ModuleIdx.MODULE_LEFT)
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_AOIMeasurement_Left));
+            if (iModuleIdx == (int)VisionModule.LEFT)
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_MeasurementResult_Ack));
             else
-                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_AOIMeasurement_Right));
+                clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_MeasurementResult_Ack1));
 
             clist.InsertRange(clist.Count, slist.ToArray());
 
@@ -674,9 +674,9 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             // Always the left module; the Left/Right radio is not read.
-            int iModuleIdx = (int)Vision_ModuleIdx.MODULE_LEFT;
+            int iModuleIdx = (int)VisionModule.LEFT;
             int iResult = 1;
 
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iTime));
@@ -685,7 +685,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iResult));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_MotorPos));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_MotorPosMove_Req));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -702,7 +702,7 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
-            int iSeqType = (int)Vision_SeqTyep.SEQ_AOI_Measure;
+            int iSeqType = (int)VisionSeq.MEASUREMENT;
             int iAck = 1;
 
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iTime));
@@ -710,7 +710,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_UserCommand));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_UserCommand_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -730,7 +730,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iAck));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_TimeSync));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_SystemTimeSync_Ack));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());
@@ -744,7 +744,7 @@ namespace TALVIZO
             DateTime now = DateTime.Now;
             int iTime = int.Parse(String.Format("{0:d2}{1:d2}{2:d2}{3:d3}", now.Hour, now.Minute, now.Second, now.Millisecond));
 
-            int iPcId = (int)Vision_PcId.PCID_AOI;
+            int iPcId = (int)Vision_Controller.AOI;
             int iHeartBeat = lb_AOI_Heart_Beat.Text == "1" ? 0 : 1;
 
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iTime));
@@ -752,7 +752,7 @@ namespace TALVIZO
             slist.InsertRange(slist.Count, BitConverter.GetBytes(iHeartBeat));
 
             clist.InsertRange(clist.Count, BitConverter.GetBytes(slist.Count));
-            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)Vision_Command.V_Command.VACK_VisionAlive));
+            clist.InsertRange(clist.Count, BitConverter.GetBytes((short)PCProtocol.PC_Vision_Alive_Req));
             clist.InsertRange(clist.Count, slist.ToArray());
 
             _Parent._equip.Aoi_vision.commandlist.Enqueue(clist.ToArray());

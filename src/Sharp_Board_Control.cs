@@ -491,33 +491,33 @@ namespace TALVIZO
 
                 // Each axis block copies six fields into its own fixed shared memory addresses.
                 // The MotorAxis key and the address group must name the same axis.
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Status               ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].AxisStatus              );
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_ID              ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_0          ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_1          ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Position       ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Velocity       ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Status               ,   Motors[MotorAxis.LD_Tray_In_Port ].AxisStatus              );
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_ID              ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_0          ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_1          ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Position       ,   Motors[MotorAxis.LD_Tray_In_Port ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Velocity       ,   Motors[MotorAxis.LD_Tray_In_Port ].Velocity);
                                                                                                        
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Status               ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_ID             ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_Info_0         ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_Info_1         ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Actual_Position      ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Actual_Velocity      ,   Motors[MotorAxis.LD_Tray_Out_Port_Y].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Status               ,   Motors[MotorAxis.LD_Tray_Out_Port].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_ID             ,   Motors[MotorAxis.LD_Tray_Out_Port].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_Info_0         ,   Motors[MotorAxis.LD_Tray_Out_Port].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Error_Info_1         ,   Motors[MotorAxis.LD_Tray_Out_Port].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Actual_Position      ,   Motors[MotorAxis.LD_Tray_Out_Port].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Port_Actual_Velocity      ,   Motors[MotorAxis.LD_Tray_Out_Port].Velocity);
                                                                                                        
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Status                ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_ID              ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_Info_0          ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_Info_1          ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Actual_Position       ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Actual_Velocity       ,   Motors[MotorAxis.LD_Tray_In_Lift_Z ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Status                ,   Motors[MotorAxis.LD_Tray_In_Lift ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_ID              ,   Motors[MotorAxis.LD_Tray_In_Lift ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_Info_0          ,   Motors[MotorAxis.LD_Tray_In_Lift ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Error_Info_1          ,   Motors[MotorAxis.LD_Tray_In_Lift ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Actual_Position       ,   Motors[MotorAxis.LD_Tray_In_Lift ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Lift_Actual_Velocity       ,   Motors[MotorAxis.LD_Tray_In_Lift ].Velocity);
                                                                                                     
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Status               ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_ID             ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_Info_0         ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_Info_1         ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Actual_Position      ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Actual_Velocity      ,   Motors[MotorAxis.LD_Tray_Out_Lift_Z].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Status               ,   Motors[MotorAxis.LD_Tray_Out_Lift].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_ID             ,   Motors[MotorAxis.LD_Tray_Out_Lift].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_Info_0         ,   Motors[MotorAxis.LD_Tray_Out_Lift].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Error_Info_1         ,   Motors[MotorAxis.LD_Tray_Out_Lift].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Actual_Position      ,   Motors[MotorAxis.LD_Tray_Out_Lift].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_Out_Lift_Actual_Velocity      ,   Motors[MotorAxis.LD_Tray_Out_Lift].Velocity);
                                                                                                     
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_TR_X_Status                   ,   Motors[MotorAxis.LD_Tray_TR_X      ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_TR_X_Error_ID                 ,   Motors[MotorAxis.LD_Tray_TR_X      ].ErrorID);
@@ -554,21 +554,19 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Handler_2_Y_Actual_Position        ,   Motors[MotorAxis.LD_Handler_2_Y    ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Handler_2_Y_Actual_Velocity        ,   Motors[MotorAxis.LD_Handler_2_Y    ].Velocity);
                                                                                                     
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Status                 ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_ID               ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_0           ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_1           ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Position        ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Velocity        ,   Motors[MotorAxis.LD_Tray_In_Port_Y ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Status                 ,   Motors[MotorAxis.LD_Tray_In_Port ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_ID               ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_0           ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Error_Info_1           ,   Motors[MotorAxis.LD_Tray_In_Port ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Position        ,   Motors[MotorAxis.LD_Tray_In_Port ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Tray_In_Port_Actual_Velocity        ,   Motors[MotorAxis.LD_Tray_In_Port ].Velocity);
 
-                // The Z_1_Y, Z_2_Y and T_n_Axis enum members are published under addresses without
-                // those suffixes. Match by the text before the suffix when adding an axis.
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].AxisStatus              );
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_Info_0      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_Info_1      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1_Y].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].AxisStatus              );
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_Info_0      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Error_Info_1      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_1_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_1].Velocity);
                                                                               
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_1_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_R_1     ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_1_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_R_1     ].ErrorID);
@@ -577,12 +575,12 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_1_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_R_1     ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_1_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_R_1     ].Velocity);
                                                                               
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_Info_0      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_Info_1      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2_Y   ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_Info_0      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Error_Info_1      ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_Z_2_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_Z_2   ].Velocity);
                                                                               
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_2_Status            ,   Motors[MotorAxis.LD_Rotation_Unit_R_2     ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_2_Error_ID          ,   Motors[MotorAxis.LD_Rotation_Unit_R_2     ].ErrorID);
@@ -591,47 +589,47 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_2_Actual_Position   ,   Motors[MotorAxis.LD_Rotation_Unit_R_2     ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.LD_Rotation_Unit_R_2_Actual_Velocity   ,   Motors[MotorAxis.LD_Rotation_Unit_R_2     ].Velocity);
                                                                               
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_X_1_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_X_1 ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_Y_1_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_Y_1 ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_T_1_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Status             ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_1_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_T_1 ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_X_2_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_X_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_X_2 ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_Y_2_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_Y_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_Y_2 ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_T_2_Axis ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Status             ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_ID           ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_Info_0       ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Error_Info_1       ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Actual_Position    ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.Pre_Align_Stage_T_2_Actual_Velocity    ,   Motors[MotorAxis.Pre_Align_Stage_T_2 ].Velocity);
                                                                                                         
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.Ablation_X_Status                     ,   Motors[MotorAxis.Ablation_X            ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.Ablation_X_Error_ID                   ,   Motors[MotorAxis.Ablation_X            ].ErrorID);
@@ -689,12 +687,12 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.AOI_Stage_T_2_Actual_Position         ,   Motors[MotorAxis.AOI_Stage_T_2             ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.AOI_Stage_T_2_Actual_Velocity         ,   Motors[MotorAxis.AOI_Stage_T_2             ].Velocity);
                                                                                                         
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].AxisStatus              );
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_Info_0    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_Info_1    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Actual_Position ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Actual_Velocity ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1_Y   ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].AxisStatus              );
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_Info_0    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Error_Info_1    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Actual_Position ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_1_Actual_Velocity ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_1   ].Velocity);
                                                                        
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_1_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_R_1     ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_1_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_R_1     ].ErrorID);
@@ -703,12 +701,12 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_1_Actual_Position ,   Motors[MotorAxis.ULD_Rotation_Unit_R_1     ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_1_Actual_Velocity ,   Motors[MotorAxis.ULD_Rotation_Unit_R_1     ].Velocity);
                                                                        
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_Info_0    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_Info_1    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Actual_Position ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Actual_Velocity ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2_Y   ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_Info_0    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Error_Info_1    ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Actual_Position ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_Z_2_Actual_Velocity ,   Motors[MotorAxis.ULD_Rotation_Unit_Z_2   ].Velocity);
                                                                        
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_2_Status          ,   Motors[MotorAxis.ULD_Rotation_Unit_R_2     ].AxisStatus);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Rotation_Unit_R_2_Error_ID        ,   Motors[MotorAxis.ULD_Rotation_Unit_R_2     ].ErrorID);
@@ -773,19 +771,19 @@ namespace TALVIZO
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_TR_X_Actual_Position         ,   Motors[MotorAxis.ULD_Tray_TR_X			   ].Position);
                 _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_TR_X_Actual_Velocity         ,   Motors[MotorAxis.ULD_Tray_TR_X			   ].Velocity);
                                                                                                        
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Status               ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_ID             ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_Info_0         ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_Info_1         ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Actual_Position      ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Actual_Velocity      ,   Motors[MotorAxis.ULD_Tray_OK_Port_Y	   ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Status               ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_ID             ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_Info_0         ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Error_Info_1         ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Actual_Position      ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_OK_Port_Actual_Velocity      ,   Motors[MotorAxis.ULD_Tray_OK_Port	   ].Velocity);
 	                                                                                                   
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Status               ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].AxisStatus);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_ID             ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].ErrorID);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_Info_0         ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].ErrorInfo0);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_Info_1         ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].ErrorInfo1);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Actual_Position      ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].Position);
-                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Actual_Velocity      ,   Motors[MotorAxis.ULD_Tray_IN_Port_Y	   ].Velocity);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Status               ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].AxisStatus);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_ID             ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].ErrorID);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_Info_0         ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].ErrorInfo0);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Error_Info_1         ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].ErrorInfo1);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Actual_Position      ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].Position);
+                _equip.sm.Set_Value(RS_Automation_Motor_Address.ULD_Tray_IN_Port_Actual_Velocity      ,   Motors[MotorAxis.ULD_Tray_IN_Port	   ].Velocity);
                 #endregion
 
 

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 
 using log4net;
 
-using VALNELIX_COMMON.Command;
-using VALNELIX_COMMON.File;
-
 namespace TALVIZO
 {
     public class Tray_QR_Code_Command : Form

@@ -1,5 +1,4 @@
 using DIT.SharedMemory;
-using SHARP_CLAS_SYNC_DATA;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,6 +1,6 @@
 // Part of the stand-in for the motion/IO board's library MMCE_Test.NMCSDKLib (stubs/NMCSDKLib.cs):
 // one servo axis of the board. Moves take distance / velocity seconds and end exactly on the target;
-// homing takes Home_Seconds and ends at position 0. Callers hold NMCSDKLib's lock.
+// homing takes Home_Seconds and ends at the home position given. Callers hold NMCSDKLib's lock.
 using System;
 using System.Diagnostics;
 
@@ -143,12 +143,12 @@ namespace MMCE_Test
             Kind = Motion.Continuous;
         }
 
-        public void Home()
+        public void Home(double position)
         {
             double from = Commanded_Position;
             Start = from;
-            Target = 0;
-            Velocity = -from / Home_Seconds;
+            Target = position;
+            Velocity = (position - from) / Home_Seconds;
             Duration = Home_Seconds;
             Started = Now;
             Homed = false;

@@ -86,7 +86,9 @@ namespace TALVIZO.Screen
             this.btn_Key_Switch = new System.Windows.Forms.Button();
             this.btn_Pause = new System.Windows.Forms.Button();
             this.btn_Start = new System.Windows.Forms.Button();
+#if WPF
             this.el_Main_Animation = new System.Windows.Forms.Integration.ElementHost();
+#endif
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
@@ -920,6 +922,7 @@ namespace TALVIZO.Screen
             this.btn_Start.Text = "START";
             this.btn_Start.UseVisualStyleBackColor = false;
             this.btn_Start.Click += new System.EventHandler(this.btn_Start_Click);
+#if WPF
             // 
             // el_Main_Animation
             // 
@@ -929,6 +932,7 @@ namespace TALVIZO.Screen
             this.el_Main_Animation.TabIndex = 7;
             this.el_Main_Animation.Text = "elementHost1";
             this.el_Main_Animation.Child = null;
+#endif
             // 
             // label8
             // 
@@ -974,7 +978,9 @@ namespace TALVIZO.Screen
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1920, 850);
+#if WPF
             this.Controls.Add(this.el_Main_Animation);
+#endif
             this.Controls.Add(this.panel4);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
@@ -998,7 +1004,9 @@ namespace TALVIZO.Screen
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel4;
+#if WPF
         private System.Windows.Forms.Integration.ElementHost el_Main_Animation;
+#endif
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button btn_Door_Open;
         private System.Windows.Forms.Button btn_Stop;

@@ -1,6 +1,8 @@
 using DIT.SharedMemory;
 using TALVIZO.Screen;
+#if WPF
 using TALVIZO.WPFControl;
+#endif
 using System;
 using System.Drawing;
 using System.Threading;
@@ -12,7 +14,9 @@ namespace TALVIZO.Screen
     {
         private Form_Frame _Parent;
         private Equipment _equip;
+#if WPF
         private Main_UserControl UserControl;
+#endif
         private Thread UI_Update_Th;
         private Thread Data_Update_Th;
 
@@ -40,8 +44,10 @@ namespace TALVIZO.Screen
 
             // The WPF animation control is hosted through the ElementHost. User_Control_Update
             // drives it every UI pass.
+#if WPF
             UserControl = new Main_UserControl(_Parent);
             el_Main_Animation.Child = UserControl;
+#endif
             Init_Tact_Time_UI();
             ThreadInit();
         }
@@ -691,7 +697,9 @@ namespace TALVIZO.Screen
                         btn_ULD_Ng_Tray.Text = resLanguage.ULD_NG_Tray_Bwd;
                     }
 
+#if WPF
                     User_Control_Update();
+#endif
                     Update_Recipe_UI();
                     UpdateTactTimeUI();
 
@@ -754,6 +762,7 @@ namespace TALVIZO.Screen
             label7.Text = string.Format("{0:f3}", _equip.unloader.TactTime.Seconds);
         }
 
+#if WPF
         /// <summary>
         /// When Get_Dispatcher_Access returns false, the whole animation refresh is skipped for
         /// this tick.
@@ -764,21 +773,21 @@ namespace TALVIZO.Screen
 
             SharedMemory sm = _Parent.sm;
 
-            UserControl.Set_LD_Tray_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Tray_X].Position);
+            UserControl.Set_LD_Tray_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Tray_TR_X].Position);
             UserControl.Set_LD_Handler_1_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Handler_1_X].Position);
             UserControl.Set_LD_Handler_1_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Handler_1_Y].Position);
             UserControl.Set_LD_Handler_2_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Handler_2_X].Position);
             UserControl.Set_LD_Handler_2_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.LD_Handler_2_Y].Position);
-            UserControl.Set_Ablation_Stage_1_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_Stage_1_Y].Position);
-            UserControl.Set_Ablation_Stage_2_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_Stage_2_Y].Position);
-            UserControl.Set_Fine_Align_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Fine_Align].Position);
-            UserControl.Set_Ablation_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_Laser].Position);
-            UserControl.Set_Plasma_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Plasma].Position);
+            UserControl.Set_Ablation_Stage_1_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_Y_1].Position);
+            UserControl.Set_Ablation_Stage_2_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_Y_2].Position);
+            UserControl.Set_Fine_Align_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Fine_Align_X].Position);
+            UserControl.Set_Ablation_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Ablation_X].Position);
+            UserControl.Set_Plasma_Position(_Parent._equip.Board_Control.Motors[MotorAxis.Plasma_X].Position);
             UserControl.Set_ULD_Handler_2_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Handler_2_X].Position);
             UserControl.Set_ULD_Handler_2_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Handler_2_Y].Position);
             UserControl.Set_ULD_Handler_1_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Handler_1_X].Position);
             UserControl.Set_ULD_Handler_1_Y_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Handler_1_Y].Position);
-            UserControl.Set_ULD_Tray_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Tray_X].Position);
+            UserControl.Set_ULD_Tray_X_Position(_Parent._equip.Board_Control.Motors[MotorAxis.ULD_Tray_TR_X].Position);
 
 
             UserControl.Set_Door_1_Open(sm.Get_Bit(Input_Memory_Address.Safety_Door_Open_1));
@@ -866,6 +875,7 @@ namespace TALVIZO.Screen
             UserControl.Set_ULD_Tray_Ng_Tray_Empty(_Parent._equip.UnloaderNgTrayCount > 0 ? false : true);
             UserControl.Set_ULD_Tray_Ok_Tray_Empty(_Parent._equip.UnloaderOkTrayCount > 0 ? false : true);
         }
+#endif
 
         private void Update_Recipe_UI()
         {

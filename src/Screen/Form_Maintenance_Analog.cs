@@ -1,5 +1,4 @@
 using DIT.SharedMemory;
-using TORROZO.TIS.LOG;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

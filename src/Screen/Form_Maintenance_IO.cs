@@ -1,4 +1,3 @@
-using TALVIZO.SubForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -54,7 +54,7 @@ namespace TALVIZO.Screen
                 this.lb_Load_Tray_TR.Text = resLanguage.LOAD_TRAY_TR;
                 this.lb_Load_Handler_1.Text = resLanguage.LOAD_HANDLER_1;
                 this.lb_Load_Handler_2.Text = resLanguage.LOAD_HANDLER_2;
-                this.lb_Load_Reverse.Text = resLanguage.UNLOADER_REVERSE;
+                this.lb_Load_Reverse.Text = resLanguage.LOADER_REVERSE;
                 this.lb_Pre_Align_Stage.Text = resLanguage.Pre_Align_Stage;
 
                 this.lb_Fine_Align_X.Text = resLanguage.Fine_Align_X;

@@ -223,7 +223,7 @@ namespace TALVIZO.Screen
                 lb_Equipment_Info.Text = resLanguage.Equipment_Info;
                 lb_Program_Name.Text = resLanguage.Program_Name;
                 lb_Program_version.Text = resLanguage.Program_Version;
-                lb_Line_name.Text = resLanguage.Program_Name;
+                lb_Line_name.Text = resLanguage.Line_Name;
                 lb_Device_ID.Text = resLanguage.Device_ID;
                 lb_Prototype_Name.Text = resLanguage.Prototype_Name;
                 lb_Purpose_Code.Text = resLanguage.Prupose_Code;

@@ -3,17 +3,9 @@ using System.Threading;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
-using TALVIZO.Classes;
-using TALVIZO.Modules.Const;
 
 using Timer = System.Windows.Forms.Timer;
 using DIT.SharedMemory;
-using TALVIZO.Screen.ViewModel;
-using TALVIZO.Modules.FileLog;
-using TALVIZO.Modules.Define;
-using static TALVIZO.Modules.Define.cDefine;
-using TALVIZO.Define_Sequence;
-using TALVIZO.Modules.ObjectPlus;
 
 namespace TALVIZO.Screen
 {

@@ -1,12 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TALVIZO.Common;
 using DIT.SharedMemory;
-using TALVIZO.Recipe;
-using TALVIZO.Machine;
-using TALVIZO.Log;
-using SocketCommunication;
 using System.Timers;
 
 namespace TALVIZO.Screen

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 
-using TALVIZO.Utility;
 
 namespace TALVIZO.Screen
 {

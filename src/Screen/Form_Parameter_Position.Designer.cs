@@ -334,7 +334,7 @@ namespace TALVIZO.Screen
 
         private void btn_All_Error_Reset_Click(object sender, EventArgs e)
         {
-            foreach (EvlaTo.BaseModel.Axis item in _Parent._equip.Board_Control.Motors.Values)
+            foreach (Axis item in _Parent._equip.Board_Control.Motors.Values)
             {
                 item.MC_Error_Reset();
             }
@@ -342,7 +342,7 @@ namespace TALVIZO.Screen
 
         private void btn_All_Amp_On_Click(object sender, EventArgs e)
         {
-            foreach (EvlaTo.BaseModel.Axis item in _Parent._equip.Board_Control.Motors.Values)
+            foreach (Axis item in _Parent._equip.Board_Control.Motors.Values)
             {
                 item.Amp_On();
             }
@@ -466,11 +466,11 @@ namespace TALVIZO.Screen
                 try
                 {
 
-                    if ((_Parent._equip.equip_mode == EquipMode_Rans.MANUAL) && this.Enabled)
+                    if ((_Parent._equip.equip_mode == En_Equipment_Mode.Auto) && this.Enabled)
                     {
                         this.Enabled = false;
                     }
-                    else if ((_Parent._equip.equip_mode != EquipMode_Rans.MANUAL) && !this.Enabled)
+                    else if ((_Parent._equip.equip_mode != En_Equipment_Mode.Auto) && !this.Enabled)
                     {
                         this.Enabled = true;
                     }
@@ -515,7 +515,7 @@ namespace TALVIZO.Screen
             lb_Motor_Axis.Text = string.Format("{0}", (ushort)selected_parameter.Motor_Axis);
             lb_Motor_Name.Text = string.Format("{0}", selected_parameter.Motor_Axis);
 
-            EvlaTo.BaseModel.Axis motor = _Parent._equip.Board_Control.Motors[selected_parameter.Motor_Axis];
+            Axis motor = _Parent._equip.Board_Control.Motors[selected_parameter.Motor_Axis];
 
             lb_Current_Position.Text = string.Format("{0:000.000}", motor.Position);
             lb_Current_Speed.Text = string.Format("{0:000.000}:", motor.Velocity);

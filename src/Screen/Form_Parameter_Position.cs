@@ -1,4 +1,3 @@
-using Dit.Framework.PLC.ACS_CLAS;
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -1,4 +1,3 @@
-using TORROZO.TIS.LOG;
 using Navigation;
 using System;
 using System.Drawing;

@@ -8,8 +8,6 @@ using System.Windows.Shapes;
 using DIT.SharedMemory;
 #endregion
 
-using DIT.Log;
-
 namespace TALVIZO.WPFControl
 {
     /// <summary>

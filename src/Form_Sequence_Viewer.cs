@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace TALVIZO
+{
+    /// <summary>
+    /// Nothing in the program shows this window or says what it lists, so it holds no controls
+    /// yet; the frame only builds and disposes it.
+    /// </summary>
+    public partial class Form_Sequence_Viewer : Form
+    {
+        Form_Frame _Parent;
+
+        public Form_Sequence_Viewer(Form_Frame _Parent)
+        {
+            InitializeComponent();
+
+            this._Parent = _Parent;
+        }
+    }
+}
