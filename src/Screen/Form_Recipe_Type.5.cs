@@ -1207,9 +1207,5 @@ namespace TALVIZO.Screen
             _VisionInfo_Recipe.Params["cb_AoiMark34Use"] = (cb_AoiMark34Use.Checked == true ? 1 : 0);
         }
 
-        /// <summary>
-        /// Every TextBox Name set here doubles as a Params key in the recipe handlers. The tray
-        /// panel starts disabled and is enabled only by Init_Tray_Info_Recipe_Display.
-        /// </summary>
     }
 }

@@ -6,6 +6,10 @@ namespace TALVIZO.Screen
 {
     partial class Form_Recipe_Type
     {
+        /// <summary>
+        /// Every TextBox Name set here doubles as a Params key in the recipe handlers. The tray
+        /// panel starts disabled and is enabled only by Init_Tray_Info_Recipe_Display.
+        /// </summary>
         private void InitializeComponent()
         {
             pnl_Tray_Info_Recipe = new Panel();
