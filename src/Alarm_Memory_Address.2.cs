@@ -341,5 +341,6 @@ namespace TALVIZO
         public static SharedmemoryAddressInfo AL_0965_ABLATION_STAGE_2_1_PANEL_ID_MISS_MATCH_ERROR = new SharedmemoryAddressInfo(2830, MemberTypes.C, 1);
         public static SharedmemoryAddressInfo AL_0966_ABLATION_STAGE_2_2_PANEL_ID_MISS_MATCH_ERROR = new SharedmemoryAddressInfo(2831, MemberTypes.C, 1);
         public static SharedmemoryAddressInfo AL_0970_CLEANING_TIME = new SharedmemoryAddressInfo(2832, MemberTypes.C, 1);
+        public static SharedmemoryAddressInfo AL_0599_LD_TRAY_OUT_ALIGN_Y_2_FWD_SENSOR_CHECK = new SharedmemoryAddressInfo(2833, MemberTypes.C, 1);
     }
 }

@@ -53,7 +53,6 @@ namespace TALVIZO
             this.nud_Count.Name = "nud_Count";
             this.nud_Count.Size = new System.Drawing.Size(100, 25);
             this.nud_Count.TabIndex = 2;
-            this.nud_Count.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // btn_OK
             // 

@@ -80,7 +80,7 @@ namespace TALVIZO
             myAppender.AppendToFile = true;
             // The folder path plus this pattern gives one file per day, under a year folder, named
             // Exception_MM.dd.log.
-            myAppender.DatePattern = @"yyyy\\\'Exception'_MM.dd'.log'";
+            myAppender.DatePattern = @"yyyy\\'Exception'_MM.dd'.log'";
             // Composite rolls on both date and size. A day's file is split at 100MB, with up to 10
             // numbered backups kept.
             myAppender.RollingStyle = RollingFileAppender.RollingMode.Composite;
