@@ -14,11 +14,7 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 # WPF compile check first: the plain build after it rebuilds src without WPF (same obj folder).
-if grep -q 'NotYetBuilt Include="WPFControl' src/TALVIZO.csproj; then
-    echo "WPF check skipped: the WPF control is not built yet (NotYetBuilt)"
-else
-    dotnet build src/TALVIZO.csproj -nologo -clp:ErrorsOnly -p:WPF=true
-fi
+dotnet build src/TALVIZO.csproj -nologo -clp:ErrorsOnly -p:WPF=true
 dotnet build TALVIZO.sln -nologo -clp:ErrorsOnly
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)

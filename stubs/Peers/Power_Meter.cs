@@ -1,13 +1,13 @@
 // Stand-in for the laser power meter that Power_Meter.cs drives over a serial line (9600 8N1).
-// It opens the peer end of a socat pty pair whose other end is the program's port. Commands end in
-// CRLF, answers in CRLF (Power_Meter strips "\r\n" before comparing): "SYSTem:STATus?" -> status,
-// "CONFigure:MEASure <mode>" sets the mode, "CONFigure:MEASure?" -> the mode, "CONFigure:ZERO"
-// (no answer), "READ?" -> "power,x,y,flag,timestamp". Status, power, x, y and flag come from its
-// input file, read again for every command.
-// Usage: Power_Meter <serial port> <input file>
+// It opens the peer end of a socat pty pair whose other end is the program's port, as a file (the
+// pair is raw; Mono's SerialPort cannot open a pty). Commands end in CRLF, answers too (Power_Meter
+// strips "\r\n" before comparing): "SYSTem:STATus?" -> status, "CONFigure:MEASure <mode>" sets the
+// mode, "CONFigure:MEASure?" -> the mode, "CONFigure:ZERO" (no answer), "READ?" ->
+// "power,x,y,flag,timestamp". Status, power, x, y and flag come from its input file, read again for
+// every command.
+// Usage: Power_Meter <pty> <input file>
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.Text;
 
 namespace Peers
@@ -18,22 +18,31 @@ namespace Peers
         {
             if (args.Length < 2)
             {
-                Console.WriteLine("Usage: Power_Meter <serial port> <input file>");
+                Console.WriteLine("Usage: Power_Meter <pty> <input file>");
                 return;
             }
             string input_file = args[1];
             string mode = "W";
             DateTime start = DateTime.Now;
 
-            SerialPort port = new SerialPort(args[0], 9600, Parity.None, 8, StopBits.One);
-            port.Encoding = Encoding.ASCII;
-            port.Open();
+            // socat makes the pair as it starts: wait a little for it.
+            for (int i = 0; i < 50 && !File.Exists(args[0]); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            // One stream each way: a read-write FileStream on a pty writes read-ahead bytes back.
+            FileStream input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            FileStream output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             Log("open on " + args[0] + ", input " + input_file);
 
             StringBuilder command = new StringBuilder();
             while (true)
             {
-                int b = port.ReadByte();
+                int b = input.ReadByte();
+                if (b < 0)
+                {
+                    throw new IOException("the pty was closed");
+                }
                 if (b != '\n')
                 {
                     if (b != '\r')
@@ -68,7 +77,9 @@ namespace Peers
                 Log("<- " + text + (reply != null ? "  -> " + reply : ""));
                 if (reply != null)
                 {
-                    port.Write(reply + "\r\n");
+                    byte[] bytes = Encoding.ASCII.GetBytes(reply + "\r\n");
+                    output.Write(bytes, 0, bytes.Length);
+                    output.Flush();
                 }
             }
         }
