@@ -20,4 +20,4 @@ dotnet build TALVIZO.sln -nologo -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 home=$(mktemp -d)
 trap 'rm -rf "$home"' EXIT
-HOME="$home" xvfb-run -a mono "$runner" tests/bin/Debug/net48/TALVIZO.Tests.dll -noappdomain -parallel none
+HOME="$home" xvfb-run -a mono "$runner" tests/bin/Debug/net48/TALVIZO.Tests.dll -noshadow -parallel none
