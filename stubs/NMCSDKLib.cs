@@ -647,6 +647,11 @@ namespace MMCE_Test
                 Add_Wire(output_Index, row, false);
             foreach (string[] row in NMCSDKLib_Wiring.Pushes)
                 Add_Wire(output_Index, row, true);
+
+            // Every output starts OFF, so each single-valve cylinder rests where its valve OFF puts it.
+            foreach (Wire wire in Wires.Values.SelectMany(w => w).Where(w => !w.Holds))
+                foreach (int input in wire.Broken)
+                    Set_Input(input, true);
         }
 
         private static void Add_Wire(Dictionary<string, int> output_Index, string[] row, bool holds)

@@ -206,7 +206,8 @@ namespace MMCE_Test
         };
 
         /// <summary>
-        /// Inputs that read ON at power-up; every other input reads OFF.
+        /// Inputs that read ON at power-up besides the sensors of the cylinders at rest; every other
+        /// input reads OFF.
         /// </summary>
         internal static readonly string[] On_At_Start =
         {

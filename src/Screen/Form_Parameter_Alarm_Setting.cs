@@ -264,8 +264,8 @@ namespace TALVIZO.Screen
         {
             // With no visible cell (an empty list) this returns early, so colours and
             // defferentList stay as they are.
-            if (dgv_Alarm_list.FirstDisplayedCell == null) return;
-            int firstIndex = dgv_Alarm_list.FirstDisplayedCell.RowIndex;
+            if (dgv_Alarm_list.FirstDisplayedScrollingRowIndex < 0) return;
+            int firstIndex = dgv_Alarm_list.FirstDisplayedScrollingRowIndex;
             // Needs a selected row. Cell 0 is read as an int and later used as the row index to
             // reselect.
             int selectIndex = (int)dgv_Alarm_list.SelectedRows[0].Cells[0].Value;
