@@ -9,6 +9,15 @@ exe=src/bin/Debug/net48/TALVIZO.exe
 peers_exe=stubs/Peers/bin/Debug/net48/Peers.exe
 run=$root/run
 
+need=()
+for p in mono-devel libgdiplus xvfb xauth socat openbox fonts-urw-base35 fonts-droid-fallback fonts-nanum; do
+    dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
+done
+if [ ${#need[@]} -gt 0 ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+
 [ -f "$exe" ] || dotnet build TALVIZO.sln -nologo -clp:ErrorsOnly
 [ -f "$peers_exe" ] || dotnet build stubs/Peers/Peers.csproj -nologo -clp:ErrorsOnly
 
@@ -36,6 +45,20 @@ fi
 cp -n stubs/data/* "$run/"
 touch "$run/board-inputs.txt"
 
+# The screens scale by their font (AutoScaleMode.Font, designed at 7 x 12). Mono's default font measures
+# 7 x 14 and would stretch every screen; URW Gothic measures 7 x 12.
+mkdir -p "$run/home/.config/fontconfig"
+cat > "$run/home/.config/fontconfig/fonts.conf" <<'FONTS'
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+  <match target="pattern">
+    <test name="family"><string>Microsoft Sans Serif</string></test>
+    <edit name="family" mode="assign" binding="strong"><string>URW Gothic</string></edit>
+  </match>
+</fontconfig>
+FONTS
+
 # The power meter's serial line: a pty pair, the program's end at run/tty-power-meter.
 [ -f "$run/serial_lines.so" ] || gcc -shared -fPIC -o "$run/serial_lines.so" stubs/serial_lines.c -ldl
 
@@ -59,5 +82,6 @@ program=(env HOME="$run/home" LD_PRELOAD="$run/serial_lines.so" mono "$root/$exe
 if [ -n "${DISPLAY:-}" ]; then
     "${program[@]}"
 else
-    xvfb-run -a -s "-screen 0 1920x1080x24" "${program[@]}"
+    # A window manager on the virtual display, so that TopMost windows (the login) stay above the frame.
+    xvfb-run -a -s "-screen 0 1920x1080x24" bash -c 'openbox & exec "$@"' openbox-then "${program[@]}"
 fi

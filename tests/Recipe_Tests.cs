@@ -79,7 +79,7 @@ namespace TALVIZO.Tests
             list.GetType().GetMethod("OnClick", Any).Invoke(list, new object[] { EventArgs.Empty });
         }
 
-        // Job 13, tray: New, edit (red until Save), Save writes the XML, Copy, Apply, Delete.
+        // Job 13, tray: New, rows (row controls and cell previews), red until Save, the XML, Delete.
         [Fact]
         public void Tray_Recipe_New_Edit_Save_Copy_Apply_Delete()
         {
@@ -97,13 +97,64 @@ namespace TALVIZO.Tests
             TextBox row = Get<TextBox>(screen, "tb_LD_Tray_In_Row");
             row.Text = "3";
             Assert.Equal(Color.Red, row.BackColor);
+            Assert.Equal(3, Get<Panel>(screen, "pnl_LD_Tray_In_Cell").Controls.Count);
+            // A decimal being typed is not rewritten under the caret; the Operator may not edit it.
+            TextBox pitch = Get<TextBox>(screen, "tb_LD_Tray_In_Tray_Pitch");
+            Assert.False(pitch.Enabled);
+            pitch.Text = "12.";
+            Assert.Equal("12.", pitch.Text);
+            pitch.Text = "12.5";
             Click(screen, "btn_Tray_Info_Recipe_Save_Click");
             Assert.Equal(Color.White, Get<TextBox>(screen, "tb_LD_Tray_In_Row").BackColor);
+            Assert.Contains("<LD_Tray_In_Tray_Pitch>12.5</LD_Tray_In_Tray_Pitch>", File.ReadAllText(Path.Combine(folder, "T_Job13.xml")));
             Assert.Equal(3, Tray_Info_Manager.Instance.Get_Recipe("T_Job13").LD_Tray_In_Row);
             Assert.Contains("<LD_Tray_In_Row>3</LD_Tray_In_Row>", File.ReadAllText(Path.Combine(folder, "T_Job13.xml")));
 
             Click(screen, "btn_Tray_Info_Recipe_Delete_Click");
             Assert.False(File.Exists(Path.Combine(folder, "T_Job13.xml")));
+        }
+            // Job 14: a main recipe with the four sub-recipes chosen in the combos, saved and applied, is
+        // the one the equipment reads back.
+        [Fact]
+        public void Main_Recipe_Choose_Save_Apply_Is_Read_Back_By_Equipment()
+        {
+            Form_Frame frame = Program_Fixture.Frame;
+            Form_Recipe_Main screen = frame.Screen_Recipe_Main;
+            Open("Recipe", "Main");
+            Tray_Info_Manager.Instance.Create_Recipe("T_Job14");
+            Vision_Info_Manager.Instance.Create_Recipe("V_Job14");
+            Process_Info_Manager.Instance.Create_Recipe("P_Job14");
+            Panel_Type_Info_Manager.Instance.Create_Recipe("N_Job14");
+            object before;
+            frame.sm.Get_Value(Process_Memory_Address.Main_Recipe_Name, out before);
+            try
+            {
+                Click(screen, "btn_Main_Recipe_New_Click", "M_Job14");
+                Click(screen, "btn_Main_Recipe_Refresh_Click");
+                Select(Get<ListView>(screen, "lv_Main_Recipes"), "M_Job14");
+                Get<ComboBox>(screen, "cbb_Tray_Info_Recipe").SelectedItem = "T_Job14";
+                Get<ComboBox>(screen, "cbb_Vision_Info_Recipe").SelectedItem = "V_Job14";
+                Get<ComboBox>(screen, "Cbb_Process_Info_Recipe").SelectedItem = "P_Job14";
+                Get<ComboBox>(screen, "cbb_Panel_Type_Info_Recipe").SelectedItem = "N_Job14";
+                Click(screen, "btn_Main_Recipe_Save_Click");
+                Click(screen, "btn_Main_Recipe_Apply_Click");
+
+                Main_Recipe applied = frame._equip.Cur_Main_Recipe;
+                Assert.Equal("M_Job14", applied.Name);
+                Assert.Equal("T_Job14", applied.tray_info.Name);
+                Assert.Equal("P_Job14", applied.process_info.Name);
+                Main_Recipe_Manager.Instance.Refresh_Main_Recipe();
+                Assert.Equal("N_Job14", Main_Recipe_Manager.Instance.Get_Recipe("M_Job14").panel_type_info.Name);
+            }
+            finally
+            {
+                frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, before);
+                Main_Recipe_Manager.Instance.Delete_Recipe("M_Job14");
+                Tray_Info_Manager.Instance.Delete_Recipe("T_Job14");
+                Vision_Info_Manager.Instance.Delete_Recipe("V_Job14");
+                Process_Info_Manager.Instance.Delete_Recipe("P_Job14");
+                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Job14");
+            }
         }
     }
 }

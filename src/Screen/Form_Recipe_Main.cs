@@ -24,6 +24,11 @@ namespace TALVIZO.Screen
                 return;
 
             TextBox textBox = (TextBox)sender;
+            // Text ending in "." or ".0", or a lone "-" or "-0", is left alone, as in the vision handler:
+            // the Update below rewrites the boxes, and "12." would turn back into "12" with the
+            // caret at the start.
+            if (textBox.Text.EndsWith(".") || textBox.Text.EndsWith(".0") || textBox.Text == "-" || textBox.Text == "-0")
+                return;
             Int32 _num = 0;
             Double _double = 0;
             float _float = 0;
@@ -568,6 +573,11 @@ namespace TALVIZO.Screen
                 return;
 
             TextBox textBox = (TextBox)sender;
+            // Text ending in "." or ".0", or a lone "-" or "-0", is left alone, as in the vision handler:
+            // the Update below rewrites the boxes, and "12." would turn back into "12" with the
+            // caret at the start.
+            if (textBox.Text.EndsWith(".") || textBox.Text.EndsWith(".0") || textBox.Text == "-" || textBox.Text == "-0")
+                return;
             Double _double = 0;
 
             switch (textBox.Name)

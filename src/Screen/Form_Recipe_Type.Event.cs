@@ -8,7 +8,8 @@ namespace TALVIZO.Screen
     {
         /// <summary>
         /// Applies one tray text box to the matching field of the current tray recipe, chosen by
-        /// the control name. Unlike the vision handler, the text is not rewritten.
+        /// the control name. Unlike the vision handler, it does not rewrite the text itself; the
+        /// Update event it raises does.
         /// </summary>
         private void tb_Tray_Info_Recipe_TextChanged(object sender, EventArgs e)
         {
@@ -16,6 +17,12 @@ namespace TALVIZO.Screen
                 return;
 
             TextBox textBox = sender as TextBox;
+
+            // Text ending in "." or ".0", or a lone "-" or "-0", is left alone, as in the vision handler: the
+            // Update below rewrites every box, and "12." would turn back into "12" with the caret
+            // at the start.
+            if (textBox.Text.EndsWith(".") || textBox.Text.EndsWith(".0") || textBox.Text == "-" || textBox.Text == "-0")
+                return;
 
             int iValue;
             double double_Value;
@@ -184,9 +191,10 @@ namespace TALVIZO.Screen
 
             TextBox textBox = sender as TextBox;
 
-            // Text ending in "." or ".0" is left alone so the operator can keep typing a decimal;
-            // reformatting "12." would turn it back into "12" and lose the point.
-            if(!textBox.Text.EndsWith(".") && !textBox.Text.EndsWith(".0"))
+            // Text ending in "." or ".0", or a lone "-" or "-0", is left alone so the operator can keep
+            // typing a decimal or a negative number; reformatting "12." would turn it back into
+            // "12" and lose the point, and "-" or "-0" would turn into "0".
+            if(!textBox.Text.EndsWith(".") && !textBox.Text.EndsWith(".0") && textBox.Text != "-" && textBox.Text != "-0")
             {
                 double double_Value;
                 // A failed parse leaves double_Value at 0, and that 0 is then written back to the

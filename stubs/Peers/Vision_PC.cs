@@ -18,7 +18,8 @@ namespace Peers
     {
         // Grabs per side in each sequence (SeqType 0 film judge, 1 pre-align, 2 fine align,
         // 3 measurement), as LoaderHandler1, Fine_Align and ULD_Handler_1 send them: the result
-        // follows the grab whose MarkIdx is the last one.
+        // follows the grab whose MarkIdx is the last one. Measurement grabs 2 marks, or 4 when the
+        // recipe's AoiMark34Use is set: the input file's measure_marks says which.
         private static readonly int[] Grabs_Per_Side = { 1, 2, 2, 4 };
 
         private static int controller;
@@ -118,7 +119,7 @@ namespace Peers
                         Log(string.Format("<- 130 GrabStart seq {0} module {1} mark {2} x {3} y {4}",
                             seq, module, mark, BitConverter.ToDouble(body, 16), BitConverter.ToDouble(body, 24)));
                         Send(client, send_lock, 230, seq, module, (int)Get_Value("grab_start", module, 1));
-                        if (seq >= 0 && seq < Grabs_Per_Side.Length && mark == Grabs_Per_Side[seq] - 1)
+                        if (seq >= 0 && seq < Grabs_Per_Side.Length && mark == (seq == 3 ? (int)Get_Value("measure_marks", module, Grabs_Per_Side[seq]) : Grabs_Per_Side[seq]) - 1)
                         {
                             Send_Result(client, send_lock, seq, module);
                         }
