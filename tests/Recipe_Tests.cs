@@ -81,7 +81,7 @@ namespace TALVIZO.Tests
 
         // Job 13, tray: New, rows (row controls and cell previews), red until Save, the XML, Delete.
         [Fact]
-        public void Tray_Recipe_New_Edit_Save_Copy_Apply_Delete()
+        public void Tray_Recipe_New_Rows_Red_Until_Save_Delete()
         {
             Form_Frame frame = Program_Fixture.Frame;
             Form_Recipe_Type screen = frame.Screen_Recipe_Type;
@@ -113,7 +113,8 @@ namespace TALVIZO.Tests
             Click(screen, "btn_Tray_Info_Recipe_Delete_Click");
             Assert.False(File.Exists(Path.Combine(folder, "T_Job13.xml")));
         }
-            // Job 14: a main recipe with the four sub-recipes chosen in the combos, saved and applied, is
+
+        // Job 14: a main recipe with the four sub-recipes chosen in the combos, saved and applied, is
         // the one the equipment reads back.
         [Fact]
         public void Main_Recipe_Choose_Save_Apply_Is_Read_Back_By_Equipment()
@@ -154,6 +155,51 @@ namespace TALVIZO.Tests
                 Vision_Info_Manager.Instance.Delete_Recipe("V_Job14");
                 Process_Info_Manager.Instance.Delete_Recipe("P_Job14");
                 Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Job14");
+            }
+        }
+
+        // Job 14, panel type: New, a negative offset typed key by key ("-0" is not rewritten to "0"),
+        // Save writes the XML and the applied main recipe that embeds this panel type, Delete.
+        [Fact]
+        public void Panel_Type_Recipe_Typed_Negative_Saved_Into_Applied_Main_Recipe_Deleted()
+        {
+            Form_Frame frame = Program_Fixture.Frame;
+            Form_Recipe_Main screen = frame.Screen_Recipe_Main;
+            Open("Recipe", "Main");
+            string file = Path.Combine(Program_Fixture.Folder, "PANEL_TYPE_INFO_RECIPE", "N_Job14N.xml");
+            object before;
+            frame.sm.Get_Value(Process_Memory_Address.Main_Recipe_Name, out before);
+            try
+            {
+                Click(screen, "btn_Panel_Type_Info_New_Click", "N_Job14N");
+                Assert.True(File.Exists(file));
+                Main_Recipe_Manager.Instance.Create_Recipe("M_Job14N");
+                Main_Recipe main = Main_Recipe_Manager.Instance.Get_Recipe("M_Job14N");
+                main.panel_type_info = Panel_Type_Info_Manager.Instance.Get_Recipe("N_Job14N");
+                Main_Recipe_Manager.Instance.Save_Recipe("M_Job14N", main);
+                frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, "M_Job14N");
+
+                Select(Get<ListView>(screen, "lv_Panel_Type_Info_Recipes"), "N_Job14N");
+                TextBox offset = Get<TextBox>(screen, "tb_Panel_Type_Info_Offset_X_A1");
+                foreach (string typed in new[] { "-", "-0", "-0.", "-0.5" })
+                {
+                    offset.Text = typed;
+                    Assert.Equal(typed, offset.Text);
+                }
+                Assert.Equal(Color.Red, offset.BackColor);
+                Click(screen, "btn_Panel_Type_Info_Save_Click");
+                Assert.Equal(Color.White, offset.BackColor);
+                Assert.Contains("<Scanner_Offset_X_A1>-0.5</Scanner_Offset_X_A1>", File.ReadAllText(file));
+                Assert.Equal(-0.5, frame._equip.Cur_Main_Recipe.panel_type_info.Scanner_Offset_X_A1);
+
+                Click(screen, "btn_Panel_Type_Info_Delete_Click");
+                Assert.False(File.Exists(file));
+            }
+            finally
+            {
+                frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, before);
+                Main_Recipe_Manager.Instance.Delete_Recipe("M_Job14N");
+                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Job14N");
             }
         }
     }
