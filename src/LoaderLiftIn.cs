@@ -289,11 +289,11 @@ namespace TALVIZO
 
         public void Init_Seq()
         {
-            // Steps from S1305_LIFT_UP_CHECK through S2345_LIFT_DOWN_CHECK survive a stop, and
-            // every other step returns to S0000_WAIT. The test relies on the numeric order of the
-            // LiftInSteps values, so new steps must be placed inside or outside this range on
-            // purpose.
-            if (Step < LiftInSteps.S1305_LIFT_UP_CHECK || LiftInSteps.S2345_LIFT_DOWN_CHECK < Step) 
+            // Steps from S1305_LIFT_UP_CHECK through S2345_LIFT_DOWN_CHECK, and the unloading
+            // steps S3000..S3999 that Unload() starts in Stop, survive a stop; every other step
+            // returns to S0000_WAIT. The test relies on the numeric order of the LiftInSteps
+            // values, so new steps must be placed inside or outside these ranges on purpose.
+            if ((Step < LiftInSteps.S1305_LIFT_UP_CHECK || LiftInSteps.S2345_LIFT_DOWN_CHECK < Step) && (Step < LiftInSteps.S3000_TRAY_UNLOADING_START || LiftInSteps.S3999_TRAY_UNLOADING_END < Step))
                 Step = LiftInSteps.S0000_WAIT;
 
             _homeStep = LiftHomeSteps.S0000_WAIT;
@@ -353,10 +353,10 @@ namespace TALVIZO
         {
             if (UnitMode == En_Equipment_Mode.Stop)
             {
-                // A stop halts the Z axis only when the step is outside the S1305..S2345 range.
-                // Inside that range the motion is left to its own check step, which matches the
-                // range that Init_Seq keeps.
-                if (Step < LiftInSteps.S1305_LIFT_UP_CHECK || LiftInSteps.S2345_LIFT_DOWN_CHECK < Step) 
+                // A stop halts the Z axis only when the step is outside the S1305..S2345 and
+                // S3000..S3999 ranges. Inside them the motion is left to its own check step, which
+                // matches the ranges that Init_Seq keeps.
+                if ((Step < LiftInSteps.S1305_LIFT_UP_CHECK || LiftInSteps.S2345_LIFT_DOWN_CHECK < Step) && (Step < LiftInSteps.S3000_TRAY_UNLOADING_START || LiftInSteps.S3999_TRAY_UNLOADING_END < Step))
                 {
                     MotorZ.Move_Stop(300);
                 }

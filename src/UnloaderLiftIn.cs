@@ -264,8 +264,9 @@ namespace TALVIZO
         public void Init_Seq()
         {
             // Steps from S1300 through S2100 are kept on Stop, so an interrupted lift-up or pitch
-            // search resumes from where it was. Any other step falls back to S0000_WAIT.
-            if (Step < LiftInSteps.S1300_LIFT_UP || LiftInSteps.S2100_TRAY_TRANSTER_POSITION_STAY_CHECK < Step)
+            // search resumes from where it was, and so are the unloading steps S3000..S3999 that
+            // Unload() starts in Stop. Any other step falls back to S0000_WAIT.
+            if ((Step < LiftInSteps.S1300_LIFT_UP || LiftInSteps.S2100_TRAY_TRANSTER_POSITION_STAY_CHECK < Step) && (Step < LiftInSteps.S3000_TRAY_UNLOADING_START || LiftInSteps.S3999_TRAY_UNLOADING_END < Step))
                 Step = LiftInSteps.S0000_WAIT;
 
             _homeStep = LiftHomeSteps.S0000_WAIT;
@@ -322,10 +323,10 @@ namespace TALVIZO
         {
             if (UnitMode.Equals(En_Equipment_Mode.Stop))
             {
-                // This uses the same step window as Init_Seq. The motor is only stopped outside
-                // the lift-up and pitch search steps. Inside that window, Stop leaves the axis
+                // This uses the same step windows as Init_Seq. The motor is only stopped outside
+                // the lift-up, pitch search and unloading steps. Inside them, Stop leaves the axis
                 // moving.
-                if (Step < LiftInSteps.S1300_LIFT_UP || LiftInSteps.S2100_TRAY_TRANSTER_POSITION_STAY_CHECK < Step)
+                if ((Step < LiftInSteps.S1300_LIFT_UP || LiftInSteps.S2100_TRAY_TRANSTER_POSITION_STAY_CHECK < Step) && (Step < LiftInSteps.S3000_TRAY_UNLOADING_START || LiftInSteps.S3999_TRAY_UNLOADING_END < Step))
                 {
                     MotorZ.Move_Stop(300);
                 }

@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TALVIZO.Tests
+{
+    public class Auto_Run_Tests
+    {
+        private static Equipment Equip
+        {
+            get { return Program_Fixture.Equipment; }
+        }
+
+        private static bool Wait(Func<bool> done, int milliseconds = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        private static void Inputs(params string[] lines)
+        {
+            File.WriteAllLines(Path.Combine(Program_Fixture.Folder, "board-inputs.txt"), lines);
+        }
+
+        // A vision frame as the vision PCs send it: body length, code, message index, then the fields.
+        private static void Send_Frame(Socket peer, short code, params object[] fields)
+        {
+            List<byte> body = new List<byte>(BitConverter.GetBytes(0));
+            foreach (object field in fields)
+            {
+                body.AddRange(field is double ? BitConverter.GetBytes((double)field) : BitConverter.GetBytes((int)field));
+            }
+            List<byte> frame = new List<byte>(BitConverter.GetBytes(body.Count));
+            frame.AddRange(BitConverter.GetBytes(code));
+            frame.AddRange(body);
+            peer.Send(frame.ToArray());
+            Thread.Sleep(200);
+        }
+
+        // The sequences run only while a complete recipe is applied (Equipment.Is_Interlock): one is applied as
+        // Recipe › Main's Apply does, and the one before is put back with Put_Back.
+        private static object Apply_Recipe()
+        {
+            object name = Value(Process_Memory_Address.Main_Recipe_Name);
+            Main_Recipe_Manager.Instance.Create_Recipe("M_Auto_Run");
+            Main_Recipe recipe = Main_Recipe_Manager.Instance.Get_Recipe("M_Auto_Run");
+            recipe.tray_info = new Tray_Info_Recipe();
+            recipe.vision_info = new Vision_Info_Recipe();
+            recipe.process_info = new Process_Info_Recipe();
+            recipe.panel_type_info = new Panel_Type_Info_Recipe();
+            Main_Recipe_Manager.Instance.Save_Recipe("M_Auto_Run", recipe);
+            Equip.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, "M_Auto_Run");
+            return name;
+        }
+
+        private static void Put_Back(object recipe_Name)
+        {
+            Equip.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, recipe_Name);
+            Main_Recipe_Manager.Instance.Delete_Recipe("M_Auto_Run");
+        }
+
+        private static Socket Accept(TcpListener listener)
+        {
+            Assert.True(Wait(() => listener.Pending(), 15000), "the program did not connect to " + listener.LocalEndpoint);
+            return listener.AcceptSocket();
+        }
+
+        // The sequence thread queues interlocks while this reads the queue, so a failed copy is retried.
+        private static bool Queued(string description)
+        {
+            try
+            {
+                return Interlock_Manager.Interlock_Msgs.ToArray().Any(m => m.Interlock_Discription == description);
+            }
+            catch (ArgumentException)
+            {
+                return Queued(description);
+            }
+        }
+
+        // Runs Main's click handler of the button, as a click does whether or not Main is the screen shown.
+        private static void Click(string button)
+        {
+            Form main = Program_Fixture.Frame.Screen_Main;
+            typeof(TALVIZO.Screen.Form_Main).GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { main.Controls.Find(button, true)[0], EventArgs.Empty });
+        }
+
+        private static object Value(DIT.SharedMemory.SharedmemoryAddressInfo address)
+        {
+            object value;
+            Equip.sm.Get_Value(address, out value);
+            return value;
+        }
+
+        // Job 21: the align and AOI clients connect to the vision PCs at their settings' addresses and put the
+        // heartbeat, the fine-align offsets (which the stages copy into the scanner targets) and the AOI
+        // measurement result into shared memory, where the units read them.
+        [Fact]
+        public void Vision_Clients_Put_Peer_Results_Into_Shared_Memory()
+        {
+            TcpListener align = new TcpListener(IPAddress.Parse("127.0.0.211"), 8119);
+            TcpListener aoi = new TcpListener(IPAddress.Parse("127.0.0.212"), 8119);
+            align.Start();
+            aoi.Start();
+            try
+            {
+                Program_Fixture.Frame.ToString();
+                Socket align_Peer = Accept(align);
+                Socket aoi_Peer = Accept(aoi);
+
+                Send_Frame(align_Peer, 100, 1, 1);
+                Send_Frame(align_Peer, 271, 2, 0, 1, 0.5, 0.2, 0.3, 0, 1.5);
+                Assert.True(Wait(() => Equip.sm.Get_Bit(Vision_Address.Fine_Align_Left_Ack)));
+                Assert.True(Equip.Align_vision.isConnected);
+                Assert.True(Equip.sm.Get_Bit(Vision_Address.Align_PC_Vision_Alive_Ack));
+                Assert.Equal(0.5, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_X)));
+                Assert.Equal(0.2, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_Y)));
+                Assert.Equal(0.3, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_T)));
+                Assert.Equal(1.5, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Mark_Distance)));
+
+                // Module 1, NG, marks 1..8, distance, align result 1.
+                Send_Frame(aoi_Peer, 262, 1, 0, 1.0, 2.0, 3.0, 4.0, 5.0, 6.0, 7.0, 8.0, 0.0, 1);
+                Assert.True(Wait(() => Equip.sm.Get_Bit(Vision_Address.Measurement_Right_Ack)));
+                Assert.False(Equip.sm.Get_Bit(Vision_Address.Measurement_Right_Result));
+                Assert.True(Equip.sm.Get_Bit(Vision_Address.Measurement_Right_Align_Result));
+                Assert.Equal(2.0, double.Parse(Value(Vision_Address.Measurement_Right_Mark_1_Point_2).ToString()));
+            }
+            finally
+            {
+                align.Stop();
+                aoi.Stop();
+                Equip.sm.Set_Bit(Vision_Address.Fine_Align_Left_Ack, false);
+                Equip.sm.Set_Bit(Vision_Address.Measurement_Right_Ack, false);
+            }
+        }
+
+        // Job 22: a panel ID read goes to the reader at the setting's address as LON and comes back without its
+        // CR; a failed read (ERROR) or a reader that does not answer is not the 15-character ID Fine_Align takes.
+        [Fact]
+        public void Cell_ID_Reader_Returns_The_Code_The_Reader_Sends()
+        {
+            TcpListener reader = new TcpListener(IPAddress.Parse("127.0.0.222"), 9004);
+            reader.Start();
+            try
+            {
+                Thread peer = new Thread(() =>
+                {
+                    foreach (string code in new[] { "CELL-L-TEST0001", "ERROR" })
+                    {
+                        using (TcpClient link = reader.AcceptTcpClient())
+                        {
+                            NetworkStream stream = link.GetStream();
+                            byte[] request = new byte[4];
+                            stream.Read(request, 0, 4);
+                            Assert.Equal("LON\r", Encoding.ASCII.GetString(request));
+                            byte[] reply = Encoding.ASCII.GetBytes(code + "\r");
+                            stream.Write(reply, 0, reply.Length);
+                            Thread.Sleep(100);
+                        }
+                    }
+                });
+                peer.Start();
+                Assert.Equal("CELL-L-TEST0001", Equip.Cell_ID_Left_BCR.BCR_Read());
+                Assert.Equal("ERROR", Equip.Cell_ID_Left_BCR.BCR_Read());
+                peer.Join();
+            }
+            finally
+            {
+                reader.Stop();
+            }
+            Assert.Equal(string.Empty, Equip.Cell_ID_Right_BCR.BCR_Read());
+        }
+
+        // Job 12: Main's LD STOP and NG tray buttons toggle the loader stop and drive the NG shuttle on the
+        // board stand-in; scrap from a station table is refused while the key switch is on Auto.
+        [Fact]
+        public void Main_Operator_Buttons_LD_Stop_NG_Shuttle_And_Scrap()
+        {
+            bool stop = Equip.LD_Stop;
+            object recipe_Name = Apply_Recipe();
+            // The button goes by the forward sensor's bit in shared memory, which the board mirror updates,
+            // and refuses to go forward while a tray is at the NG port.
+            Wait(() => Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Out_Shuttle_Fwd_Sensor) == Equip.unloader.LiftNg.Shuttle.IsForwardSensor
+                && !Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Port_Tray_Detect_Sensor));
+            bool forward = Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Out_Shuttle_Fwd_Sensor);
+            try
+            {
+                Click("btn_LD_Stop");
+                Assert.Equal(!stop, Equip.LD_Stop);
+
+                Click("btn_ULD_Ng_Tray");
+                Assert.True(Wait(() => forward ? Equip.unloader.LiftNg.Shuttle.IsBackward : Equip.unloader.LiftNg.Shuttle.IsForward), "shuttle " + forward);
+
+                Interlock_Manager.Interlock_Msgs.Clear();
+                Assert.True(Equip.Auto_Mode, "key");
+                Assert.False(Equip.process.ablation_stage_2.Picker_1_Scrap());
+                Assert.True(Queued("Equipment mode is Auto."));
+            }
+            finally
+            {
+                Equip.LD_Stop = stop;
+                if (forward) Equip.unloader.LiftNg.Shuttle.Forward(); else Equip.unloader.LiftNg.Shuttle.Backward();
+                Wait(() => forward ? Equip.unloader.LiftNg.Shuttle.IsForward : Equip.unloader.LiftNg.Shuttle.IsBackward);
+                Put_Back(recipe_Name);
+            }
+        }
+
+        // Job 12: Tray unloading from Main works in Stop; the in-lifts keep their unloading steps through
+        // the Stop mode that runs them (they fell back to S0000_WAIT in the same scan).
+        [Fact]
+        public void Tray_Unloading_In_Stop_Keeps_The_In_Lift_Unloading()
+        {
+            object recipe_Name = Apply_Recipe();
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Stop));
+                Assert.True(Wait(() => Equip.loader.LiftIn.UnitMode == En_Equipment_Mode.Stop && Equip.unloader.LiftIn.UnitMode == En_Equipment_Mode.Stop));
+                Assert.True(Equip.loader.LiftIn.Unload());
+                Assert.True(Equip.unloader.LiftIn.Unload());
+                Assert.True(Wait(() => Equip.loader.LiftIn.Step > LiftInSteps.S3100_CONVEYOR_LIFT_SENSOR_CHECK && Equip.unloader.LiftIn.Step > LiftInSteps.S3100_CONVEYOR_LIFT_SENSOR_CHECK), Equip.loader.LiftIn.Step + " " + Equip.unloader.LiftIn.Step);
+                Assert.True(Equip.loader.LiftIn.Step <= LiftInSteps.S3999_TRAY_UNLOADING_END);
+            }
+            finally
+            {
+                Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause);
+                Equip.loader.LiftIn.Step = LiftInSteps.S0000_WAIT;
+                Equip.unloader.LiftIn.Step = LiftInSteps.S0000_WAIT;
+                Put_Back(recipe_Name);
+            }
+        }
+
+        // The step values Equipment and the units test as numbers: light-curtain muting (ConveyorIn 1..22,
+        // ConveyorOut 16..34), the conveyors' keep and belt ranges, the power measurement and its pause
+        // ranges, the in-lifts' Stop ranges, and AblationStage1's tests of stage 2's step (10..25, 16<..25,
+        // 28<..37, 41<..<49), which must cover the same steps AblationStage2 tests by name.
+        [Fact]
+        public void Step_Enums_Hold_The_Values_The_Code_Tests_Numerically()
+        {
+            Assert.Equal(new[] { 1, 22, 23, 29, 32, 38, 39, 53 }, new[] { ConveyorInSteps.S0100_AGV_LOADING_START, ConveyorInSteps.S0999_AGV_LOADING_END,
+                ConveyorInSteps.S1000_TRAY_LOADING_START, ConveyorInSteps.S1200_CONVEYOR_MOVE_IN, ConveyorInSteps.S1230_CONVEYOR_STOP,
+                ConveyorInSteps.S1999_TRAY_LOADING_END, ConveyorInSteps.S2000_TRAY_UNLOADING_START, ConveyorInSteps.S2999_TRAY_UNLOADING_END }.Select(s => (int)s));
+            Assert.Equal(new[] { 15, 16, 34 }, new[] { ConveyorOutSteps.S1999_TRAY_UNLOADING_END, ConveyorOutSteps.S2000_AGV_UNLOADING_START,
+                ConveyorOutSteps.S2999_AGV_UNLOADING_END }.Select(s => (int)s));
+            Assert.Equal(new[] { 57, 66, 72, 76, 82, 85 }, new[] { AblationSteps.S5000_AUTO_POWER_START, AblationSteps.S5320_LASER_ON,
+                AblationSteps.S5380_LASER_OFF_CHECK, AblationSteps.S5420_LASER_ON, AblationSteps.S5480_LASER_OFF_CHECK, AblationSteps.S5999_AUTO_POWER_END }.Select(s => (int)s));
+            Assert.True(UnloaderHandler1Steps.S4000_MEASUREMENT_START < UnloaderHandler1Steps.S4550_MEASUREMENT_CHECK
+                && UnloaderHandler1Steps.S4710_USER_COMMAND_WAIT < UnloaderHandler1Steps.S4999_MEASUREMENT_END);
+            Assert.True(LiftInSteps.S2345_LIFT_DOWN_CHECK < LiftInSteps.S3000_TRAY_UNLOADING_START
+                && LiftInSteps.S3000_TRAY_UNLOADING_START < LiftInSteps.S3305_LIFT_DOWN_CHECK && LiftInSteps.S3305_LIFT_DOWN_CHECK < LiftInSteps.S3999_TRAY_UNLOADING_END);
+            Assert.Equal(new[] { 10, 17, 25, 29, 30, 37, 42, 48 }, new[] { AblationStageSteps.S2300_READ_BCR_START, AblationStageSteps.S3120_FINE_ALIGN_LEFT_WAIT,
+                AblationStageSteps.S3999_FINE_ALIGN_END, AblationStageSteps.S4110_ABLATION_STATUS_CHECK, AblationStageSteps.S4120_ABLATION_LEFT_START,
+                AblationStageSteps.S4999_ABLATION_END, AblationStageSteps.S5120_PLASMA_LEFT_START, AblationStageSteps.S5230_PLASMA_WAIT }.Select(s => (int)s));
+        }
+    }
+}
