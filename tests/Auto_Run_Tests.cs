@@ -193,10 +193,11 @@ namespace TALVIZO.Tests
         {
             bool stop = Equip.LD_Stop;
             object recipe_Name = Apply_Recipe();
-            // The button goes by the forward sensor's bit in shared memory, which the board mirror updates,
-            // and refuses to go forward while a tray is at the NG port.
+            // The button goes by the forward sensor's bit in shared memory, which the board mirror updates; the
+            // shuttle takes a new move only once the one an earlier test gave it has ended (it runs with the
+            // sequences, so only while a recipe is applied).
             Wait(() => Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Out_Shuttle_Fwd_Sensor) == Equip.unloader.LiftNg.Shuttle.IsForwardSensor
-                && !Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Port_Tray_Detect_Sensor));
+                && Equip.unloader.LiftNg.Shuttle.IsWorkEnd);
             bool forward = Equip.sm.Get_Bit(Input_Memory_Address.ULD_Ng_Out_Shuttle_Fwd_Sensor);
             try
             {

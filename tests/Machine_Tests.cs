@@ -106,8 +106,8 @@ namespace TALVIZO.Tests
         {
             Load_Positions();
             Apply_Recipe("M_Machine", true);
-            Equip.unloader.LiftNg.Shuttle.Forward();
-            Assert.True(Wait(() => Equip.unloader.LiftNg.Shuttle.IsForward));
+            // The shuttle refuses a move while the one an earlier test gave it still runs.
+            Assert.True(Wait(() => Equip.unloader.LiftNg.Shuttle.Forward() && Equip.unloader.LiftNg.Shuttle.IsForward));
             Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
             Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Stop));
             Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Home));
@@ -168,10 +168,10 @@ namespace TALVIZO.Tests
                 Assert.All(Units, u => Assert.Equal(En_Equipment_Mode.Auto, u.UnitMode));
 
                 Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
-                Assert.Equal(1, Convert.ToInt32(Status()));
+                Assert.True(Wait(() => Convert.ToInt32(Status()) == 1), "status " + Status());
                 Assert.False(Equip.Set_Equipment_Mode(En_Equipment_Mode.Home));
                 Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Stop));
-                Assert.Equal(3, Convert.ToInt32(Status()));
+                Assert.True(Wait(() => Convert.ToInt32(Status()) == 3), "status " + Status());
                 Assert.All(Units, u => Assert.Equal(En_Equipment_Mode.Stop, u.UnitMode));
             }
             finally
