@@ -549,10 +549,11 @@ namespace TALVIZO
         private void UI_Update()
         {
             // Called from the poll thread, so the refresh is marshalled onto the UI thread.
-            // BeginInvoke returns at once, so the poll thread never waits on the UI.
+            // BeginInvoke returns at once, so the poll thread never waits on the UI. While the
+            // frame is being disposed its handle is already gone and nothing is queued.
             if (InvokeRequired)
             {
-                this.BeginInvoke(new UI_Update_Delegate(UI_Update));
+                if (IsHandleCreated) this.BeginInvoke(new UI_Update_Delegate(UI_Update));
                 return;
             }
 

@@ -633,8 +633,8 @@ namespace TALVIZO
             if (this.InvokeRequired)
             {
                 // Re-enters on the UI thread through BeginInvoke without waiting. The flag stays
-                // set until that queued call finishes.
-                this.BeginInvoke(new UI_Update_Delegate(UI_Update));
+                // set until that queued call finishes. Nothing is queued once the handle is gone.
+                if (this.IsHandleCreated) this.BeginInvoke(new UI_Update_Delegate(UI_Update));
             }
             else
             {

@@ -674,10 +674,11 @@ namespace TALVIZO.Screen
         {
             // Called from the worker thread, this branch only queues itself onto the UI thread and
             // returns, leaving update_check set. The else branch does the real work and releases
-            // the flag.
+            // the flag. While the form is being disposed its handle is already gone, and
+            // BeginInvoke would throw on this thread: nothing is queued then.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new UI_Update_Delegate(UI_Update));
+                if (this.IsHandleCreated) this.BeginInvoke(new UI_Update_Delegate(UI_Update));
             }
             else
             {

@@ -100,7 +100,7 @@ namespace TALVIZO.Screen
         {
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new UI_Update_Delegate(UI_Update), new object[] { });
+                if (this.IsHandleCreated) this.BeginInvoke(new UI_Update_Delegate(UI_Update), new object[] { });
             }
             else
             {

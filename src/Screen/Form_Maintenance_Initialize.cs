@@ -130,8 +130,8 @@ namespace TALVIZO.Screen
             if (this.InvokeRequired)
             {
                 // Posts this method to the UI thread and returns at once, so update_check stays
-                // true until the posted call has run.
-                BeginInvoke(new UI_Update_Delegate(UI_Update));
+                // true until the posted call has run. Nothing is posted once the handle is gone.
+                if (IsHandleCreated) BeginInvoke(new UI_Update_Delegate(UI_Update));
             }
             else
             {

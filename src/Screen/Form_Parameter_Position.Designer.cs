@@ -460,7 +460,7 @@ namespace TALVIZO.Screen
 
         private void UI_Update()
         {
-            if (this.InvokeRequired) { BeginInvoke(new UI_Update_Delegate(UI_Update)); return; }
+            if (this.InvokeRequired) { if (this.IsHandleCreated) BeginInvoke(new UI_Update_Delegate(UI_Update)); return; }
             try
             {
                 try
