@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DIT.SharedMemory;
 using TALVIZO.Screen;
 using Xunit;
+using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
@@ -24,12 +25,6 @@ namespace TALVIZO.Tests
         {
             Button control = Get<Button>(form, button);
             control.GetType().GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        // Sets board inputs the way a tester does: board-inputs.txt in the program's folder.
-        private static void Inputs(params string[] lines)
-        {
-            File.WriteAllLines(Path.Combine(Program_Fixture.Folder, "board-inputs.txt"), lines);
         }
 
         // Lets the program's threads, and the frame unless pump is false, run until done holds (at most 5 s).

@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
@@ -29,11 +30,6 @@ namespace TALVIZO.Tests
                 Thread.Sleep(20);
             }
             return done();
-        }
-
-        private static void Inputs(params string[] lines)
-        {
-            File.WriteAllLines(Path.Combine(Program_Fixture.Folder, "board-inputs.txt"), lines);
         }
 
         // A vision frame as the vision PCs send it: body length, code, message index, then the fields.

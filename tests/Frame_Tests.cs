@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
@@ -21,17 +22,6 @@ namespace TALVIZO.Tests
         private static void Click(Control control)
         {
             control.GetType().GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        private static bool Wait(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return done();
         }
 
         // Types into the login window and presses LOGIN; a refusal's message box is closed once it shows.

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using DIT.SharedMemory;
 using Xunit;
+using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
@@ -33,12 +34,6 @@ namespace TALVIZO.Tests
                 Thread.Sleep(20);
             }
             return done();
-        }
-
-        // Sets board inputs the way a tester does: board-inputs.txt in the program's folder.
-        private static void Inputs(params string[] lines)
-        {
-            File.WriteAllLines(Path.Combine(Program_Fixture.Folder, "board-inputs.txt"), lines);
         }
 
         private static void Key_Auto(bool on)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
@@ -43,23 +44,6 @@ namespace TALVIZO.Tests
             Click(control);
             closer.Stop();
             return message;
-        }
-
-        private static bool Wait(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return done();
-        }
-
-        // Sets board inputs the way a tester does: board-inputs.txt in the program's folder.
-        private static void Inputs(params string[] lines)
-        {
-            File.WriteAllLines(Path.Combine(Program_Fixture.Folder, "board-inputs.txt"), lines);
         }
 
         // Job 17: an input set on the board shows ON, an output clicked on the screen toggles and reads back,

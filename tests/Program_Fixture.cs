@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -36,6 +38,24 @@ namespace TALVIZO.Tests
         public static Equipment Equipment
         {
             get { return Frame._equip; }
+        }
+
+        // Sets board inputs the way a tester does: the board stand-in reads the file again when it changes.
+        public static void Inputs(params string[] lines)
+        {
+            File.WriteAllLines(Path.Combine(Folder, "board-inputs.txt"), lines);
+        }
+
+        // Lets the program's threads and the forms run until done holds (at most 5 s).
+        public static bool Wait(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
         }
 
         public static void Prepare()
