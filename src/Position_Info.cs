@@ -14,14 +14,14 @@ namespace TALVIZO
         public double Velocity { get; set; } 
 
         /// <summary>
-        /// Defaults are an empty name and description, axis X, and zero number, position and
+        /// Defaults are an empty name and description, axis LD_Tray_In_Port, and zero number, position and
         /// velocity.
         /// </summary>
         public Position_Info()
         {
             this.Position_Name = string.Empty;
             this.Position_Num = 0;
-            this.Motor_Axis = MotorAxis.X;
+            this.Motor_Axis = MotorAxis.LD_Tray_In_Port;
             this.Description = "";
             this.Position = 0;
             this.Velocity = 0;

@@ -85,7 +85,7 @@ namespace TALVIZO.Tests
             return Program_Fixture.Equipment.Board_Control.IO_manager.Get_Output(output);
         }
 
-        // Job 6: an open safety door raises its alarm (listed, bit set, Alarm log line); the frame lists it in
+        // Alarms: an open safety door raises its alarm (listed, bit set, Alarm log line); the frame lists it in
         // the alarm window and sounds the buzzer; Buzzer Stop silences it; Alarm Clear (door shut) ends it.
         [Fact]
         public void Safety_Door_Raises_Its_Alarm_Buzzer_Stop_And_Alarm_Clear_End_It()
@@ -126,7 +126,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 6: the LD muting-reset button clears the alarms and stops the buzzers on the press; the ULD one
+        // Alarms: the LD muting-reset button clears the alarms and stops the buzzers on the press; the ULD one
         // with a tray at the NG port (shuttle back) only asks for the tray to be removed.
         [Fact]
         public void Muting_Reset_Clears_The_Alarms_Unless_A_Tray_Waits_At_The_NG_Port()
@@ -161,7 +161,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 7: a Heavy click marks the row red, Save writes Alarm_List.csv and the manager's list, and
+        // Alarm settings: a Heavy click marks the row red, Save writes Alarm_List.csv and the manager's list, and
         // Reset puts an unsaved change back from the manager's list.
         [Fact]
         public void Alarm_Settings_Save_To_And_Reset_From_Alarm_List_Csv()
@@ -203,7 +203,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 8: a queued interlock is shown, logged and sounds the buzzer, and pauses the equipment from
+        // Interlocks: a queued interlock is shown, logged and sounds the buzzer, and pauses the equipment from
         // Stop; OK silences it and hides the window.
         [Fact]
         public void Interlock_Is_Shown_Logged_With_Buzzer_And_Pauses_The_Equipment()
@@ -216,7 +216,7 @@ namespace TALVIZO.Tests
                 frame.interlock_view.Hide();
                 equipment.Set_Equipment_Mode(En_Equipment_Mode.Pause);
                 Assert.True(equipment.Set_Equipment_Mode(En_Equipment_Mode.Stop));
-                Interlock_Manager.Add_Interlock_Msg("Alarm_Tests interlock", "Job 8");
+                Interlock_Manager.Add_Interlock_Msg("Alarm_Tests interlock", "Interlock test");
                 Assert.True(Wait(() => frame.interlock_view.Visible));
                 Assert.Equal(En_Equipment_Mode.Pause, equipment.equip_mode);
                 Assert.True(Output(OutputData.Buzzer_1_Relay));

@@ -103,7 +103,7 @@ namespace TALVIZO.Tests
             return value;
         }
 
-        // Job 21: the align and AOI clients connect to the vision PCs at their settings' addresses and put the
+        // Vision: the align and AOI clients connect to the vision PCs at their settings' addresses and put the
         // heartbeat, the fine-align offsets (which the stages copy into the scanner targets) and the AOI
         // measurement result into shared memory, where the units read them.
         [Fact]
@@ -145,7 +145,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 22: a panel ID read goes to the reader at the setting's address as LON and comes back without its
+        // Barcode: a panel ID read goes to the reader at the setting's address as LON and comes back without its
         // CR; a failed read (ERROR) or a reader that does not answer is not the 15-character ID Fine_Align takes.
         [Fact]
         public void Cell_ID_Reader_Returns_The_Code_The_Reader_Sends()
@@ -182,8 +182,8 @@ namespace TALVIZO.Tests
             Assert.Equal(string.Empty, Equip.Cell_ID_Right_BCR.BCR_Read());
         }
 
-        // Job 12: Main's LD STOP and NG tray buttons toggle the loader stop and drive the NG shuttle on the
-        // board stand-in; scrap from a station table is refused while the key switch is on Auto.
+        // Main-screen operator actions: Main's LD STOP and NG tray buttons toggle the loader stop and drive the NG
+        // shuttle on the board stand-in; scrap from a station table is refused while the key switch is on Auto.
         [Fact]
         public void Main_Operator_Buttons_LD_Stop_NG_Shuttle_And_Scrap()
         {
@@ -217,8 +217,8 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 12: Tray unloading from Main works in Stop; the in-lifts keep their unloading steps through
-        // the Stop mode that runs them (they fell back to S0000_WAIT in the same scan).
+        // Main-screen operator actions: Tray unloading from Main works in Stop; the in-lifts keep their unloading
+        // steps through the Stop mode that runs them (they fell back to S0000_WAIT in the same scan).
         [Fact]
         public void Tray_Unloading_In_Stop_Keeps_The_In_Lift_Unloading()
         {

@@ -14,7 +14,7 @@ namespace TALVIZO.Tests
 {
     public class Cim_Power_Count_Tests
     {
-        // Job 20: CIM_Client connects to the host by itself and writes "UID,CMD,REQ,args" lines; the host's
+        // CIM: CIM_Client connects to the host by itself and writes "UID,CMD,REQ,args" lines; the host's
         // "UID,CMD,ACK,code" sets the command's Ack, and its Result for code 0. An accepted ONLRT sets the
         // requested mode, a refused one leaves it; two answers in one read are both taken.
         [Fact]
@@ -62,7 +62,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 20: the CIM server answers the host's ONLCK with ACK 0 for ONL and 1 otherwise, drops a line it
+        // CIM: the CIM server answers the host's ONLCK with ACK 0 for ONL and 1 otherwise, drops a line it
         // cannot take without stopping, and an ERTQK is answered and raises its earthquake alarm.
         [Fact]
         public void Cim_Server_Answers_Host_Commands_And_Raises_The_Earthquake_Alarm()
@@ -100,7 +100,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 23: the measurement steps switch the laser on, read the meter for Measurement_Time_Sec and
+        // Power measurement: the measurement steps switch the laser on, read the meter for Measurement_Time_Sec and
         // switch it off; the average passes inside Target_Power +- Target_Margin_of_Error (bounds included)
         // and goes on to the recipe phase, outside it raises AL_0940 and ends with a new Measure_Date. The
         // fixture's meter port is closed, so every reading is 0.
@@ -133,7 +133,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 24: a new day logs the day's OK/NG counts and zeroes them, more than an hour since the last
+        // Panel counts: a new day logs the day's OK/NG counts and zeroes them, more than an hour since the last
         // flush logs and zeroes the half-hour counts; a cleaning count at the setting is left alone, one over
         // it raises AL_0970, stops loading and restarts the count.
         [Fact]

@@ -9,7 +9,7 @@ using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
-    // Jobs 2, 4 and 5 through the frame as the program joins it; job 1 is Start_Tests.
+    // Login, language and light/tower lamp through the frame as the program joins it; the start is Start_Tests.
     public class Frame_Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -51,7 +51,7 @@ namespace TALVIZO.Tests
             Click(Get<Button>(Program_Fixture.Frame, "btn_Log_Out"));
         }
 
-        // Job 2: the built-in users log in with their password, a wrong one is refused, Log Out resets.
+        // Login: the built-in users log in with their password, a wrong one is refused, Log Out resets.
         [Fact]
         public void Login_Refuses_Wrong_Password_And_Log_Out_Shows_Login_Again()
         {
@@ -100,7 +100,7 @@ namespace TALVIZO.Tests
             Assert.All(menus.Controls.OfType<Button>(), b => Assert.True(b.Enabled));
         }
 
-        // Job 4: the flag switches the frame, the screens and the login window to Japanese and back.
+        // Language: the flag switches the frame, the screens and the login window to Japanese and back.
         [Fact]
         public void Language_Switches_To_Japanese_And_Back()
         {
@@ -122,7 +122,7 @@ namespace TALVIZO.Tests
             Assert.Equal(english, frame.Screen_Login.Text);
         }
 
-        // Job 5: the light button toggles the internal light; the tower lamp follows mode and host link.
+        // Light and tower lamp: the light button toggles the internal light; the tower lamp follows mode and host link.
         [Fact]
         public void Light_Toggles_And_Tower_Lamp_Follows_Status()
         {

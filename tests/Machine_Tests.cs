@@ -123,7 +123,7 @@ namespace TALVIZO.Tests
             Inputs("Safety_Mode_SW_Auto=1");
         }
 
-        // Job 10: Stop → Home homes every unit on the board stand-in (Maintenance › Initialize shows each unit's
+        // Home: Stop → Home homes every unit on the board stand-in (Maintenance › Initialize shows each unit's
         // IsHomeComplete), their axes homed and powered.
         [Fact]
         public void Home_Brings_Every_Unit_To_Homed()
@@ -143,7 +143,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 9: with the units homed and a complete recipe, Start from Pause runs Auto (every unit in Auto);
+        // Equipment modes: with the units homed and a complete recipe, Start from Pause runs Auto (every unit in Auto);
         // Pause (Machine_Status 1) and Stop (3) follow, and Home is taken only from Stop.
         [Fact]
         public void Start_Pause_Stop_From_Main()
@@ -181,8 +181,8 @@ namespace TALVIZO.Tests
             return status;
         }
 
-        // Job 9: Start is refused, with its message, from Stop, with the key switch off, before homing, and with a
-        // recipe that lacks a sub-recipe; the mode stays Pause.
+        // Equipment modes: Start is refused, with its message, from Stop, with the key switch off, before homing,
+        // and with a recipe that lacks a sub-recipe; the mode stays Pause.
         [Fact]
         public void Start_Is_Refused_For_Each_Failed_Condition()
         {
@@ -252,8 +252,8 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 15: the Position screen fills the position slots two per row, in Position_Num order; each row of the
-        // table lands in the two slots named after it, which the units read.
+        // Parameter › Position: the Position screen fills the position slots two per row, in Position_Num order;
+        // each row of the table lands in the two slots named after it, which the units read.
         [Fact]
         public void Position_Rows_Land_In_The_Slots_Named_After_Them()
         {

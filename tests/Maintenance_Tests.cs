@@ -11,7 +11,7 @@ using static TALVIZO.Tests.Program_Fixture;
 
 namespace TALVIZO.Tests
 {
-    // Jobs 17-19: Maintenance › IO/Analog, User Info, Laser, and the Log screen, through the screens the frame built.
+    // Maintenance › IO/Analog, User Info, Laser, and the Log screen, through the screens the frame built.
     public class Maintenance_Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -46,8 +46,8 @@ namespace TALVIZO.Tests
             return message;
         }
 
-        // Job 17: an input set on the board shows ON, an output clicked on the screen toggles and reads back,
-        // and an analog value set on the board shows on the Analog screen.
+        // Maintenance › IO/Analog: an input set on the board shows ON, an output clicked on the screen toggles and
+        // reads back, and an analog value set on the board shows on the Analog screen.
         [Fact]
         public void Io_Screen_Shows_Input_Toggles_Output_And_Analog_Shows_Value()
         {
@@ -88,8 +88,8 @@ namespace TALVIZO.Tests
             return Get<User_Info>(frame.Screen_Maintenance_User_Info, "user_info");
         }
 
-        // Job 18: a user made on the screen is listed and saved; DIT, OP and the logged-in user are refused
-        // deletion; any other user is deleted with its file.
+        // Maintenance › User Info: a user made on the screen is listed and saved; DIT, OP and the logged-in user
+        // are refused deletion; any other user is deleted with its file.
         [Fact]
         public void User_Info_Creates_And_Deletes_User_And_Refuses_Dit_Op_And_Logged_In_User()
         {
@@ -151,7 +151,8 @@ namespace TALVIZO.Tests
             Assert.False(new User_Info_Manager().Exist_User_Info("MT_RELOAD"));
         }
 
-        // Job 18: equipment info saved on the screen and the cleaning count reset are what the next start reads.
+        // Maintenance › User Info: equipment info saved on the screen and the cleaning count reset are
+        // what the next start reads.
         [Fact]
         public void Equipment_Info_Save_And_Cleaning_Count_Reset_Are_Kept()
         {
@@ -183,7 +184,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 19: the Log screen lists today's Button log with a line the program just wrote; a day without
+        // Log screen: the Log screen lists today's Button log with a line the program just wrote; a day without
         // a log lists nothing.
         [Fact]
         public void Log_Screen_Lists_Lines_Of_The_Chosen_Log_And_Day()
@@ -211,8 +212,8 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 19: with the scanner card set up as the program does for an applied recipe, the Laser screen sets
-        // the jump speed on the card; the card's limits refuse a laser off delay above 8000.
+        // Maintenance › Laser: with the scanner card set up as the program does for an applied recipe, the Laser
+        // screen sets the jump speed on the card; the card's limits refuse a laser off delay above 8000.
         [Fact]
         public void Laser_Screen_Sets_Scanner_Values_Through_The_Card()
         {

@@ -15,7 +15,7 @@ namespace TALVIZO.Tests
             form.GetType().GetMethod(method, Any).Invoke(form, args);
         }
 
-        // Job 16, settings: a pitch committed with Enter is limited to 100..400, Save writes
+        // Parameter › System, settings: a pitch committed with Enter is limited to 100..400, Save writes
         // setting.xml and the manager reads it back; the old setting is saved back afterwards.
         [Fact]
         public void Setting_Committed_With_Enter_Is_Limited_And_Saved()
@@ -44,7 +44,7 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Job 16, modes: Not use clicked, Save writes mode.xml and one Mode_Parameter log line per
+        // Parameter › System, modes: Not use clicked, Save writes mode.xml and one Mode_Parameter log line per
         // change, the manager reads it back; stages 1-1 and 2-1 are never both skipped; Reset drops
         // an unsaved click. The old mode is saved back afterwards.
         [Fact]

@@ -79,7 +79,7 @@ namespace TALVIZO.Tests
             list.GetType().GetMethod("OnClick", Any).Invoke(list, new object[] { EventArgs.Empty });
         }
 
-        // Job 13, tray: New, rows (row controls and cell previews), red until Save, the XML, Delete.
+        // Recipe › Type, tray: New, rows (row controls and cell previews), red until Save, the XML, Delete.
         [Fact]
         public void Tray_Recipe_New_Rows_Red_Until_Save_Delete()
         {
@@ -88,10 +88,10 @@ namespace TALVIZO.Tests
             Open("Recipe", "Type");
             string folder = Path.Combine(Program_Fixture.Folder, "TRAY_INFO_RECIPE");
 
-            Click(screen, "btn_Tray_Info_Recipe_New_Click", "T_Job13");
-            Assert.True(File.Exists(Path.Combine(folder, "T_Job13.xml")));
+            Click(screen, "btn_Tray_Info_Recipe_New_Click", "T_Tray_Test");
+            Assert.True(File.Exists(Path.Combine(folder, "T_Tray_Test.xml")));
             ListView list = Get<ListView>(screen, "lv_TrayInfo_Recipes");
-            Select(list, "T_Job13");
+            Select(list, "T_Tray_Test");
             Assert.NotNull(Get<Tray_Info_Recipe>(screen, "cur_tray_info_recipe"));
 
             TextBox row = Get<TextBox>(screen, "tb_LD_Tray_In_Row");
@@ -106,15 +106,15 @@ namespace TALVIZO.Tests
             pitch.Text = "12.5";
             Click(screen, "btn_Tray_Info_Recipe_Save_Click");
             Assert.Equal(Color.White, Get<TextBox>(screen, "tb_LD_Tray_In_Row").BackColor);
-            Assert.Contains("<LD_Tray_In_Tray_Pitch>12.5</LD_Tray_In_Tray_Pitch>", File.ReadAllText(Path.Combine(folder, "T_Job13.xml")));
-            Assert.Equal(3, Tray_Info_Manager.Instance.Get_Recipe("T_Job13").LD_Tray_In_Row);
-            Assert.Contains("<LD_Tray_In_Row>3</LD_Tray_In_Row>", File.ReadAllText(Path.Combine(folder, "T_Job13.xml")));
+            Assert.Contains("<LD_Tray_In_Tray_Pitch>12.5</LD_Tray_In_Tray_Pitch>", File.ReadAllText(Path.Combine(folder, "T_Tray_Test.xml")));
+            Assert.Equal(3, Tray_Info_Manager.Instance.Get_Recipe("T_Tray_Test").LD_Tray_In_Row);
+            Assert.Contains("<LD_Tray_In_Row>3</LD_Tray_In_Row>", File.ReadAllText(Path.Combine(folder, "T_Tray_Test.xml")));
 
             Click(screen, "btn_Tray_Info_Recipe_Delete_Click");
-            Assert.False(File.Exists(Path.Combine(folder, "T_Job13.xml")));
+            Assert.False(File.Exists(Path.Combine(folder, "T_Tray_Test.xml")));
         }
 
-        // Job 14: a main recipe with the four sub-recipes chosen in the combos, saved and applied, is
+        // Recipe › Main: a main recipe with the four sub-recipes chosen in the combos, saved and applied, is
         // the one the equipment reads back.
         [Fact]
         public void Main_Recipe_Choose_Save_Apply_Is_Read_Back_By_Equipment()
@@ -122,43 +122,43 @@ namespace TALVIZO.Tests
             Form_Frame frame = Program_Fixture.Frame;
             Form_Recipe_Main screen = frame.Screen_Recipe_Main;
             Open("Recipe", "Main");
-            Tray_Info_Manager.Instance.Create_Recipe("T_Job14");
-            Vision_Info_Manager.Instance.Create_Recipe("V_Job14");
-            Process_Info_Manager.Instance.Create_Recipe("P_Job14");
-            Panel_Type_Info_Manager.Instance.Create_Recipe("N_Job14");
+            Tray_Info_Manager.Instance.Create_Recipe("T_Main_Test");
+            Vision_Info_Manager.Instance.Create_Recipe("V_Main_Test");
+            Process_Info_Manager.Instance.Create_Recipe("P_Main_Test");
+            Panel_Type_Info_Manager.Instance.Create_Recipe("N_Main_Test");
             object before;
             frame.sm.Get_Value(Process_Memory_Address.Main_Recipe_Name, out before);
             try
             {
-                Click(screen, "btn_Main_Recipe_New_Click", "M_Job14");
+                Click(screen, "btn_Main_Recipe_New_Click", "M_Main_Test");
                 Click(screen, "btn_Main_Recipe_Refresh_Click");
-                Select(Get<ListView>(screen, "lv_Main_Recipes"), "M_Job14");
-                Get<ComboBox>(screen, "cbb_Tray_Info_Recipe").SelectedItem = "T_Job14";
-                Get<ComboBox>(screen, "cbb_Vision_Info_Recipe").SelectedItem = "V_Job14";
-                Get<ComboBox>(screen, "Cbb_Process_Info_Recipe").SelectedItem = "P_Job14";
-                Get<ComboBox>(screen, "cbb_Panel_Type_Info_Recipe").SelectedItem = "N_Job14";
+                Select(Get<ListView>(screen, "lv_Main_Recipes"), "M_Main_Test");
+                Get<ComboBox>(screen, "cbb_Tray_Info_Recipe").SelectedItem = "T_Main_Test";
+                Get<ComboBox>(screen, "cbb_Vision_Info_Recipe").SelectedItem = "V_Main_Test";
+                Get<ComboBox>(screen, "Cbb_Process_Info_Recipe").SelectedItem = "P_Main_Test";
+                Get<ComboBox>(screen, "cbb_Panel_Type_Info_Recipe").SelectedItem = "N_Main_Test";
                 Click(screen, "btn_Main_Recipe_Save_Click");
                 Click(screen, "btn_Main_Recipe_Apply_Click");
 
                 Main_Recipe applied = frame._equip.Cur_Main_Recipe;
-                Assert.Equal("M_Job14", applied.Name);
-                Assert.Equal("T_Job14", applied.tray_info.Name);
-                Assert.Equal("P_Job14", applied.process_info.Name);
+                Assert.Equal("M_Main_Test", applied.Name);
+                Assert.Equal("T_Main_Test", applied.tray_info.Name);
+                Assert.Equal("P_Main_Test", applied.process_info.Name);
                 Main_Recipe_Manager.Instance.Refresh_Main_Recipe();
-                Assert.Equal("N_Job14", Main_Recipe_Manager.Instance.Get_Recipe("M_Job14").panel_type_info.Name);
+                Assert.Equal("N_Main_Test", Main_Recipe_Manager.Instance.Get_Recipe("M_Main_Test").panel_type_info.Name);
             }
             finally
             {
                 frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, before);
-                Main_Recipe_Manager.Instance.Delete_Recipe("M_Job14");
-                Tray_Info_Manager.Instance.Delete_Recipe("T_Job14");
-                Vision_Info_Manager.Instance.Delete_Recipe("V_Job14");
-                Process_Info_Manager.Instance.Delete_Recipe("P_Job14");
-                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Job14");
+                Main_Recipe_Manager.Instance.Delete_Recipe("M_Main_Test");
+                Tray_Info_Manager.Instance.Delete_Recipe("T_Main_Test");
+                Vision_Info_Manager.Instance.Delete_Recipe("V_Main_Test");
+                Process_Info_Manager.Instance.Delete_Recipe("P_Main_Test");
+                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Main_Test");
             }
         }
 
-        // Job 14, panel type: New, a negative offset typed key by key ("-0" is not rewritten to "0"),
+        // Recipe › Main, panel type: New, a negative offset typed key by key ("-0" is not rewritten to "0"),
         // Save writes the XML and the applied main recipe that embeds this panel type, Delete.
         [Fact]
         public void Panel_Type_Recipe_Typed_Negative_Saved_Into_Applied_Main_Recipe_Deleted()
@@ -166,20 +166,20 @@ namespace TALVIZO.Tests
             Form_Frame frame = Program_Fixture.Frame;
             Form_Recipe_Main screen = frame.Screen_Recipe_Main;
             Open("Recipe", "Main");
-            string file = Path.Combine(Program_Fixture.Folder, "PANEL_TYPE_INFO_RECIPE", "N_Job14N.xml");
+            string file = Path.Combine(Program_Fixture.Folder, "PANEL_TYPE_INFO_RECIPE", "N_Panel_Type_Test.xml");
             object before;
             frame.sm.Get_Value(Process_Memory_Address.Main_Recipe_Name, out before);
             try
             {
-                Click(screen, "btn_Panel_Type_Info_New_Click", "N_Job14N");
+                Click(screen, "btn_Panel_Type_Info_New_Click", "N_Panel_Type_Test");
                 Assert.True(File.Exists(file));
-                Main_Recipe_Manager.Instance.Create_Recipe("M_Job14N");
-                Main_Recipe main = Main_Recipe_Manager.Instance.Get_Recipe("M_Job14N");
-                main.panel_type_info = Panel_Type_Info_Manager.Instance.Get_Recipe("N_Job14N");
-                Main_Recipe_Manager.Instance.Save_Recipe("M_Job14N", main);
-                frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, "M_Job14N");
+                Main_Recipe_Manager.Instance.Create_Recipe("M_Panel_Type_Test");
+                Main_Recipe main = Main_Recipe_Manager.Instance.Get_Recipe("M_Panel_Type_Test");
+                main.panel_type_info = Panel_Type_Info_Manager.Instance.Get_Recipe("N_Panel_Type_Test");
+                Main_Recipe_Manager.Instance.Save_Recipe("M_Panel_Type_Test", main);
+                frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, "M_Panel_Type_Test");
 
-                Select(Get<ListView>(screen, "lv_Panel_Type_Info_Recipes"), "N_Job14N");
+                Select(Get<ListView>(screen, "lv_Panel_Type_Info_Recipes"), "N_Panel_Type_Test");
                 TextBox offset = Get<TextBox>(screen, "tb_Panel_Type_Info_Offset_X_A1");
                 foreach (string typed in new[] { "-", "-0", "-0.", "-0.5" })
                 {
@@ -198,8 +198,8 @@ namespace TALVIZO.Tests
             finally
             {
                 frame.sm.Set_Value(Process_Memory_Address.Main_Recipe_Name, before);
-                Main_Recipe_Manager.Instance.Delete_Recipe("M_Job14N");
-                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Job14N");
+                Main_Recipe_Manager.Instance.Delete_Recipe("M_Panel_Type_Test");
+                Panel_Type_Info_Manager.Instance.Delete_Recipe("N_Panel_Type_Test");
             }
         }
     }

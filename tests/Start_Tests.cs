@@ -6,7 +6,7 @@ namespace TALVIZO.Tests
 {
     public class Start_Tests
     {
-        // Job 1: the frame builds every screen, shows the login window and runs the board.
+        // Start: the frame builds every screen, shows the login window and runs the board.
         [Fact]
         public void Frame_Starts_With_Login_Window_And_Running_Board()
         {
