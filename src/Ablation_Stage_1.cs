@@ -190,8 +190,8 @@ namespace TALVIZO
         else if (Ablation_Stage_1_Picker_2_Seq != En_Ablation_Stage_1_Picker_2.S0000_WAIT)
           return false;
 
-        else if ((!Get_Vacuum_1_1_Check() || Get_Vacuum_1_2_Check())
-          && (!Get_Vacuum_2_1_Check() || Get_Vacuum_2_2_Check()))
+        else if ((!Get_Vacuum_1_1_Check() || !Get_Vacuum_1_2_Check())
+          && (!Get_Vacuum_2_1_Check() || !Get_Vacuum_2_2_Check()))
           return false;
         else
           return true;
