@@ -703,9 +703,8 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Picker_1.S0200_ABLATION_STAGE_3_1_BLOW_OFF_CHECK:
-                    // Tests the vacuum valve output, not the blow output, to decide whether to
-                    // send blow-off.
-                    if (Get_Vacuum_3_1_On_Check() == false)
+                    // Tests the blow valve output to decide whether to send blow-off.
+                    if (Get_Blow_3_1_On_Check() == false)
                     {
                         Ablation_Stage_2_Picker_1_Seq = En_Ablation_Stage_2_Picker_1.S0220_ABLATION_STAGE_3_2_BLOW_OFF_CHECK;
                     }
@@ -725,7 +724,7 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Picker_1.S0220_ABLATION_STAGE_3_2_BLOW_OFF_CHECK:
-                    if (Get_Vacuum_3_2_On_Check() == false)
+                    if (Get_Blow_3_2_On_Check() == false)
                     {
                         Ablation_Stage_2_Picker_1_Seq = En_Ablation_Stage_2_Picker_1.S0240_LD_HANDLER_2_POSITION_CHECK;
                     }
@@ -1010,7 +1009,7 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Picker_2.S0200_ABLATION_STAGE_4_1_BLOW_OFF_CHECK:
-                    if (Get_Vacuum_4_1_On_Check() == false)
+                    if (Get_Blow_4_1_On_Check() == false)
                     {
                         Ablation_Stage_2_Picker_2_Seq = En_Ablation_Stage_2_Picker_2.S0220_ABLATION_STAGE_4_2_BLOW_OFF_CHECK;
                     }
@@ -1028,7 +1027,7 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Picker_2.S0220_ABLATION_STAGE_4_2_BLOW_OFF_CHECK:
-                    if (Get_Vacuum_4_2_On_Check() == false)
+                    if (Get_Blow_4_2_On_Check() == false)
                     {
                         Ablation_Stage_2_Picker_2_Seq = En_Ablation_Stage_2_Picker_2.S0240_LD_HANDLER_2_POSITION_CHECK;
                     }
