@@ -95,7 +95,9 @@ namespace TALVIZO
                                 // set.
                                 if( !this.Alarm_Occured_List.Exists( x => x.CODE == (int)info.Code ) )
                                 {
-                                    this.Alarm_Occured_List.Add( new AlarmOccurredInfo( (int)info.Code, info.Code.ToString(), info.Description, info.Heavy ) );
+                                    var list = new List<AlarmOccurredInfo>( this.Alarm_Occured_List );
+                                    list.Add( new AlarmOccurredInfo( (int)info.Code, info.Code.ToString(), info.Description, info.Heavy ) );
+                                    this.Alarm_Occured_List = list;
                                 }
                             }
                         }
