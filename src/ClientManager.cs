@@ -47,7 +47,7 @@ namespace TALVIZO
             // The client's identity is the enum name, which is also the second field of every
             // outgoing frame.
             client = new SocketClient(System.Net.IPAddress.Parse(ip), port, Clientname.ToString());
-            commandlist = new Queue();
+            commandlist = Queue.Synchronized(new Queue());
             received_data = new StringBuilder();
             received_data.Clear();
             // The worker starts with the object and loops until DisConnect sets isclosed.
@@ -172,9 +172,9 @@ namespace TALVIZO
                         var commandstring = ((ReceivedCommand)commandlist.Dequeue()).command;
                         var command = commandstring.Split(':');
                         WriteClientLog(string.Format("RECV\t{0}", commandstring));
-                        // Exactly three ':'-separated fields are required. Only the first, the
+                        // Exactly four ':'-separated fields are required. Only the first, the
                         // flag, selects the action.
-                        if (command.Length != 3)
+                        if (command.Length != 4)
                             throw new Exception(string.Format("The command format is different. command : {0}", commandstring));
                         FLAG flag;
                         bool isflag = Enum.TryParse(command[0], out flag);
@@ -186,10 +186,10 @@ namespace TALVIZO
                             case FLAG.SETTING:
                                 break;
                             case FLAG.SHOW:
-                                _Parent.Show();
+                                _Parent.BeginInvoke(new MethodInvoker(delegate { _Parent.Show(); }));
                                 break;
                             case FLAG.HIDE:
-                                _Parent.Hide();
+                                _Parent.BeginInvoke(new MethodInvoker(delegate { _Parent.Hide(); }));
                                 break;
                             case FLAG.UPDATE:
                                 _Parent.BeginInvoke(new MethodInvoker(delegate { }));
