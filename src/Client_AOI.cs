@@ -27,6 +27,9 @@ namespace TALVIZO
         // 수신 데이터 저장.
         public System.Collections.Queue commandlist;
 
+        // Bytes of an incomplete frame, joined to the front of the next read.
+        private byte[] recv_remain = null;
+
         // 데이터 파싱해주는 클래스
         private Vision_Control vision_control;
 
@@ -129,7 +132,7 @@ namespace TALVIZO
             // This only builds the socket and hooks Received. It does not connect. The first
             // connection attempt is made by the worker after the 3-second spacing has elapsed.
             Init_Client();
-            commandlist = new System.Collections.Queue();
+            commandlist = System.Collections.Queue.Synchronized(new System.Collections.Queue());
             // The worker thread is the sole reader of commandlist and the sole writer of results
             // into shared memory.
             communicationThread = new Thread(new ThreadStart(Command_trigger));
@@ -194,6 +197,7 @@ namespace TALVIZO
             {
                 // Connect() returning true is followed by a 50 ms wait and a second check. This
                 // covers the case where the peer accepts and then closes at once.
+                recv_remain = null;
                 if (client.Connect())
                 {
                     System.Threading.Thread.Sleep(50);
@@ -251,6 +255,14 @@ namespace TALVIZO
             // the buffer belong to no frame.
             byte[] t_Recv = new byte[events.stateobject.Received_data.Length];
             System.Array.Copy(events.stateobject.buffer, t_Recv, t_Recv.Length);
+            if (recv_remain != null)
+            {
+                byte[] t_Join = new byte[recv_remain.Length + t_Recv.Length];
+                System.Array.Copy(recv_remain, t_Join, recv_remain.Length);
+                System.Array.Copy(t_Recv, 0, t_Join, recv_remain.Length, t_Recv.Length);
+                t_Recv = t_Join;
+                recv_remain = null;
+            }
             System.Collections.ArrayList _Recv_List = new System.Collections.ArrayList();
             // Example: a 30-byte read holding frames of 16 and 14 bytes. The first pass takes 16
             // bytes and returns false with 14 bytes left. The second pass matches exactly and
@@ -262,8 +274,8 @@ namespace TALVIZO
                 bool t_Return = RecvData(t_Recv, out Data1, out Data2);
                 if (t_Return == true)
                 {
-                    // A null Data1 means the length was invalid or the read was under 4 bytes.
-                    // Nothing from that read is queued.
+                    // A null Data1 means the length was invalid, or the frame is incomplete and
+                    // held for the next read. Nothing is queued.
                     if (Data1 != null)
                         _Recv_List.Add(Data1);
                     break;
@@ -303,8 +315,14 @@ namespace TALVIZO
                 Array.Copy(recvData, t_byte, t_byte.Length);
 
                 byte[] t_length = new byte[4];
-                // Fewer than 4 bytes makes this copy throw. The catch below then returns true with
-                // nulls.
+                // Fewer than 4 bytes is part of a length field: it is held for the next read.
+                if (t_byte.Length < t_length.Length)
+                {
+                    recv_remain = recvData;
+                    Data1 = null;
+                    Data2 = null;
+                    return true;
+                }
                 Array.Copy(t_byte, t_length, t_length.Length);
                 // BitConverter uses the host's byte order, which is little-endian on x86 Windows.
                 // The peer must send the length in that order.
@@ -340,9 +358,10 @@ namespace TALVIZO
                 }
                 else
                 {
-                    // A read shorter than the declared size is passed on whole as one frame. Bytes
-                    // that complete it in a later read are not joined to it.
-                    Data1 = recvData;
+                    // A read shorter than the declared size is held and joined to the bytes of
+                    // the next read.
+                    recv_remain = recvData;
+                    Data1 = null;
                     Data2 = null;
                     return true;
                 }
@@ -396,7 +415,7 @@ namespace TALVIZO
                 try
                 {
                     Thread.Sleep(10);
-                    // Queue is not synchronized. The receive callback enqueues while this thread
+                    // Queue is synchronized. The receive callback enqueues while this thread
                     // dequeues.
                     if(commandlist.Count > 0)
                     {
@@ -542,8 +561,8 @@ namespace TALVIZO
                                 {
                                     WriteClientLog(string.Format("[Recv]Film Judge Left Result, Result : {0}", filmjugdge_result_ack_left.film_result));
 
-                                    sm.Set_Bit(Vision_Address.Film_Judge_Left_Ack, true);
                                     sm.Set_Value(Vision_Address.Film_Judge_Left_Result, filmjugdge_result_ack_left.film_result);
+                                    sm.Set_Bit(Vision_Address.Film_Judge_Left_Ack, true);
                                 }
                                 break;
                             case (int)PCProtocol.PC_FilmJudgeResult_Ack1:
@@ -554,8 +573,8 @@ namespace TALVIZO
                                 {
                                     WriteClientLog(string.Format("[Recv]Film Judge Right Result, Result : {0}", filmjugdge_result_ack_right.film_result));
 
-                                    sm.Set_Bit(Vision_Address.Film_Judge_Right_Ack, true);
                                     sm.Set_Value(Vision_Address.Film_Judge_Right_Result, filmjugdge_result_ack_right.film_result);
+                                    sm.Set_Bit(Vision_Address.Film_Judge_Right_Ack, true);
                                 }
                                 break;
                             case (int)PCProtocol.PC_AlignResult_Ack:
@@ -674,35 +693,35 @@ namespace TALVIZO
                                 {
                                     WriteClientLog(string.Format("[Recv]Film Judge Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", motorpos_move_req.moduleIdx, motorpos_move_req.GrabIdx));
 
-                                    // Here the Ack bit is set before the index values. A reader
-                                    // polling the bit can see it before both indices are written.
-                                    sm.Set_Bit(Vision_Address.Film_Judge_Motor_Pos_Ack, true);
+                                    // Here the index values are written before the Ack bit, so a
+                                    // reader polling the bit sees both indices.
                                     sm.Set_Value(Vision_Address.Film_Judge_Motor_Pos_Module_Index, motorpos_move_req.moduleIdx);
                                     sm.Set_Value(Vision_Address.Film_Judge_Motor_Pos_Grab_index, motorpos_move_req.GrabIdx);
+                                    sm.Set_Bit(Vision_Address.Film_Judge_Motor_Pos_Ack, true);
                                 }
                                 else if (motorpos_move_req.SeqType == (int)VisionSeq.PRE_ALIGN)
                                 {
                                     WriteClientLog(string.Format("[Recv]Pre Align Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", motorpos_move_req.moduleIdx, motorpos_move_req.GrabIdx));
 
-                                    sm.Set_Bit(Vision_Address.Pre_Align_Motor_Pos_Ack, true);
                                     sm.Set_Value(Vision_Address.Pre_Align_Motor_Pos_Module_Index, motorpos_move_req.moduleIdx);
                                     sm.Set_Value(Vision_Address.Pre_Align_Motor_Pos_Grab_index, motorpos_move_req.GrabIdx);
+                                    sm.Set_Bit(Vision_Address.Pre_Align_Motor_Pos_Ack, true);
                                 }
                                 else if (motorpos_move_req.SeqType == (int)VisionSeq.FINE_ALIGN)
                                 {
                                     WriteClientLog(string.Format("[Recv]Fine Align Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", motorpos_move_req.moduleIdx, motorpos_move_req.GrabIdx));
 
-                                    sm.Set_Bit(Vision_Address.Fine_Align_Motor_Pos_Ack, true);
                                     sm.Set_Value(Vision_Address.Fine_Align_Motor_Pos_Module_Index, motorpos_move_req.moduleIdx);
                                     sm.Set_Value(Vision_Address.Fine_Align_Motor_Pos_Grab_index, motorpos_move_req.GrabIdx);
+                                    sm.Set_Bit(Vision_Address.Fine_Align_Motor_Pos_Ack, true);
                                 }
                                 else if (motorpos_move_req.SeqType == (int)VisionSeq.MEASUREMENT)
                                 {
                                     WriteClientLog(string.Format("[Recv]Measurement Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", motorpos_move_req.moduleIdx, motorpos_move_req.GrabIdx));
 
-                                    sm.Set_Bit(Vision_Address.Measurement_Motor_Pos_Ack, true);
                                     sm.Set_Value(Vision_Address.Measurement_Motor_Pos_Module_Index, motorpos_move_req.moduleIdx);
                                     sm.Set_Value(Vision_Address.Measurement_Motor_Pos_Grab_index, motorpos_move_req.GrabIdx);
+                                    sm.Set_Bit(Vision_Address.Measurement_Motor_Pos_Ack, true);
                                 }
                                 break;
                             case (int)PCProtocol.PC_UserCommand_Ack:
