@@ -22,6 +22,7 @@ namespace TALVIZO
         private SharedMemory sm = null;
         private Thread communicationThread = null;
         private int retry_connect_cnt = 0;
+        private byte[] pending_data = null;
 
         private DateTime alive_check = DateTime.Now;
         private DateTime connect_time_check = DateTime.Now;
@@ -91,7 +92,7 @@ namespace TALVIZO
 
             this.Init_Client();
 
-            commandlist = new Queue();
+            commandlist = Queue.Synchronized(new Queue());
             communicationThread = new Thread(Command_trigger);
             communicationThread.Start();
         }
@@ -158,6 +159,7 @@ namespace TALVIZO
         {
             try
             {
+                pending_data = null;
                 if (client.Connect())
                 {
                     // Waits 50 ms and rechecks the state, because Connect() returning true alone
@@ -213,6 +215,15 @@ namespace TALVIZO
             byte[] data = new byte[events.stateobject.Received_data.Length];
             Array.Copy(events.stateobject.buffer, data, data.Length);
 
+            if (pending_data != null)
+            {
+                byte[] joined = new byte[pending_data.Length + data.Length];
+                Array.Copy(pending_data, joined, pending_data.Length);
+                Array.Copy(data, 0, joined, pending_data.Length, data.Length);
+                data = joined;
+                pending_data = null;
+            }
+
             // 전체 데이터
             ArrayList recv_list = new ArrayList();
             while (true)
@@ -223,11 +234,12 @@ namespace TALVIZO
 
                 if (data_full)
                 {
-                    // Only on the final split can data1 be null, from the exception paths, so it
-                    // is skipped there. On the non-final branch below, data1 always holds a full
-                    // packet.
+                    // Only on the final split can data1 be null, from the exception paths or an
+                    // incomplete packet, so it is skipped there. On the non-final branch below,
+                    // data1 always holds a full packet.
                     if (data1 != null)
                         recv_list.Add(data1);
+                    pending_data = data2;
                     break;
                 }
                 else
@@ -263,8 +275,13 @@ namespace TALVIZO
                 {
                     // packet Header + Body size
                     byte[] size = new byte[4];
-                    // Fewer than 4 bytes makes this copy throw. The catch below then returns null
-                    // parts with true, which ends the caller's loop without adding anything.
+                    // Fewer than 4 bytes is part of a size field: it is kept for the next read.
+                    if (data.Length < size.Length)
+                    {
+                        Data1 = null;
+                        Data2 = recvData;
+                        return true;
+                    }
                     Array.Copy(data, size, size.Length);
 
                     // packet Header + Body size + Tail Size
@@ -294,8 +311,8 @@ namespace TALVIZO
                     // 패킷 헤더, 길이 문제
                     else
                     {
-                        Data1 = recvData;
-                        Data2 = null;
+                        Data1 = null;
+                        Data2 = recvData;
 
                         return true;
                     }
@@ -370,8 +387,8 @@ namespace TALVIZO
                         Array.Copy(data, 4, check_cmdid, 0, check_cmdid.Length);
 
                         // Ids with no case are dequeued and discarded silently. The pattern is:
-                        // set an Ack bit to true in shared memory, then write that command's
-                        // result fields.
+                        // set an Ack bit to true in shared memory and write that command's
+                        // result fields; results that a sequence reads are written before the bit.
                         switch (BitConverter.ToInt16(check_cmdid, 0))
                         {
                             case 210:// Recipe Change Ack
@@ -493,8 +510,8 @@ namespace TALVIZO
                                     if (ack.SeqType == 0)
                                     {
                                         WriteClientLog(string.Format("[Recv]Film Judge Left Result, Result : {0}", ack.film_result));
-                                        sm.Set_Bit(Vision_Address.Film_Judge_Left_Ack, true);
                                         sm.Set_Value(Vision_Address.Film_Judge_Left_Result, ack.film_result);
+                                        sm.Set_Bit(Vision_Address.Film_Judge_Left_Ack, true);
                                     }
                                 }
                                 break;
@@ -506,8 +523,8 @@ namespace TALVIZO
                                     if (ack.SeqType == 0)
                                     {
                                         WriteClientLog(string.Format("[Recv]Film Judge Right Result, Result : {0}", ack.film_result));
-                                        sm.Set_Bit(Vision_Address.Film_Judge_Right_Ack, true);
                                         sm.Set_Value(Vision_Address.Film_Judge_Right_Result, ack.film_result);
+                                        sm.Set_Bit(Vision_Address.Film_Judge_Right_Ack, true);
                                     }
                                 }
                                 break;
@@ -519,11 +536,11 @@ namespace TALVIZO
                                     vision_control.Recv_Align_Result(data, out ack);
 
                                     WriteClientLog(string.Format("[Recv]Pre Align Left Result, Result : {0}, Offset X : {1}, Offset Y : {2}, Offset T : {3}", ack.align_result, ack.AlignX, ack.AlignY, ack.AlignAngle));
-                                    sm.Set_Bit(Vision_Address.Pre_Align_Left_Ack, true);
                                     sm.Set_Value(Vision_Address.Pre_Align_Left_Result, ack.align_result);
                                     sm.Set_Value(Vision_Address.Pre_Align_Left_Offset_X, ack.AlignX);
                                     sm.Set_Value(Vision_Address.Pre_Align_Left_Offset_Y, ack.AlignY);
                                     sm.Set_Value(Vision_Address.Pre_Align_Left_Offset_T, ack.AlignAngle);
+                                    sm.Set_Bit(Vision_Address.Pre_Align_Left_Ack, true);
                                 }
                                 break;
                             case 252:// Align Result
@@ -532,11 +549,11 @@ namespace TALVIZO
                                     vision_control.Recv_Align_Result(data, out ack);
 
                                     WriteClientLog(string.Format("[Recv]Pre Align Right Result, Result : {0}, Offset X : {1}, Offset Y : {2}, Offset T : {3}", ack.align_result, ack.AlignX, ack.AlignY, ack.AlignAngle));
-                                    sm.Set_Bit(Vision_Address.Pre_Align_Right_Ack, true);
                                     sm.Set_Value(Vision_Address.Pre_Align_Right_Result, ack.align_result);
                                     sm.Set_Value(Vision_Address.Pre_Align_Right_Offset_X, ack.AlignX);
                                     sm.Set_Value(Vision_Address.Pre_Align_Right_Offset_Y, ack.AlignY);
                                     sm.Set_Value(Vision_Address.Pre_Align_Right_Offset_T, ack.AlignAngle);
+                                    sm.Set_Bit(Vision_Address.Pre_Align_Right_Ack, true);
                                 }
                                 break;
                             case 261:// Measurement Result
@@ -551,7 +568,6 @@ namespace TALVIZO
                                         // The log line omits marks 3 and 4, but all four marks are
                                         // written to shared memory below.
                                         WriteClientLog(string.Format("[Recv]Measurement Left Result, Result : {0}, Mark_1_Point_1 : {1}, Mark_1_Point_2 : {2}, Mark_2_Point_1 : {3}, Mark_2_Point_2 : {4}, Mark_Distance : {5}, Align_Result : {6}", ack.measurement_result, ack.Mark1Point1, ack.Mark1Point2, ack.Mark2Point1, ack.Mark2Point2, ack.MarkDistance, ack.align_result));
-                                        sm.Set_Bit(Vision_Address.Measurement_Left_Ack, true);
                                         sm.Set_Value(Vision_Address.Measurement_Left_Result, ack.measurement_result);
                                         sm.Set_Value(Vision_Address.Measurement_Left_Mark_1_Point_1, ack.Mark1Point1);
                                         sm.Set_Value(Vision_Address.Measurement_Left_Mark_1_Point_2, ack.Mark1Point2);
@@ -563,6 +579,7 @@ namespace TALVIZO
                                         sm.Set_Value(Vision_Address.Measurement_Left_Mark_4_Point_2, ack.Mark4Point2);
                                         sm.Set_Value(Vision_Address.Measurement_Left_Mark_Distance, ack.MarkDistance);
                                         sm.Set_Value(Vision_Address.Measurement_Left_Align_Result, ack.align_result);
+                                        sm.Set_Bit(Vision_Address.Measurement_Left_Ack, true);
                                     }
                                 }
                                 break;
@@ -574,7 +591,6 @@ namespace TALVIZO
                                     if (ack.moduleIdx == 1)
                                     {
                                         WriteClientLog(string.Format("[Recv]Measurement Right Result, Result : {0}, Mark_1_Point_1 : {1}, Mark_1_Point_2 : {2}, Mark_2_Point_1 : {3}, Mark_2_Point_2 : {4}, Mark_Distance : {5}, Align_Result : {6}", ack.measurement_result, ack.Mark1Point1, ack.Mark1Point2, ack.Mark2Point1, ack.Mark2Point2, ack.MarkDistance, ack.align_result));
-                                        sm.Set_Bit(Vision_Address.Measurement_Right_Ack, true);
                                         sm.Set_Value(Vision_Address.Measurement_Right_Result, ack.measurement_result);
                                         sm.Set_Value(Vision_Address.Measurement_Right_Mark_1_Point_1, ack.Mark1Point1);
                                         sm.Set_Value(Vision_Address.Measurement_Right_Mark_1_Point_2, ack.Mark1Point2);
@@ -586,6 +602,7 @@ namespace TALVIZO
                                         sm.Set_Value(Vision_Address.Measurement_Right_Mark_4_Point_2, ack.Mark4Point2);
                                         sm.Set_Value(Vision_Address.Measurement_Right_Mark_Distance, ack.MarkDistance);
                                         sm.Set_Value(Vision_Address.Measurement_Right_Align_Result, ack.align_result);
+                                        sm.Set_Bit(Vision_Address.Measurement_Right_Ack, true);
                                     }
                                 }
                                 break;
@@ -595,12 +612,12 @@ namespace TALVIZO
                                     vision_control.Recv_Fine_Align_Result(data, out ack);
 
                                     WriteClientLog(string.Format("[Recv]Fine Align Left Result, Result : {0}, Offset X : {1}, Offset Y : {2}, Offset T : {3}, Mark Distance : {4}", ack.align_result, ack.AlignX, ack.AlignY, ack.AlignAngle, ack.Mark_Distance));
-                                    sm.Set_Bit(Vision_Address.Fine_Align_Left_Ack, true);
                                     sm.Set_Value(Vision_Address.Fine_Align_Left_Result, ack.align_result);
                                     sm.Set_Value(Vision_Address.Fine_Align_Left_Offset_X, ack.AlignX);
                                     sm.Set_Value(Vision_Address.Fine_Align_Left_Offset_Y, ack.AlignY);
                                     sm.Set_Value(Vision_Address.Fine_Align_Left_Offset_T, ack.AlignAngle);
                                     sm.Set_Value(Vision_Address.Fine_Align_Left_Mark_Distance, ack.Mark_Distance);
+                                    sm.Set_Bit(Vision_Address.Fine_Align_Left_Ack, true);
                                 }
                                 break;
                             case 272:// Fine Align Result
@@ -609,12 +626,12 @@ namespace TALVIZO
                                     vision_control.Recv_Fine_Align_Result(data, out ack);
 
                                     WriteClientLog(string.Format("[Recv]Fine Align Right Result, Result : {0}, Offset X : {1}, Offset Y : {2}, Offset T : {3}, Mark Distance : {4}", ack.align_result, ack.AlignX, ack.AlignY, ack.AlignAngle, ack.Mark_Distance));
-                                    sm.Set_Bit(Vision_Address.Fine_Align_Right_Ack, true);
                                     sm.Set_Value(Vision_Address.Fine_Align_Right_Result, ack.align_result);
                                     sm.Set_Value(Vision_Address.Fine_Align_Right_Offset_X, ack.AlignX);
                                     sm.Set_Value(Vision_Address.Fine_Align_Right_Offset_Y, ack.AlignY);
                                     sm.Set_Value(Vision_Address.Fine_Align_Right_Offset_T, ack.AlignAngle);
                                     sm.Set_Value(Vision_Address.Fine_Align_Right_Mark_Distance, ack.Mark_Distance);
+                                    sm.Set_Bit(Vision_Address.Fine_Align_Right_Ack, true);
                                 }
                                 break;
                             // This one is a request from vision, not an acknowledgement. The
@@ -628,30 +645,30 @@ namespace TALVIZO
                                     if (ack.SeqType == 0)
                                     {
                                         WriteClientLog(string.Format("[Recv]Film Judge Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", ack.moduleIdx, ack.GrabIdx));
-                                        sm.Set_Bit(Vision_Address.Film_Judge_Motor_Pos_Ack, true);
                                         sm.Set_Value(Vision_Address.Film_Judge_Motor_Pos_Module_Index, ack.moduleIdx);
                                         sm.Set_Value(Vision_Address.Film_Judge_Motor_Pos_Grab_index, ack.GrabIdx);
+                                        sm.Set_Bit(Vision_Address.Film_Judge_Motor_Pos_Ack, true);
                                     }
                                     else if (ack.SeqType == 1)
                                     {
                                         WriteClientLog(string.Format("[Recv]Pre Align Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", ack.moduleIdx, ack.GrabIdx));
-                                        sm.Set_Bit(Vision_Address.Pre_Align_Motor_Pos_Ack, true);
                                         sm.Set_Value(Vision_Address.Pre_Align_Motor_Pos_Module_Index, ack.moduleIdx);
                                         sm.Set_Value(Vision_Address.Pre_Align_Motor_Pos_Grab_index, ack.GrabIdx);
+                                        sm.Set_Bit(Vision_Address.Pre_Align_Motor_Pos_Ack, true);
                                     }
                                     else if (ack.SeqType == 2)
                                     {
                                         WriteClientLog(string.Format("[Recv]Fine Align Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", ack.moduleIdx, ack.GrabIdx));
-                                        sm.Set_Bit(Vision_Address.Fine_Align_Motor_Pos_Ack, true);
                                         sm.Set_Value(Vision_Address.Fine_Align_Motor_Pos_Module_Index, ack.moduleIdx);
                                         sm.Set_Value(Vision_Address.Fine_Align_Motor_Pos_Grab_index, ack.GrabIdx);
+                                        sm.Set_Bit(Vision_Address.Fine_Align_Motor_Pos_Ack, true);
                                     }
                                     else if (ack.SeqType == 3)
                                     {
                                         WriteClientLog(string.Format("[Recv]Measurement Motor Pos Move, moduleIdx : {0}, GrabIdx : {1}", ack.moduleIdx, ack.GrabIdx));
-                                        sm.Set_Bit(Vision_Address.Measurement_Motor_Pos_Ack, true);
                                         sm.Set_Value(Vision_Address.Measurement_Motor_Pos_Module_Index, ack.moduleIdx);
                                         sm.Set_Value(Vision_Address.Measurement_Motor_Pos_Grab_index, ack.GrabIdx);
+                                        sm.Set_Bit(Vision_Address.Measurement_Motor_Pos_Ack, true);
                                     }
                                 }
                                 break;
