@@ -25,9 +25,9 @@ namespace TALVIZO
             this.Offset = Offset;
 
             Status = new bool[this.Channel_Size];
-            // Integer division assumes Channel_Size is a multiple of 8; 20 channels give 2 bytes
-            // and 16 bits, fewer than the channel count.
-            datasize = Channel_Size / 8u;
+            // Rounds up to whole bytes so every channel has a bit; 20 channels give 3 bytes
+            // and 24 bits, at least the channel count.
+            datasize = (Channel_Size + 7u) / 8u;
         }
 
         public bool Get_Input()
