@@ -26,7 +26,7 @@ namespace TALVIZO
             this.Channel_Size = Channel_Size;
 
             Status = new bool[this.Channel_Size];
-            datasize = Channel_Size / 8u;
+            datasize = (Channel_Size + 7u) / 8u;
         }
 
         public bool Get_Ouput()
