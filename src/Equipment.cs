@@ -642,6 +642,12 @@ namespace TALVIZO
             // devices and shared memory they use are closed.
             IsDisposed = true;
 
+            Data_Update_Th.Join();
+            Seq_Logic_Th.Join();
+            Status_Update_Th.Join();
+            Interlock_Check_Th.Join();
+            Tower_Lamp_Th.Join();
+
             Board_Control.Dispose();
             Align_vision.Dispose();
             Aoi_vision.Dispose();
@@ -1034,6 +1040,10 @@ namespace TALVIZO
                 else if (equip_mode == En_Equipment_Mode.Manual)
                 {
                     Board_Control.IO_manager.Set_Output(OutputData.Tower_Lamp_G, !Board_Control.IO_manager.Get_Output(OutputData.Tower_Lamp_G));
+                }
+                else
+                {
+                    Board_Control.IO_manager.Set_Output(OutputData.Tower_Lamp_G, false);
                 }
             }
             else if (equip_status == En_Equipment_Status.Fault || equip_mode != En_Equipment_Mode.Auto)
