@@ -630,6 +630,11 @@ namespace TALVIZO
         }
         private void UI_Update()
         {
+            if (!this.IsHandleCreated)
+            {
+                update_check = false;
+                return;
+            }
             if (this.InvokeRequired)
             {
                 // Re-enters on the UI thread through BeginInvoke without waiting. The flag stays
