@@ -590,11 +590,15 @@ namespace TALVIZO
                     break;
 
                 case En_LD_Reverse_Stage_Picker_1.S0200_REVERSE_STAGE_1_BLOW_OFF_CHECK:
-                    // Vacuum must not come on while blow is still on for this stage. The sequence
-                    // waits here until the blow output reads off.
+                    // Vacuum must not come on while blow is still on for this stage. If the blow
+                    // output still reads on, the off command is sent before checking again.
                     if (!Get_Blow_1_On_Check())
                     {
                         LD_Reverse_Stage_Picker_1_Seq = En_LD_Reverse_Stage_Picker_1.S0220_LD_HANDLER_1_POSITION_CHECK;
+                    }
+                    else
+                    {
+                        LD_Reverse_Stage_Picker_1_Seq = En_LD_Reverse_Stage_Picker_1.S0210_REVERSE_STAGE_1_BLOW_OFF;
                     }
                     break;
 
@@ -784,6 +788,10 @@ namespace TALVIZO
                     if (!Get_Blow_2_On_Check())
                     {
                         LD_Reverse_Stage_Picker_2_Seq = En_LD_Reverse_Stage_Picker_2.S0220_LD_HANDLER_1_POSITION_CHECK;
+                    }
+                    else
+                    {
+                        LD_Reverse_Stage_Picker_2_Seq = En_LD_Reverse_Stage_Picker_2.S0210_REVERSE_STAGE_2_BLOW_OFF;
                     }
                     break;
 
