@@ -115,6 +115,11 @@ namespace TALVIZO
                 }
 
                 // tray count check
+                if (_equip.Cur_Tray_Info_Recipe == null)
+                {
+                    return false;
+                }
+
                 if (_equip.LD_Tray_Empty_Count >= _equip.Cur_Tray_Info_Recipe.LD_Tray_Empty_Tray_Count)
                 {
                     return false;
@@ -621,10 +626,9 @@ namespace TALVIZO
                     }
                     else if (Get_Clamp_Sol_Check() == false)
                     {
-                        // If the clamp valve is found off, control goes to the later clamp-on
-                        // step, not back to S2120. The sequence then continues from S2250 onward,
-                        // skipping the place-wait handshake.
-                        LD_Tray_Empty_Seq = En_LD_Tray_Empty.S2240_CLAMP_ON;
+                        // If the clamp valve is found off, control goes back to S2120 to retry
+                        // the first clamp-on.
+                        LD_Tray_Empty_Seq = En_LD_Tray_Empty.S2120_CLAMP_ON;
                     }
                     break;
 
@@ -712,9 +716,8 @@ namespace TALVIZO
                     }
                     else if (Get_Align_Top_Sol_Check() == false)
                     {
-                        // If the align valve is off here, the re-align and its withdraw are
-                        // skipped and the sequence goes straight to clamping.
-                        LD_Tray_Empty_Seq = En_LD_Tray_Empty.S2240_CLAMP_ON;
+                        // If the align valve is off here, the align-forward step is retried.
+                        LD_Tray_Empty_Seq = En_LD_Tray_Empty.S2200_ALIGN_TOP_FWD;
                     }
                     break;
 
