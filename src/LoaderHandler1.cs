@@ -369,7 +369,12 @@ namespace TALVIZO
                                 // A panel found empty by pre-align is picked back only if the
                                 // reverse stage can take it. Otherwise the operator is told to
                                 // scrap it.
-                                if (reverseStage.IsPlaceEnable) Step = LoaderHandler1Steps.S6400_MOVE_PRE_ALIGN_STAGE;
+                                if (reverseStage.IsPlaceEnable)
+                                {
+                                    double y_stay = equipment.before.Handler2.Get_Position_Y_Stay();
+                                    if ((y_stay >= equipment.before.Handler2.MotorY.Position) || (equipment.before.Handler2.MotorY.Is_Inposition(y_stay, equipment.Setting.Inposition_Offset)))
+                                        Step = LoaderHandler1Steps.S6400_MOVE_PRE_ALIGN_STAGE;
+                                }
                                 else Interlock_Manager.Add_Interlock_Msg("Pre Align panel can't pick", "Scrap Pre Align Stage Panel.");
                             }
                             else if (pre_Align_Stage.Step == PreAlignSteps.S2100_FILM_JUDGE_CHECK) Step = LoaderHandler1Steps.S6000_PRE_ALIGN_FILM_JUDGE_START;
