@@ -152,9 +152,9 @@ namespace TALVIZO
 
                 foreach (FileInfo file in Fi)
                 {
-                    // The recipe name is the file name up to its first dot, so "A.B.ini" is listed
-                    // as "A".
-                    Process_Info_Recipe recipe = new Process_Info_Recipe(Recipe_Path, file.Name.Split('.')[0]);
+                    // The recipe name is the file name without its extension, so "A.B.ini" is listed
+                    // as "A.B".
+                    Process_Info_Recipe recipe = new Process_Info_Recipe(Recipe_Path, Path.GetFileNameWithoutExtension(file.Name));
                     // Files whose data cannot be read are skipped silently and never appear in
                     // Recipes.
                     if (recipe.Get_Datas()) Recipes.Add(recipe);
@@ -166,13 +166,13 @@ namespace TALVIZO
 
         /// <summary>
         /// Checks only the in-memory list. A file added or removed on disk is not seen until
-        /// Get_Process_Info_Reicpes runs again. The name comparison is case-sensitive.
+        /// Get_Process_Info_Reicpes runs again. The name comparison ignores letter case, as file names do.
         /// </summary>
         public bool Exist_Recipe_File(string recipe_name)
         {
             foreach (Process_Info_Recipe recipe in Recipes)
             {
-                if (recipe.Name == recipe_name) return true;
+                if (string.Equals(recipe.Name, recipe_name, StringComparison.OrdinalIgnoreCase)) return true;
             }
 
             return false;
