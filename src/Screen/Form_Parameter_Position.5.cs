@@ -173,7 +173,7 @@ namespace TALVIZO.Screen
 			{
 				this.dgv_Position_Info.Rows[index].Selected = true;
 			}
-			if (this.dgv_Position_Info.FirstDisplayedCell != null)
+			if (this.dgv_Position_Info.FirstDisplayedCell != null && num3 < this.dgv_Position_Info.Rows.Count)
 			{
 				this.dgv_Position_Info.FirstDisplayedScrollingRowIndex = num3;
 			}
