@@ -130,9 +130,8 @@ namespace TALVIZO.Screen
             #endregion
 
             // These run after the text boxes are cleared. With no recipe selected they only empty
-            // the cell panels. With a recipe, the LD In and ULD Ok panels are rebuilt from the
-            // recipe's row count. The ULD Ng panel reads its count from tb_ULD_Tray_Ng_Row, which
-            // is now "", so it parses to 0 and builds no cells.
+            // the cell panels. With a recipe, the LD In, ULD Ok and ULD Ng panels are rebuilt from
+            // the recipe's row count.
             Set_LD_Tray_In_Cell();
             Set_ULD_Tray_Ok_Cell();
             Set_ULD_Tray_Ng_Cell();
@@ -340,18 +339,15 @@ namespace TALVIZO.Screen
                 pnl_ULD_Tray_Ng_Cell.Controls.Clear();
 
                 if (cur_tray_info_recipe == null) return;
-                // Text that does not parse as an integer leaves rows at 0, so no cells are built.
                 Int32.TryParse(tb_ULD_Tray_Ng_Row.Text, out int rows);
-                // Here the count comes from the row text box. ULD_Tray_Ng_Row_Data needs at least
-                // as many entries as the number typed in.
-                for (int i = 0; i < rows; i++)
+                // The loop count comes from the recipe, not from the row text box.
+                for (int i = 0; i < cur_tray_info_recipe.ULD_Tray_Ng_Row; i++)
                 {
                     Custom_UI.uc_Cell_Recipe uc = new Custom_UI.uc_Cell_Recipe(pnl_ULD_Tray_Ng_Cell, i, cur_tray_info_recipe.ULD_Tray_Ng_Row_Data[i].Column);
                     uc.Location = new System.Drawing.Point(0, i * (uc.Size.Height + 4));
                     pnl_ULD_Tray_Ng_Cell.Controls.Add(uc);
                 }
-                // The height follows the recipe's row count at 64 px per row, independent of the
-                // number of cells just built.
+                // The height follows the recipe's row count at 64 px per row.
                 pnl_ULD_Tray_Ng_Cell.Height = cur_tray_info_recipe.ULD_Tray_Ng_Row * 64;
             }
             finally
@@ -467,8 +463,7 @@ namespace TALVIZO.Screen
             tb_LD_Tray_In_Tray_Count.Text = string.Format("{0}", cur_tray_info_recipe.LD_Tray_In_Tray_Count);
             tb_LD_Tray_In_Tray_Pitch.Text = string.Format("{0}", cur_tray_info_recipe.LD_Tray_In_Tray_Pitch);
 
-            // Setting the row text here matters for the ULD Ng cell panel, which reads its count
-            // from the text box rather than from the recipe.
+            // The row text shows the recipe's row count.
             tb_LD_Tray_In_Row.Text = string.Format("{0}", cur_tray_info_recipe.LD_Tray_In_Row);
 
             tb_LD_Tray_In_Cell_Pitch_X.Text = string.Format("{0}", cur_tray_info_recipe.LD_Tray_In_Cell_Pitch_X);
@@ -499,8 +494,7 @@ namespace TALVIZO.Screen
             tb_ULD_Tray_Ng_Tray_Pitch.Text = string.Format("{0}", cur_tray_info_recipe.ULD_Tray_Ng_Tray_Pitch);
 
 
-            // Set_ULD_Tray_Ng_Cell parses this text, so it should be filled before that method
-            // runs for this recipe.
+            // The row text shows the recipe's NG row count.
             tb_ULD_Tray_Ng_Row.Text = string.Format("{0}", cur_tray_info_recipe.ULD_Tray_Ng_Row);
 
             tb_ULD_Tray_Ng_Cell_Pitch_X.Text = string.Format("{0}", cur_tray_info_recipe.ULD_Tray_Ng_Cell_Pitch_X);
