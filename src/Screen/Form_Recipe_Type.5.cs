@@ -45,17 +45,17 @@ namespace TALVIZO.Screen
                     {
                         item.Selected = true;
 
-                        // Controls lists only direct children. TextBoxes that sit inside the
-                        // nested panels (pnl_LD_Tray_In, pnl_Info and the others) are reached only
-                        // if they are direct children of pnl_Tray_Info_Recipe.
-                        foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+                        // The TextBoxes sit inside the nested panels (pnl_LD_Tray_In and the
+                        // others), so they are gathered from those panels.
+                        Fill_Missing_Tray_Keys(_TrayInfo_Recipe);
+                        foreach (Control control in Tray_Info_Controls())
                         {
                             if (control is TextBox)
                             {
                                 // Params is keyed by each TextBox's Name, so renaming a TextBox in
                                 // the designer changes which stored value it shows and saves. The
-                                // indexer is read without a key check here, unlike the list-click
-                                // handler, which adds missing keys first.
+                                // indexer is read after any missing keys are added, as the
+                                // list-click handler does.
                                 control.Text = _TrayInfo_Recipe.Params[control.Name].ToString();
                                 control.BackColor = Color.White;
                             }
@@ -79,9 +79,9 @@ namespace TALVIZO.Screen
                 {
                     lv_TrayInfo_Recipes.Items[0].Selected = true;
                     _TrayInfo_Recipe = lv_TrayInfo_Recipes.Items[0].Tag as UI_Recipe_DataInfo;
+                    Fill_Missing_Tray_Keys(_TrayInfo_Recipe);
 
-
-                    foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+                    foreach (Control control in Tray_Info_Controls())
                     {
                         if (control is TextBox)
                         {
@@ -134,9 +134,31 @@ namespace TALVIZO.Screen
             }
         }
 
+        private bool _Tray_Radio_Reset = false;
+
+        private List<Control> Tray_Info_Controls()
+        {
+            // Tray TextBoxes sit one level down, inside the panels of pnl_Tray_Info_Recipe.
+            // pnl_Info holds the name and time boxes, which are not Params keys.
+            List<Control> list = new List<Control>();
+            foreach (Control panel in pnl_Tray_Info_Recipe.Controls)
+                if (panel != pnl_Info)
+                    foreach (Control control in panel.Controls)
+                        list.Add(control);
+            return list;
+        }
+
+        private void Fill_Missing_Tray_Keys(UI_Recipe_DataInfo data)
+        {
+            foreach (Control control in Tray_Info_Controls())
+                if (control is TextBox && data.Params.ContainsKey(control.Name) == false)
+                    data.Params[control.Name] = 0;
+        }
+
         private void Init_Tray_Info_Recipe_Display(UI_Recipe_DataInfo data)
         {
-            foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+            Fill_Missing_Tray_Keys(data);
+            foreach (Control control in Tray_Info_Controls())
             {
                 if (control is TextBox)
                 {
@@ -152,8 +174,9 @@ namespace TALVIZO.Screen
             tb_Tray_Info_Name.Text = data.RecipeName;
             tb_Tray_Info_Time.Text = data.SaveTime;
 
-            // Setting Checked raises CheckedChanged. The handlers then write the CW0 flags into
-            // _TrayInfo_Recipe.Params, which is the recipe currently selected.
+            // Setting Checked raises CheckedChanged. The handlers skip their write while
+            // _Tray_Radio_Reset is set, so the selected recipe keeps its stored flags.
+            _Tray_Radio_Reset = true;
             rb_Pre_Align_CW0.Checked = true;
             rb_Pre_Align_CW90.Checked = false;
             rb_Pre_Align_CW180.Checked = false;
@@ -165,6 +188,7 @@ namespace TALVIZO.Screen
             rb_AOI_CW0.Checked = true;
             rb_AOI_CW90.Checked = false;
             rb_AOI_CW180.Checked = false;
+            _Tray_Radio_Reset = false;
 
             // Editing becomes possible only from here, after New or after a list click.
             pnl_Tray_Info_Recipe.Enabled = true;
@@ -195,9 +219,9 @@ namespace TALVIZO.Screen
                 // with the same name are told apart.
                 int selectedIndex = Program.Recipe.RecipeDataList.FindIndex(x => x == lv_TrayInfo_Recipes.SelectedItems[0].Tag);
 
-                // Only the stored list changes here. The list view keeps the removed item until
-                // the next refresh.
+                // The list view is rebuilt at once, so the removed item is no longer shown.
                 Program.Recipe.RecipeDataList.RemoveAt(selectedIndex);
+                Init_Tray_Info_Recipe_List();
             }
         }
 
@@ -232,7 +256,7 @@ namespace TALVIZO.Screen
             TrayInfo_Recipe.RecipeName = _recipeName;
             TrayInfo_Recipe.LotNumber = "DEFAULT";
 
-            foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+            foreach (Control control in Tray_Info_Controls())
             {
                 if (control is TextBox)
                 {
@@ -257,7 +281,7 @@ namespace TALVIZO.Screen
 
                 if (string.Compare(lotRecipe.RecipeName, _recipeName) == 0)
                 {
-                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe");
+                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (dialogResult1 == DialogResult.Yes)
                     {
                         lotRecipe.BackUp(TrayInfo_Recipe);
@@ -315,7 +339,7 @@ namespace TALVIZO.Screen
             TrayInfo_Recipe.RecipeName = _recipeName;
             TrayInfo_Recipe.LotNumber = "DEFAULT";
 
-            foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+            foreach (Control control in Tray_Info_Controls())
             {
                 if (control is TextBox)
                 {
@@ -336,7 +360,7 @@ namespace TALVIZO.Screen
 
                 if (string.Compare(lotRecipe.RecipeName, _recipeName) == 0)
                 {
-                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe");
+                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (dialogResult1 == DialogResult.Yes)
                     {
                         lotRecipe.BackUp(TrayInfo_Recipe);
@@ -384,7 +408,7 @@ namespace TALVIZO.Screen
             TrayInfo_Recipe.RecipeName = tb_Tray_Info_Name.Text;
             TrayInfo_Recipe.LotNumber = "DEFAULT";
 
-            foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+            foreach (Control control in Tray_Info_Controls())
             {
                 if (control is TextBox)
                 {
@@ -423,11 +447,10 @@ namespace TALVIZO.Screen
             if (lv_TrayInfo_Recipes.SelectedItems.Count > 0)
             {
                 _TrayInfo_Recipe = lv_TrayInfo_Recipes.SelectedItems[0].Tag as UI_Recipe_DataInfo;
-                // Init_Tray_Info_Recipe_Display reads Params before the missing-key fill below
-                // runs.
+                // Init_Tray_Info_Recipe_Display adds any missing keys before it reads Params.
                 Init_Tray_Info_Recipe_Display(_TrayInfo_Recipe);
 
-                foreach (Control control in pnl_Tray_Info_Recipe.Controls)
+                foreach (Control control in Tray_Info_Controls())
                 {
                     if (control is TextBox)
                     {
@@ -470,7 +493,7 @@ namespace TALVIZO.Screen
             // Changing the selection raises CheckedChanged on both the button losing its check and
             // the one gaining it. Only the newly checked button is acted on, so the group is
             // written once per change.
-            if (((RadioButton)sender).Checked)
+            if (((RadioButton)sender).Checked && _Tray_Radio_Reset == false)
             {
                 if (rb_Pre_Align_CW0 == sender)
                     preAngleMode = AppliedParams.ReverseAngleMode.Angle_CW0;
@@ -492,7 +515,7 @@ namespace TALVIZO.Screen
         {
             AppliedParams.ReverseAngleMode aoiAfterMode;
             // Acts only for the newly checked button, for the same reason as the pre-align group.
-            if (((RadioButton)sender).Checked)
+            if (((RadioButton)sender).Checked && _Tray_Radio_Reset == false)
             {
                 if (rb_AOI_After_CW0 == sender)
                     aoiAfterMode = AppliedParams.ReverseAngleMode.Angle_CW0;
@@ -512,7 +535,7 @@ namespace TALVIZO.Screen
         {
             AppliedParams.ReverseAngleMode aoiMode;
             // Acts only for the newly checked button, for the same reason as the pre-align group.
-            if (((RadioButton)sender).Checked)
+            if (((RadioButton)sender).Checked && _Tray_Radio_Reset == false)
             {
                 if (rb_AOI_CW0 == sender)
                     aoiMode = AppliedParams.ReverseAngleMode.Angle_CW0;
@@ -590,8 +613,9 @@ namespace TALVIZO.Screen
                         lb_Vision_Info_Create_Time.Text = _VisionInfo_Recipe.SaveTime;
 
 
-                        // Only these five tab pages are read. Their TextBox names are the vision
-                        // Params keys.
+                        // Every vision tab page is read, with missing keys added first. Their
+                        // TextBox names are the vision Params keys.
+                        Fill_Missing_Vision_Keys(_VisionInfo_Recipe);
                         foreach (Control control in tab_LoaderHandler1Position.Controls)
                         {
                             if (control is TextBox)
@@ -601,7 +625,7 @@ namespace TALVIZO.Screen
                             }
                         }
 
-                        foreach (Control control in tabPage1.Controls)
+                        foreach (Control control in Vision_Align_Page_Controls())
                         {
                             if (control is TextBox)
                             {
@@ -647,6 +671,7 @@ namespace TALVIZO.Screen
                 {
                     lv_Vision_Info_Recipes.Items[0].Selected = true;
                     _VisionInfo_Recipe = lv_Vision_Info_Recipes.Items[0].Tag as UI_Recipe_DataInfo;
+                    Fill_Missing_Vision_Keys(_VisionInfo_Recipe);
 
                     lb_Vision_Info_Recipe_Name.Text = _VisionInfo_Recipe.RecipeName;
                     lb_Vision_Info_Create_Time.Text = _VisionInfo_Recipe.SaveTime;
@@ -660,7 +685,7 @@ namespace TALVIZO.Screen
                         }
                     }
 
-                    foreach (Control control in tabPage1.Controls)
+                    foreach (Control control in Vision_Align_Page_Controls())
                     {
                         if (control is TextBox)
                         {
@@ -714,8 +739,22 @@ namespace TALVIZO.Screen
             }
         }
 
+        private IEnumerable<Control> Vision_Align_Page_Controls()
+        {
+            // tabPage1, the MCR page and the mark distance page share one tab control.
+            return tabPage1.Controls.Cast<Control>().Concat(tabPage5.Controls.Cast<Control>()).Concat(tabPage2.Controls.Cast<Control>());
+        }
+
+        private void Fill_Missing_Vision_Keys(UI_Recipe_DataInfo data)
+        {
+            foreach (Control control in tab_LoaderHandler1Position.Controls.Cast<Control>().Concat(Vision_Align_Page_Controls()).Concat(tab_PreAlignOffset.Controls.Cast<Control>()).Concat(tabPage3.Controls.Cast<Control>()).Concat(tabPage4.Controls.Cast<Control>()))
+                if (control is TextBox && data.Params.ContainsKey(control.Name) == false)
+                    data.Params[control.Name] = 0;
+        }
+
         private void Init_Vision_Info_Recipe_Display(UI_Recipe_DataInfo data)
         {
+            Fill_Missing_Vision_Keys(data);
             foreach (Control control in tab_LoaderHandler1Position.Controls)
             {
                 if (control is TextBox)
@@ -727,7 +766,7 @@ namespace TALVIZO.Screen
                 }
             }
 
-            foreach (Control control in tabPage1.Controls)
+            foreach (Control control in Vision_Align_Page_Controls())
             {
                 if (control is TextBox)
                 {
@@ -790,6 +829,7 @@ namespace TALVIZO.Screen
                 int selectedIndex = Program.Recipe.RecipeDataList.FindIndex(x => x == lv_Vision_Info_Recipes.SelectedItems[0].Tag);
 
                 Program.Recipe.RecipeDataList.RemoveAt(selectedIndex);
+                Init_Vision_Info_Recipe_List();
             }
         }
 
@@ -831,7 +871,7 @@ namespace TALVIZO.Screen
                 }
             }
 
-            foreach (Control control in tabPage1.Controls)
+            foreach (Control control in Vision_Align_Page_Controls())
             {
                 if (control is TextBox)
                 {
@@ -877,7 +917,7 @@ namespace TALVIZO.Screen
                 // saved.
                 if (string.Compare(lotRecipe.RecipeName, _recipeName) == 0)
                 {
-                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe");
+                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (dialogResult1 == DialogResult.Yes)
                     {
                         lotRecipe.BackUp(VisionInfo_Recipe);
@@ -935,7 +975,7 @@ namespace TALVIZO.Screen
                 }
             }
 
-            foreach (Control control in tabPage1.Controls)
+            foreach (Control control in Vision_Align_Page_Controls())
             {
                 if (control is TextBox)
                 {
@@ -978,7 +1018,7 @@ namespace TALVIZO.Screen
 
                 if (string.Compare(lotRecipe.RecipeName, _recipeName) == 0)
                 {
-                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe");
+                    DialogResult dialogResult1 = MessageBoxEx.Show("Exist Name. Do you want to Overlap Save ? ", "GIA Recipe", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (dialogResult1 == DialogResult.Yes)
                     {
                         lotRecipe.BackUp(VisionInfo_Recipe);
@@ -1040,7 +1080,7 @@ namespace TALVIZO.Screen
                 }
             }
 
-            foreach (Control control in tabPage1.Controls)
+            foreach (Control control in Vision_Align_Page_Controls())
             {
                 if (control is TextBox)
                 {
@@ -1084,8 +1124,7 @@ namespace TALVIZO.Screen
             if (lv_Vision_Info_Recipes.SelectedItems.Count > 0)
             {
                 _VisionInfo_Recipe = lv_Vision_Info_Recipes.SelectedItems[0].Tag as UI_Recipe_DataInfo;
-                // Init_Vision_Info_Recipe_Display reads every key before the missing-key fill
-                // below runs.
+                // Init_Vision_Info_Recipe_Display adds any missing keys before it reads them.
                 Init_Vision_Info_Recipe_Display(_VisionInfo_Recipe);
 
                 foreach (Control control in tab_LoaderHandler1Position.Controls)
@@ -1102,7 +1141,7 @@ namespace TALVIZO.Screen
                     }
                 }
 
-                foreach (Control control in tabPage1.Controls)
+                foreach (Control control in Vision_Align_Page_Controls())
                 {
                     if (control is TextBox)
                     {
