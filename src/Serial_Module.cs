@@ -128,6 +128,7 @@ namespace TALVIZO
         public void SetEncodeType(Encoding encodeType)
         {
             EncodeType = encodeType;
+            _serialPort.Encoding = encodeType;
         }
 
         public static string[] GetPorts()
