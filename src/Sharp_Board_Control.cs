@@ -89,6 +89,7 @@ namespace TALVIZO
         }
 
         private bool IsDisposed = false;
+        private bool MasterRunning = false;
         public void Dispose()
         {
             // The flag is set first so that loops between passes stop on their next check. Abort
@@ -238,21 +239,20 @@ namespace TALVIZO
                 DateTime st = DateTime.Now;
 
                 Get_Board_Mode();
-                // Initialisation happens only while BoardInit is false. Once MC_Init succeeds,
-                // BoardInit stays true, so the init, run, error reset and amp-on steps do not
-                // repeat on later passes.
-                if (!BoardInit)
+                // Initialisation happens until MC_Init and MC_MasterRUN have both succeeded.
+                // MC_Init is not called again once it has succeeded, but the run, error reset and
+                // amp-on steps repeat on later passes until the master reaches run.
+                if (!BoardInit || !MasterRunning)
                 {
                     // If MC_Init fails, this pass ends before the device maps are read. The whole
                     // sequence is retried 50 ms later by the board thread.
-                    if (!Board_Init())
+                    if (!BoardInit && !Board_Init())
                     {
                         return;
                     }
       
                     // Amps are switched on only when the master reached run. If MC_MasterRUN
-                    // fails, BoardInit is already true, so this block is not entered again on
-                    // later passes.
+                    // fails, this block is entered again on the next pass.
                     if (Board_Run())
                     {
                         foreach(var ax in Motors.Values)
@@ -262,6 +262,7 @@ namespace TALVIZO
                             ax.MC_Error_Reset();    // Reset 한번 시도                        
                             ax.Amp_On();            // 초기 진입시 Amp On 실행
                         }
+                        MasterRunning = true;
                     }
                 }
                 // The device counts and ID maps are read again on every pass, not only at
