@@ -814,12 +814,12 @@ namespace TALVIZO
                             equipment.Write_Tact_Time_Log(string.Format("ULD Handler 1, Stay Position [Tact : {0} (sec)]", Tact_Move.Seconds));
                             Step = UnloaderHandler1Steps.S1999_MOVE_TO_STAY_END;
                         }
-                    }
-                    else
-                    {
-                        // If either axis is still moving, the sequence goes back to re-issue the X
-                        // stay move. It does not wait.
-                        Step = UnloaderHandler1Steps.S1200_MOVE_X_STAY;
+                        else
+                        {
+                            // If either axis stops out of position, the sequence goes back to
+                            // re-issue the X stay move.
+                            Step = UnloaderHandler1Steps.S1200_MOVE_X_STAY;
+                        }
                     }
                     break;
 
@@ -1060,16 +1060,23 @@ namespace TALVIZO
                     }
                     break;
                 case UnloaderHandler1Steps.S3230_POSITION_CHECK:
-                    // Unlike the OK read, this check does not wait for MotionComplete. It proceeds
-                    // as soon as both axes are in position.
-                    if (MotorX.Is_Inposition(equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Ng_BCR_X, equipment.Setting.Inposition_Offset)
-                        && MotorY.Is_Inposition(equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Ng_BCR_Y, equipment.Setting.Inposition_Offset))
+                    // As in the OK read, the check waits for MotionComplete and re-commands the
+                    // move when the axes stop out of position.
+                    if (MotorX.MotionComplete && MotorY.MotionComplete)
                     {
-                        Tact_Move.Stop();
-                        equipment.Write_Tact_Time_Log("ULD Handler 1, NG Tray QR Code Position [End]");
-                        equipment.Write_Tact_Time_Log(string.Format("ULD Handler 1, NG Tray QR Code Position [Tact : {0} (sec)]", Tact_Move.Seconds));
-                        Bcr_retry_cnt = 0;
-                        Step = UnloaderHandler1Steps.S3240_BCR_DATA_READ;
+                        if (MotorX.Is_Inposition(equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Ng_BCR_X, equipment.Setting.Inposition_Offset)
+                            && MotorY.Is_Inposition(equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Ng_BCR_Y, equipment.Setting.Inposition_Offset))
+                        {
+                            Tact_Move.Stop();
+                            equipment.Write_Tact_Time_Log("ULD Handler 1, NG Tray QR Code Position [End]");
+                            equipment.Write_Tact_Time_Log(string.Format("ULD Handler 1, NG Tray QR Code Position [Tact : {0} (sec)]", Tact_Move.Seconds));
+                            Bcr_retry_cnt = 0;
+                            Step = UnloaderHandler1Steps.S3240_BCR_DATA_READ;
+                        }
+                        else
+                        {
+                            Step = UnloaderHandler1Steps.S3210_MOVE_TRAY_NG_BCR_POS;
+                        }
                     }
                     break;
                 case UnloaderHandler1Steps.S3240_BCR_DATA_READ:
