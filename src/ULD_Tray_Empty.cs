@@ -338,11 +338,12 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            // The return value of the move command is not checked here. The S0310
-                            // step judges the result from the axis state and position instead.
-                            this.Move_Z_Process_Position(position);
-
-                            this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S0310_LIFT_UP_CHECK;
+                            // The step advances only if the axis accepts the move. A refused move
+                            // is retried on the next call.
+                            if (this.Move_Z_Process_Position(position))
+                            {
+                                this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S0310_LIFT_UP_CHECK;
+                            }
                         }
                     }
                     break;
@@ -757,9 +758,10 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            this.Move_Z_Process_Position(position);
-
-                            this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S2310_LIFT_UP_CHECK;
+                            if (this.Move_Z_Process_Position(position))
+                            {
+                                this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S2310_LIFT_UP_CHECK;
+                            }
                         }
                     }
                     break;
@@ -1072,7 +1074,7 @@ namespace TALVIZO
                     else if (this.ULD_Tray_Empty_Z.MotionComplete)
                     {
                         // Completion requires the actual position to equal the stored wait
-                        // position exactly.
+                        // position at three decimals.
                         if (this.Get_Is_Position_Z_Wait())
                         {
                             this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S3320_LIFT_DOWN_SENSOR_CHECK;
@@ -1341,9 +1343,8 @@ namespace TALVIZO
             return position;
         }
         /// <summary>
-        /// This compares the actual position with the stored wait parameter using exact equality.
-        /// Any residual offset, however small, makes it return false, and the unload steps then
-        /// keep waiting.
+        /// This compares the actual position with the stored wait parameter, both rounded to three
+        /// decimals. A larger offset makes it return false, and the unload steps then keep waiting.
         /// </summary>
         public bool Get_Is_Position_Z_Wait()
         {
@@ -1359,7 +1360,7 @@ namespace TALVIZO
             // string and Parse throws.
             double stop_position = double.Parse(string.Format("{0}", o));
 
-            return position == stop_position;
+            return System.Math.Round(position, 3) == System.Math.Round(stop_position, 3);
         }
         /// <summary>
         /// The process position is the base height. Get_Up_Position subtracts pitch × count from
