@@ -41,6 +41,7 @@ namespace TALVIZO
 
                 // Panels are placed only while 1 <= count <= Tray_Count. Count 0 means there is no
                 // tray on the lift to place into.
+                if (_equip.Cur_Tray_Info_Recipe == null) return false;
                 if (_equip.ULD_Tray_Ng_Count > _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ng_Tray_Count || _equip.ULD_Tray_Ng_Count == 0) return false;
 
                 double position;
@@ -329,8 +330,8 @@ namespace TALVIZO
                     {
                         // The lift moves to the down position for the current count, one pitch
                         // below where the top tray will sit.
-                        Move_Z_Process_Position(downPos);
-                        ULD_Tray_NG_Seq = En_ULD_Tray_NG.S0310_LIFT_UP_CHECK;
+                        if (Move_Z_Process_Position(downPos))
+                            ULD_Tray_NG_Seq = En_ULD_Tray_NG.S0310_LIFT_UP_CHECK;
                     }
                     break;
                 case En_ULD_Tray_NG.S0310_LIFT_UP_CHECK:
@@ -468,8 +469,8 @@ namespace TALVIZO
                     {
                         // This uses the same target as loading: one pitch below the current stack
                         // top.
-                        Move_Z_Process_Position(downPos);
-                        ULD_Tray_NG_Seq = En_ULD_Tray_NG.S1310_LIFT_DOWN_CHECK;
+                        if (Move_Z_Process_Position(downPos))
+                            ULD_Tray_NG_Seq = En_ULD_Tray_NG.S1310_LIFT_DOWN_CHECK;
                     }
                     break;
                 case En_ULD_Tray_NG.S1310_LIFT_DOWN_CHECK:
@@ -494,7 +495,14 @@ namespace TALVIZO
                     }
                     break;
                 case En_ULD_Tray_NG.S1320_LIFT_UP_SENSOR_CHECK:
-                    ULD_Tray_NG_Seq = En_ULD_Tray_NG.S1999_TRAY_DOWN_END;
+                    if (ULD_Tray_NG_Z.MotionComplete) //Acutal position check after moving
+                    {
+                        double _downPos = 0;
+                        if (Get_Down_Position(out _downPos) && Get_Current_Position_Z() == _downPos)
+                        {
+                            ULD_Tray_NG_Seq = En_ULD_Tray_NG.S1999_TRAY_DOWN_END;
+                        }
+                    }
                     break;
                 case En_ULD_Tray_NG.S1999_TRAY_DOWN_END:
                     ULD_Tray_NG_Seq = En_ULD_Tray_NG.S2000_PICK_TO_TRAY_TR_START;
@@ -1025,9 +1033,8 @@ namespace TALVIZO
             double current = double.Parse(temp.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Tray_Ng_Z_Wait_Position, out temp);
             double position = double.Parse(string.Format("{0}", temp));
-            // This is an exact comparison of actual position against the wait parameter, with no
-            // tolerance.
-            return (current == position);
+            // The actual position and the wait parameter are compared at three decimals.
+            return (Math.Round(current, 3) == Math.Round(position, 3));
         }
 
         public double Get_Z_Process_Position()
