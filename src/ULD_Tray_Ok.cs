@@ -27,6 +27,7 @@ namespace TALVIZO
             get
             {
                 if (ULD_Tray_OK_Seq != En_ULD_Tray_OK.S0000_WAIT) return false;
+                if (_equip.Cur_Tray_Info_Recipe == null) return false;
                 // A count of zero means no tray is on the lift, so there is nothing to place
                 // panels into.
                 if (_equip.ULD_Tray_Ok_Count > _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_Tray_Count || _equip.ULD_Tray_Ok_Count == 0) return false;
@@ -78,6 +79,7 @@ namespace TALVIZO
             get
             {
                 if (ULD_Tray_OK_Seq != En_ULD_Tray_OK.S0000_WAIT) return false;
+                if (_equip.Cur_Tray_Info_Recipe == null) return false;
                 if (_equip.ULD_Tray_Ok_Count >= _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_Tray_Count) return false;
                 if (Get_Lift_Up_1_1_Sensor_Check() || Get_Lift_Up_1_2_Sensor_Check()) return false;// up상태 확인
 
@@ -344,10 +346,9 @@ namespace TALVIZO
                     double ulduptraypos = 0;
                     if (Get_Down_Position(out ulduptraypos))
                     {
-                        // The return value is not checked. A rejected move is caught only because
-                        // S0310 waits for the position to match.
-                        Move_Z_Process_Position(ulduptraypos);
-                        ULD_Tray_OK_Seq = En_ULD_Tray_OK.S0310_LIFT_UP_CHECK;
+                        // The step advances only if the axis accepts the move.
+                        if (Move_Z_Process_Position(ulduptraypos))
+                            ULD_Tray_OK_Seq = En_ULD_Tray_OK.S0310_LIFT_UP_CHECK;
                     }
                     break;
                 case En_ULD_Tray_OK.S0310_LIFT_UP_CHECK:
@@ -486,8 +487,8 @@ namespace TALVIZO
                     double uldDowntraypos = 0;
                     if (Get_Down_Position(out uldDowntraypos))
                     {
-                        Move_Z_Process_Position(uldDowntraypos);
-                        ULD_Tray_OK_Seq = En_ULD_Tray_OK.S1310_LIFT_DOWN_CHECK;
+                        if (Move_Z_Process_Position(uldDowntraypos))
+                            ULD_Tray_OK_Seq = En_ULD_Tray_OK.S1310_LIFT_DOWN_CHECK;
                     }
                     break;
                 case En_ULD_Tray_OK.S1310_LIFT_DOWN_CHECK:
@@ -1152,7 +1153,7 @@ namespace TALVIZO
         }
 
         /// <summary>
-        /// True only when actual and wait positions are exactly equal. No tolerance is applied.
+        /// True when actual and wait positions are equal at three decimals.
         /// </summary>
         public bool Get_Is_Position_Z_Wait()
         {
@@ -1164,7 +1165,7 @@ namespace TALVIZO
             _equip.sm.Get_Value((Position_Parameter_Address.ULD_Tray_Ok_Z_Wait_Position), out uldOkTrayZWaitPositioin);
             double uldOkTrayZWaitPosition = double.Parse(string.Format("{0}", uldOkTrayZWaitPositioin));
 
-            return (uldOkTrayZActualPosition == uldOkTrayZWaitPosition);
+            return (Math.Round(uldOkTrayZActualPosition, 3) == Math.Round(uldOkTrayZWaitPosition, 3));
         }
 
         public double Get_Z_Process_Position()
