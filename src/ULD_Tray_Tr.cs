@@ -273,10 +273,10 @@ namespace TALVIZO
                     {
                         double _position = 0;
                         // If the up position cannot be read, this step keeps waiting. A match
-                        // needs the lift's Z to equal the up position exactly, with no tolerance.
+                        // needs the lift's Z within 0.001 of the up position.
                         if (this._equip.unloader.uld_tray_empty.Get_Up_Position(out _position))
                         {
-                            if(_position == this._equip.unloader.uld_tray_empty.Get_Current_Position_Z())
+                            if (Math.Abs(_position - this._equip.unloader.uld_tray_empty.Get_Current_Position_Z()) <= 0.001)
                             {
                                 this.ULD_Tray_Tr_Seq = En_ULD_Tray_Tr.S0250_ULD_HANDLER_1_POSITION_CHECK;
                             }
@@ -307,7 +307,7 @@ namespace TALVIZO
                 case En_ULD_Tray_Tr.S0310_TRAY_TR_POSITION_CHECK:
                     {
                         // The move call above only issues the command. Arrival is taken as the
-                        // actual position, read back from sm, being exactly equal to the target.
+                        // actual position, read back from sm, being within 0.001 of the target.
                         if (this.Get_Is_Position_Empty())
                         {
                             this.ULD_Tray_Tr_Seq = En_ULD_Tray_Tr.S0320_LIFT_EMPTY_SEQ_CHECK;
@@ -451,8 +451,8 @@ namespace TALVIZO
                     break;
                 case En_ULD_Tray_Tr.S1210_TRAY_TR_POSITION_CHECK:
                     {
-                        // Arrival needs the actual position to equal the configured OK position
-                        // exactly.
+                        // Arrival needs the actual position to be within 0.001 of the configured
+                        // OK position.
                         if (this.Get_Is_Position_OK())
                         {
                             this.ULD_Tray_Tr_Seq = En_ULD_Tray_Tr.S1220_LIFT_OK_SEQ_CHECK;
@@ -1232,9 +1232,9 @@ namespace TALVIZO
             this._equip.sm.Get_Value(Position_Parameter_Address.ULD_Tray_X_OK_Position, out value);
             double ok_pos = double.Parse(string.Format("{0}", value));
 
-            // Equality is exact. A position that differs only in a late decimal place does not
-            // count as arrived, and the calling step keeps waiting.
-            return curr_pos == ok_pos;
+            // A position within 0.001, the three-decimal precision used in this class, counts
+            // as arrived. Otherwise the calling step keeps waiting.
+            return Math.Abs(curr_pos - ok_pos) <= 0.001;
         }
         public bool Get_Is_Position_NG()
         {
@@ -1246,7 +1246,7 @@ namespace TALVIZO
             this._equip.sm.Get_Value(Position_Parameter_Address.ULD_Tray_X_NG_Position, out value);
             double ok_pos = double.Parse(string.Format("{0}", value));
 
-            return curr_pos == ok_pos;
+            return Math.Abs(curr_pos - ok_pos) <= 0.001;
         }
         public bool Get_Is_Position_Empty()
         {
@@ -1258,7 +1258,7 @@ namespace TALVIZO
             this._equip.sm.Get_Value(Position_Parameter_Address.ULD_Tray_X_Empty_Position, out value);
             double ok_pos = double.Parse(string.Format("{0}", value));
 
-            return curr_pos == ok_pos;
+            return Math.Abs(curr_pos - ok_pos) <= 0.001;
         }
 
         /// <summary>
