@@ -626,7 +626,7 @@ namespace TALVIZO
                 case ConveyorOutSteps.S2130_EQP_UNLOAD_STATUS_ON:
                     {
                         equipment.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Ok_Moving_Load_Status, true);
-                        Step = ConveyorOutSteps.S0000_WAIT;
+                        Step = ConveyorOutSteps.S2140_EQP_UNLOAD_STATUS_ON_CHECK;
                     }
                     break;
                 case ConveyorOutSteps.S2140_EQP_UNLOAD_STATUS_ON_CHECK:
