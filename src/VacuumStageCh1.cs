@@ -377,7 +377,7 @@ namespace TALVIZO
                         if (BlowSolOn == false)
                         {
                             _retryCount = 0;
-                            _sequenceTimer.Reset();
+                            _sequenceTimer.Restart();
                             _step = ProcessSteps.IsVacuumOffCheck;
                         }
                         else
