@@ -437,9 +437,9 @@ namespace TALVIZO
                     if (!BlowSol1On && !BlowSol2On)
                     {
                         _retryCount = 0;
-                        // Reset here means IsVacuumOffCheck reads the timer from a reset state, so
-                        // how Reset leaves the clock decides whether the off timeout can expire.
-                        _sequenceTimer.Reset();
+                        // Restart here so IsVacuumOffCheck times the sensors against
+                        // Vacuum_Timeout with a running clock.
+                        _sequenceTimer.Restart();
                         _step = ProcessSteps.IsVacuumOffCheck;
                     }
                     else
