@@ -151,8 +151,8 @@ namespace TALVIZO
         public static SharedmemoryAddressInfo Pre_Align_Motor_Pos_Module_Index = new SharedmemoryAddressInfo(6678, MemberTypes.intType, 1);
         public static SharedmemoryAddressInfo Pre_Align_Motor_Pos_Grab_index = new SharedmemoryAddressInfo(6682, MemberTypes.intType, 1);
 
-        public static SharedmemoryAddressInfo Pre_Align_User_Command_Ack = new SharedmemoryAddressInfo(6682, MemberTypes.sbyteType, 1);
-        public static SharedmemoryAddressInfo Pre_Align_User_Command_Result = new SharedmemoryAddressInfo(6683, MemberTypes.intType, 1);
+        public static SharedmemoryAddressInfo Pre_Align_User_Command_Ack = new SharedmemoryAddressInfo(6686, MemberTypes.sbyteType, 1);
+        public static SharedmemoryAddressInfo Pre_Align_User_Command_Result = new SharedmemoryAddressInfo(6687, MemberTypes.intType, 1);
 
         /// <summary>
         /// Fine Align repeats the Pre Align layout, shifted up by 100 from 6600 to 6700. The
