@@ -172,9 +172,9 @@ namespace TALVIZO
 
                 foreach (var file in files)
                 {
-                    // The recipe name is the file name up to its first dot, so "A.B.ini" loads as
-                    // "A" and its path no longer matches the file on disk.
-                    Vision_Info_Recipe recipe = new Vision_Info_Recipe(Recipe_Path, file.Name.Split('.')[0]);
+                    // The recipe name is the file name without its final extension, so "A.B.ini"
+                    // loads as "A.B" and its path matches the file on disk.
+                    Vision_Info_Recipe recipe = new Vision_Info_Recipe(Recipe_Path, Path.GetFileNameWithoutExtension(file.Name));
                     if (recipe.Get_Datas() == true)
                         Recipes.Add(recipe);
                 }
@@ -184,14 +184,14 @@ namespace TALVIZO
         }
 
         /// <summary>
-        /// Checks the in-memory list only, with exact, case-sensitive names; a file added to or
-        /// removed from disk after the last reload is not seen.
+        /// Checks the in-memory list only, with names compared ignoring letter case, as file names
+        /// are; a file added to or removed from disk after the last reload is not seen.
         /// </summary>
         public bool Exist_Recipe_File(string recipe_name)
         {
             foreach (var recipe in Recipes)
             {
-                if (recipe.Name == recipe_name) return true;
+                if (string.Equals(recipe.Name, recipe_name, StringComparison.OrdinalIgnoreCase)) return true;
             }
 
             return false;
