@@ -679,16 +679,17 @@ namespace TALVIZO
         #endregion
         /// <summary>
         /// Polls the X position until it reaches the given point, or is in position within the
-        /// setting's tolerance, then turns the plasma relay off. The loop ends only through that
-        /// condition; the poll has no timeout and no delay.
+        /// setting's tolerance, then turns the plasma relay off. The loop also ends when the unit
+        /// is stopped or the equipment is disposed; the poll has no timeout and no delay.
         /// </summary>
         public void Plasma_Run(double position)
         {
-            while(true)
+            while(!equipment.IsDisposed)
             {
                 // The >= test relies on the pass running toward positive X. The in-position test
                 // also catches a stop just short of the point.
-                if (MotorX.Position >= position || MotorX.Is_Inposition(position, equipment.Setting.Inposition_Offset))
+                if (MotorX.Position >= position || MotorX.Is_Inposition(position, equipment.Setting.Inposition_Offset)
+                    || UnitMode == En_Equipment_Mode.Stop)
                 {
                     equipment.Board_Control.IO_manager.Set_Output(OutputData.Plasma_Remote_On_Relay, false);
                     break;
