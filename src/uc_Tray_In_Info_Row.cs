@@ -76,7 +76,11 @@ namespace TALVIZO
                     // second pass round-trips and stops.
                     Int32.TryParse(tb_Column.Text, out val_i);
 
-                    tb_Column.Text = val_i.ToString();
+                    if (tb_Column.Text != val_i.ToString())
+                    {
+                        tb_Column.Text = val_i.ToString();
+                        tb_Column.SelectionStart = tb_Column.Text.Length;
+                    }
                     Row_data.Column = val_i;
                     // Column listeners are notified before the general update.
                     update_column();
@@ -87,7 +91,8 @@ namespace TALVIZO
                     // Same rule as the column: any text double.TryParse rejects is stored as 0.
                     double.TryParse(tb_Pick_Position_X.Text, out val_d);
 
-                    tb_Pick_Position_X.Text = val_d.ToString();
+                    if (!Is_Number_In_Progress(tb_Pick_Position_X.Text))
+                        tb_Pick_Position_X.Text = val_d.ToString();
                     Row_data.Pick_Position_X = val_d;
                     updatedel(Screen.Recipe_Event_Status.Update);
                     break;
@@ -95,7 +100,8 @@ namespace TALVIZO
                 case "tb_Pick_Position_Y":
                     double.TryParse(tb_Pick_Position_Y.Text, out val_d);
 
-                    tb_Pick_Position_Y.Text = val_d.ToString();
+                    if (!Is_Number_In_Progress(tb_Pick_Position_Y.Text))
+                        tb_Pick_Position_Y.Text = val_d.ToString();
                     Row_data.Pick_Position_Y = val_d;
                     updatedel(Screen.Recipe_Event_Status.Update);
                     break;
@@ -103,7 +109,8 @@ namespace TALVIZO
                 case "tb_Film_Position_X":
                     double.TryParse(tb_Film_Position_X.Text, out val_d);
 
-                    tb_Film_Position_X.Text = val_d.ToString();
+                    if (!Is_Number_In_Progress(tb_Film_Position_X.Text))
+                        tb_Film_Position_X.Text = val_d.ToString();
                     Row_data.Film_Position_X = val_d;
                     updatedel(Screen.Recipe_Event_Status.Update);
                     break;
@@ -111,11 +118,18 @@ namespace TALVIZO
                 case "tb_Film_Position_Y":
                     double.TryParse(tb_Film_Position_Y.Text, out val_d);
 
-                    tb_Film_Position_Y.Text = val_d.ToString();
+                    if (!Is_Number_In_Progress(tb_Film_Position_Y.Text))
+                        tb_Film_Position_Y.Text = val_d.ToString();
                     Row_data.Film_Position_Y = val_d;
                     updatedel(Screen.Recipe_Event_Status.Update);
                     break;
             }
+        }
+
+        internal static bool Is_Number_In_Progress(string text)
+        {
+            double dummy;
+            return double.TryParse(text, out dummy) || double.TryParse(text + "0", out dummy);
         }
 
         private void Set_Column(int column)
