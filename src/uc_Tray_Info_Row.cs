@@ -85,7 +85,11 @@ namespace TALVIZO
                     int.TryParse(tb_Column.Text, out int_value);
                     // When normalising changes the text, e.g. "007" to "7", this assignment
                     // re-enters the handler once, so the events fire twice for that edit.
-                    tb_Column.Text = int_value.ToString();
+                    if (tb_Column.Text.Length > 0 && tb_Column.Text != int_value.ToString())
+                    {
+                        tb_Column.Text = int_value.ToString();
+                        tb_Column.SelectionStart = tb_Column.Text.Length;
+                    }
                     Row_data.Column = int_value;
                     // tray_table에 row가 변경되어 colunm 값이 변경됨을 알림.
                     update_column.Invoke();
@@ -95,7 +99,8 @@ namespace TALVIZO
                 case "tb_Pick_Position_X":
                     // Parsing uses the current culture, and anything unparsable becomes 0.
                     double.TryParse(tb_Pick_Position_X.Text, out double_value);
-                    tb_Pick_Position_X.Text = double_value.ToString();
+                    if (!uc_Tray_In_Info_Row.Is_Number_In_Progress(tb_Pick_Position_X.Text))
+                        tb_Pick_Position_X.Text = double_value.ToString();
                     Row_data.Pick_Position_X = double_value;
                     
                     updatedel.Invoke(Recipe_Event_Status.Update);
@@ -103,7 +108,8 @@ namespace TALVIZO
 
                 case "tb_Pick_Position_Y":
                     double.TryParse(tb_Pick_Position_Y.Text, out double_value);
-                    tb_Pick_Position_Y.Text = double_value.ToString();
+                    if (!uc_Tray_In_Info_Row.Is_Number_In_Progress(tb_Pick_Position_Y.Text))
+                        tb_Pick_Position_Y.Text = double_value.ToString();
                     Row_data.Pick_Position_Y = double_value;
 
                     updatedel.Invoke(Recipe_Event_Status.Update);
