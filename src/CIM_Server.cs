@@ -113,7 +113,7 @@ namespace TALVIZO
             Port = port;
             server = new SocketServer(Servername, Port);
 
-            commandlist = new Queue();
+            commandlist = Queue.Synchronized(new Queue());
             received_data = new StringBuilder();
             received_data.Clear();
 
