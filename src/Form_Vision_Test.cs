@@ -791,6 +791,11 @@ namespace TALVIZO
         private delegate void UI_Update_Delegate();
         private void UI_Update()
         {
+            if (!this.IsHandleCreated)
+            {
+                update_check = false;
+                return;
+            }
             // From the worker thread this only posts itself to the UI thread and returns without
             // clearing update_check. The posted call clears it.
             if (this.InvokeRequired)

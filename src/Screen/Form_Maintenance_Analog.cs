@@ -98,6 +98,11 @@ namespace TALVIZO.Screen
         delegate void UI_Update_Delegate();
         private void UI_Update()
         {
+            if (!this.IsHandleCreated)
+            {
+                update_check = false;
+                return;
+            }
             if (this.InvokeRequired)
             {
                 if (this.IsHandleCreated) this.BeginInvoke(new UI_Update_Delegate(UI_Update), new object[] { });

@@ -460,6 +460,7 @@ namespace TALVIZO.Screen
 
         private void UI_Update()
         {
+            if (!this.IsHandleCreated) { update_check = false; return; }
             if (this.InvokeRequired) { if (this.IsHandleCreated) BeginInvoke(new UI_Update_Delegate(UI_Update)); return; }
             try
             {
