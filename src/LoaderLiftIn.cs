@@ -840,6 +840,7 @@ namespace TALVIZO
                             else
                             {
                                 Interlock_Manager.Add_Interlock_Msg("1064, LD Tray In Lift Loading can't run.", string.Format("LD Tray Lift is not up position({0}, {1}).", MotorZ.Position, _loadTrayInPosition + _pitchPosition));
+                                _pitchPosition -= equipment.Setting.LD_In_Tray_Move_Last_Pitch;
                                 Step = LiftInSteps.S1330_LIFT_PITCH_LAST_UP;
                             }
                         }
@@ -1355,6 +1356,7 @@ namespace TALVIZO
                         else
                         {
                             Interlock_Manager.Add_Interlock_Msg("1064, LD Tray In Lift Loading can't run.", string.Format("LD Tray Lift is not up position({0}, {1}).", MotorZ.Position, TrayInPosition + _pitchPosition));
+                            _pitchPosition -= equipment.Setting.LD_In_Tray_Move_Last_Pitch;
                             Step = LiftInSteps.S2330_LIFT_PITCH_LAST_UP;
                         }
                     }

@@ -795,6 +795,7 @@ namespace TALVIZO
                             else
                             {
                                 Interlock_Manager.Add_Interlock_Msg("LD Tray Out Lift Down can't run.", string.Format("LD Tray Out Lift is not down position({0}).", TrayInPosition + _pitchPosition));
+                                _pitchPosition -= equipment.Setting.LD_Empty_Tray_Move_Last_Pitch;
                                 Step = LiftOutSteps.S1430_LIFT_PITCH_LAST_UP;
                             }
                         }

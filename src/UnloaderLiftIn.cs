@@ -839,6 +839,7 @@ namespace TALVIZO
                         else
                         {
                             Interlock_Manager.Add_Interlock_Msg("914, ULD Tray Empty Lift Loading can't run.", string.Format("LD Tray Lift is not up position({0}, {1}).", MotorZ.Position, _loadTrayInPosition + _pitchPosition));
+                            _pitchPosition -= equipment.Setting.ULD_Empty_Tray_Move_Last_Pitch;
                             Step = LiftInSteps.S1330_LIFT_PITCH_LAST_UP;
                         }
                     }
@@ -1264,6 +1265,7 @@ namespace TALVIZO
                         else
                         {
                             Interlock_Manager.Add_Interlock_Msg("914, ULD Tray Empty Lift Loading can't run.", string.Format("LD Tray Lift is not up position({0}, {1}).", MotorZ.Position, TrayInPosition + _pitchPosition));
+                            _pitchPosition -= equipment.Setting.ULD_Empty_Tray_Move_Last_Pitch;
                             Step = LiftInSteps.S2330_LIFT_PITCH_LAST_UP;
                         }
                     }

@@ -790,6 +790,7 @@ namespace TALVIZO
                         else
                         {
                             Interlock_Manager.Add_Interlock_Msg("ULD Tray OK Lift Down can't run.", string.Format("ULD Tray OK Lift is not down position({0}).", TrayInPosition + _pitchPosition));
+                            _pitchPosition -= equipment.Setting.ULD_Ok_Tray_Move_Last_Pitch;
                             Step = LiftOutSteps.S1430_LIFT_PITCH_LAST_UP;
                         }
                     }
