@@ -627,7 +627,7 @@ namespace TALVIZO
                     break;
                 case ConveyorOutSteps.S2130_EQP_UNLOAD_STATUS_ON:
                     this.equipment.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_Out_Moving_Load_Status, true);
-                    this.Step = ConveyorOutSteps.S0000_WAIT;
+                    this.Step = ConveyorOutSteps.S2140_EQP_UNLOAD_STATUS_ON_CHECK;
                     break;
                 case ConveyorOutSteps.S2140_EQP_UNLOAD_STATUS_ON_CHECK:
                     if (this.equipment.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_Out_Moving_Load_Status))
