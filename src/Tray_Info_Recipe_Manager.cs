@@ -156,7 +156,7 @@ namespace TALVIZO
                 {
                     // Recipes whose Get_Datas returns false are left out, so a malformed file
                     // disappears from the list rather than failing the whole reload.
-                    Tray_Info_Recipe recipe = new Tray_Info_Recipe(Recipe_Path, file.Name.Split('.')[0]);
+                    Tray_Info_Recipe recipe = new Tray_Info_Recipe(Recipe_Path, Path.GetFileNameWithoutExtension(file.Name));
 
                     if (recipe.Get_Datas())
                         Recipes.Add(recipe);
@@ -197,15 +197,14 @@ namespace TALVIZO
         #region Exist_Recipe
 
         /// <summary>
-        /// The match is an exact, case-sensitive string comparison against the names read from the
-        /// files.
+        /// The match ignores letter case, as file names do, against the names read from the files.
         /// </summary>
         public bool Exist_Recipe_File(string recipe_name)
         {
             // 현재 컬랙션에 있는 레시피에 이름이 있는지만 검사
             foreach (var recipe in Recipes)
             {
-                if (recipe.Name == recipe_name) return true;
+                if (string.Equals(recipe.Name, recipe_name, StringComparison.OrdinalIgnoreCase)) return true;
             }
 
             return false;
