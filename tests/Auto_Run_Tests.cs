@@ -35,6 +35,12 @@ namespace TALVIZO.Tests
         // A vision frame as the vision PCs send it: body length, code, message index, then the fields.
         private static void Send_Frame(Socket peer, short code, params object[] fields)
         {
+            peer.Send(Frame(code, fields));
+            Thread.Sleep(200);
+        }
+
+        private static byte[] Frame(short code, params object[] fields)
+        {
             List<byte> body = new List<byte>(BitConverter.GetBytes(0));
             foreach (object field in fields)
             {
@@ -43,8 +49,7 @@ namespace TALVIZO.Tests
             List<byte> frame = new List<byte>(BitConverter.GetBytes(body.Count));
             frame.AddRange(BitConverter.GetBytes(code));
             frame.AddRange(body);
-            peer.Send(frame.ToArray());
-            Thread.Sleep(200);
+            return frame.ToArray();
         }
 
         // The sequences run only while a complete recipe is applied (Equipment.Is_Interlock): one is applied as
@@ -128,6 +133,17 @@ namespace TALVIZO.Tests
                 Assert.Equal(0.2, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_Y)));
                 Assert.Equal(0.3, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_T)));
                 Assert.Equal(1.5, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Mark_Distance)));
+
+                // A frame that comes in three reads (part of the length, part of the body, the rest) is joined.
+                Equip.sm.Set_Bit(Vision_Address.Fine_Align_Left_Ack, false);
+                byte[] split = Frame(271, 2, 0, 1, 0.25, 0.2, 0.3, 0, 1.5);
+                foreach (int[] part in new[] { new[] { 0, 3 }, new[] { 3, 17 }, new[] { 20, split.Length - 20 } })
+                {
+                    align_Peer.Send(split, part[0], part[1], SocketFlags.None);
+                    Thread.Sleep(200);
+                }
+                Assert.True(Wait(() => Equip.sm.Get_Bit(Vision_Address.Fine_Align_Left_Ack)));
+                Assert.Equal(0.25, Convert.ToDouble(Value(Vision_Address.Fine_Align_Left_Offset_X)));
 
                 // Module 1, NG, marks 1..8, distance, align result 1.
                 Send_Frame(aoi_Peer, 262, 1, 0, 1.0, 2.0, 3.0, 4.0, 5.0, 6.0, 7.0, 8.0, 0.0, 1);
@@ -238,6 +254,29 @@ namespace TALVIZO.Tests
                 Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause);
                 Equip.loader.LiftIn.Step = LiftInSteps.S0000_WAIT;
                 Equip.unloader.LiftIn.Step = LiftInSteps.S0000_WAIT;
+                Put_Back(recipe_Name);
+            }
+        }
+
+        // Auto run, OK trays out to the vehicle: once the vehicle shows its load status, the equipment answers with
+        // its own and goes on to wait for the vehicle's conveyor (it fell back to S0000_WAIT with both outputs on).
+        [Fact]
+        public void Unloader_Conveyor_Out_Goes_On_After_The_Vehicle_Load_Status()
+        {
+            object recipe_Name = Apply_Recipe();
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                Equip.unloader.ConveyorOut.Step = ConveyorOutSteps.S2120_AGV_UNLOAD_STATUS_ON_CHECK;
+                Inputs("AGV_ULD_Ok_Moving_Load_Status=1");
+                Assert.True(Wait(() => Equip.unloader.ConveyorOut.Step == ConveyorOutSteps.S2150_AGV_UNLOAD_ENABLE_CONVEYOR_RUN_ON_CHECK),
+                    Equip.unloader.ConveyorOut.Step.ToString());
+            }
+            finally
+            {
+                Inputs();
+                Equip.unloader.ConveyorOut.Step = ConveyorOutSteps.S0000_WAIT;
+                Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Ok_Moving_Load_Status, false);
                 Put_Back(recipe_Name);
             }
         }

@@ -79,7 +79,7 @@ namespace TALVIZO.Tests
             list.GetType().GetMethod("OnClick", Any).Invoke(list, new object[] { EventArgs.Empty });
         }
 
-        // Recipe › Type, tray: New, rows (row controls and cell previews), red until Save, the XML, Delete.
+        // Recipe › Type, tray: New, rows (row controls and cell previews), red until Save, the XML, Cancel, Delete.
         [Fact]
         public void Tray_Recipe_New_Rows_Red_Until_Save_Delete()
         {
@@ -109,6 +109,15 @@ namespace TALVIZO.Tests
             Assert.Contains("<LD_Tray_In_Tray_Pitch>12.5</LD_Tray_In_Tray_Pitch>", File.ReadAllText(Path.Combine(folder, "T_Tray_Test.xml")));
             Assert.Equal(3, Tray_Info_Manager.Instance.Get_Recipe("T_Tray_Test").LD_Tray_In_Row);
             Assert.Contains("<LD_Tray_In_Row>3</LD_Tray_In_Row>", File.ReadAllText(Path.Combine(folder, "T_Tray_Test.xml")));
+
+            // Cancel after more NG rows were typed builds the stored recipe's one row and its cells.
+            TextBox ng_Row = Get<TextBox>(screen, "tb_ULD_Tray_Ng_Row");
+            ng_Row.Text = "1";
+            Get<Panel>(screen, "pnl_ULD_Tray_Ng").Controls["Row_1"].Controls.Find("tb_Column", true)[0].Text = "2";
+            Click(screen, "btn_Tray_Info_Recipe_Save_Click");
+            ng_Row.Text = "3";
+            Click(screen, "btn_Tray_Info_Recipe_Cancel_Click");
+            Assert.Equal(1, Get<Panel>(screen, "pnl_ULD_Tray_Ng_Cell").Controls.Count);
 
             Click(screen, "btn_Tray_Info_Recipe_Delete_Click");
             Assert.False(File.Exists(Path.Combine(folder, "T_Tray_Test.xml")));
