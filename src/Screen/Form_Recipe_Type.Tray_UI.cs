@@ -217,7 +217,6 @@ namespace TALVIZO.Screen
                 pnl_LD_Tray_In_Cell.Controls.Clear();
 
                 if (cur_tray_info_recipe == null) return;
-                Int32.TryParse(tb_LD_Tray_In_Row.Text, out int rows);
                 // The loop count comes from the recipe, not from the row text box.
                 for (int i = 0; i < cur_tray_info_recipe.LD_Tray_In_Row; i++)
                 {
@@ -279,7 +278,6 @@ namespace TALVIZO.Screen
                 pnl_ULD_Tray_Ok_Cell.Controls.Clear();
 
                 if (cur_tray_info_recipe == null) return;
-                Int32.TryParse(tb_ULD_Tray_Ok_Row.Text, out int rows);
                 for (int i = 0; i < cur_tray_info_recipe.ULD_Tray_Ok_Row; i++)
                 {
                     Custom_UI.uc_Cell_Recipe uc = new Custom_UI.uc_Cell_Recipe(pnl_ULD_Tray_Ok_Cell, i, cur_tray_info_recipe.ULD_Tray_Ok_Row_Data[i].Column);
@@ -339,7 +337,6 @@ namespace TALVIZO.Screen
                 pnl_ULD_Tray_Ng_Cell.Controls.Clear();
 
                 if (cur_tray_info_recipe == null) return;
-                Int32.TryParse(tb_ULD_Tray_Ng_Row.Text, out int rows);
                 // The loop count comes from the recipe, not from the row text box.
                 for (int i = 0; i < cur_tray_info_recipe.ULD_Tray_Ng_Row; i++)
                 {
