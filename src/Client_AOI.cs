@@ -275,9 +275,10 @@ namespace TALVIZO
                 if (t_Return == true)
                 {
                     // A null Data1 means the length was invalid, or the frame is incomplete and
-                    // held for the next read. Nothing is queued.
+                    // Data2 is held for the next read. Nothing is queued.
                     if (Data1 != null)
                         _Recv_List.Add(Data1);
+                    recv_remain = Data2;
                     break;
                 }
                 // A false return always carries both a complete frame and a non-empty remainder.
@@ -304,7 +305,8 @@ namespace TALVIZO
         /// <summary>
         /// Frame layout: a 4-byte length, then a 2-byte protocol id, then a body of that length.
         /// Total size is length + 6, so a length of 10 gives a 16-byte frame. It returns true when
-        /// splitting is finished and false when Data2 holds more bytes to split.
+        /// splitting is finished (Data2 then holds an incomplete frame, if any) and false when Data2
+        /// holds more bytes to split.
         /// </summary>
         private bool RecvData(byte[] recvData, out byte[] Data1, out byte[] Data2)
         {
@@ -318,9 +320,8 @@ namespace TALVIZO
                 // Fewer than 4 bytes is part of a length field: it is held for the next read.
                 if (t_byte.Length < t_length.Length)
                 {
-                    recv_remain = recvData;
                     Data1 = null;
-                    Data2 = null;
+                    Data2 = recvData;
                     return true;
                 }
                 Array.Copy(t_byte, t_length, t_length.Length);
@@ -360,9 +361,8 @@ namespace TALVIZO
                 {
                     // A read shorter than the declared size is held and joined to the bytes of
                     // the next read.
-                    recv_remain = recvData;
                     Data1 = null;
-                    Data2 = null;
+                    Data2 = recvData;
                     return true;
                 }
             }
