@@ -424,11 +424,11 @@ namespace TALVIZO
                     AOI_Stage_Move_Seq = En_AOI_Stage_Move.S1310_ULD_HANDLER_1_LEFT_POSITION_CHECK;
                     break;
                 case En_AOI_Stage_Move.S1310_ULD_HANDLER_1_LEFT_POSITION_CHECK:
-                    // This is an exact match against the recipe coordinates. This state waits for
-                    // as many scans as it takes until ULD handler 1 reports exactly AOI_Left_X and
-                    // AOI_Left_Y. The sequence does not move the handler itself.
-                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Position == _equip.Cur_Vision_Info_Recipe.AOI_Left_X &&
-                        _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Position == _equip.Cur_Vision_Info_Recipe.AOI_Left_Y)
+                    // This is a match within Inposition_Offset against the recipe coordinates. This
+                    // state waits for as many scans as it takes until ULD handler 1 reports AOI_Left_X
+                    // and AOI_Left_Y. The sequence does not move the handler itself.
+                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Is_Inposition(_equip.Cur_Vision_Info_Recipe.AOI_Left_X, _equip.Setting.Inposition_Offset) &&
+                        _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Is_Inposition(_equip.Cur_Vision_Info_Recipe.AOI_Left_Y, _equip.Setting.Inposition_Offset))
                         AOI_Stage_Move_Seq = En_AOI_Stage_Move.S1320_LEFT_CAMERA_GRAB_START;
                     break;
                 case En_AOI_Stage_Move.S1320_LEFT_CAMERA_GRAB_START:
@@ -480,8 +480,8 @@ namespace TALVIZO
                 // Grab_Measurement on both cameras. In both passes the left camera always goes
                 // first.
                 case En_AOI_Stage_Move.S1410_ULD_HANDLER_1_RIGHT_POSITION_CHECK:
-                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Position == _equip.Cur_Vision_Info_Recipe.AOI_Right_X &&
-                        _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Position == _equip.Cur_Vision_Info_Recipe.AOI_Right_Y)
+                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Is_Inposition(_equip.Cur_Vision_Info_Recipe.AOI_Right_X, _equip.Setting.Inposition_Offset) &&
+                        _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Is_Inposition(_equip.Cur_Vision_Info_Recipe.AOI_Right_Y, _equip.Setting.Inposition_Offset))
                         AOI_Stage_Move_Seq = En_AOI_Stage_Move.S1420_LEFT_CAMERA_GRAB_START;
                     break;
                 case En_AOI_Stage_Move.S1420_LEFT_CAMERA_GRAB_START:
@@ -620,13 +620,13 @@ namespace TALVIZO
                     }
                     break;
                 case En_AOI_Stage_Move.S2120_PRE_ALIGN_T_POSITION_CHECK:
-                    // The position is compared with exact equality. If an axis is not exactly on
-                    // its target, the sequence goes back and issues that move again. T_1 is always
+                    // Each axis must lie within Inposition_Offset of its target. If an axis is
+                    // outside it, the sequence goes back and issues that move again. T_1 is always
                     // checked and settled before T_2. The offset phase only leaves once both
-                    // values match exactly.
-                    if (AOI_Stage_T_1.Position == aoi_t_1_pos)
+                    // axes are in position.
+                    if (AOI_Stage_T_1.Is_Inposition(aoi_t_1_pos, _equip.Setting.Inposition_Offset))
                     {
-                        if (AOI_Stage_T_2.Position == aoi_t_2_pos)
+                        if (AOI_Stage_T_2.Is_Inposition(aoi_t_2_pos, _equip.Setting.Inposition_Offset))
                         {
                             AOI_Stage_Move_Seq = En_AOI_Stage_Move.S2999_AOI_PICK_OFFSET_END;
                         }
@@ -1260,9 +1260,9 @@ namespace TALVIZO
             // instead, and that throws on null.
             Double aoi_t_1_Teaching_Position = Double.Parse(String.Format("{0}", aoi_t_1_Teaching_Position_obj));
 
-            // The actual position from the motor memory is compared with the taught value by exact
-            // Double equality. Any difference, however small, returns false.
-            return aoi_t_1_Current_Position == aoi_t_1_Teaching_Position;
+            // The actual position from the motor memory must lie within Inposition_Offset of the
+            // taught value.
+            return Math.Abs(aoi_t_1_Current_Position - aoi_t_1_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_1_Deg_0()
@@ -1273,7 +1273,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_1_T_0_Position, out Object aoi_t_1_Teaching_Position_obj);
             Double aoi_t_1_Teaching_Position = Double.Parse(String.Format("{0}", aoi_t_1_Teaching_Position_obj));
 
-            return aoi_t_1_Current_Position == aoi_t_1_Teaching_Position;
+            return Math.Abs(aoi_t_1_Current_Position - aoi_t_1_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_1_Deg_90()
@@ -1284,7 +1284,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_1_T_90_Position, out Object aoi_t_1_Teaching_Position_obj);
             Double aoi_t_1_Teaching_Position = Double.Parse(String.Format("{0}", aoi_t_1_Teaching_Position_obj));
 
-            return aoi_t_1_Current_Position == aoi_t_1_Teaching_Position;
+            return Math.Abs(aoi_t_1_Current_Position - aoi_t_1_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_1_Deg_180()
@@ -1295,7 +1295,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_1_T_180_Position, out Object aoi_t_1_Teaching_Position_obj);
             Double aoi_t_1_Teaching_Position = Double.Parse(String.Format("{0}", aoi_t_1_Teaching_Position_obj));
 
-            return aoi_t_1_Current_Position == aoi_t_1_Teaching_Position;
+            return Math.Abs(aoi_t_1_Current_Position - aoi_t_1_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         #endregion
@@ -1402,7 +1402,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_2_T_N_90_Position, out Object AOI_Stage_T_2_Teaching_Position_obj);
             Double AOI_Stage_T_2_Teaching_Position = Double.Parse(String.Format("{0}", AOI_Stage_T_2_Teaching_Position_obj));
 
-            return AOI_Stage_T_2_Current_Position == AOI_Stage_T_2_Teaching_Position;
+            return Math.Abs(AOI_Stage_T_2_Current_Position - AOI_Stage_T_2_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_2_Deg_0()
@@ -1413,7 +1413,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_2_T_0_Position, out Object AOI_Stage_T_2_Teaching_Position_obj);
             Double AOI_Stage_T_2_Teaching_Position = Double.Parse(String.Format("{0}", AOI_Stage_T_2_Teaching_Position_obj));
 
-            return AOI_Stage_T_2_Current_Position == AOI_Stage_T_2_Teaching_Position;
+            return Math.Abs(AOI_Stage_T_2_Current_Position - AOI_Stage_T_2_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_2_Deg_90()
@@ -1424,7 +1424,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_2_T_90_Position, out Object AOI_Stage_T_2_Teaching_Position_obj);
             Double AOI_Stage_T_2_Teaching_Position = Double.Parse(String.Format("{0}", AOI_Stage_T_2_Teaching_Position_obj));
 
-            return AOI_Stage_T_2_Current_Position == AOI_Stage_T_2_Teaching_Position;
+            return Math.Abs(AOI_Stage_T_2_Current_Position - AOI_Stage_T_2_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public Boolean Get_Is_Position_T_2_Deg_280()
@@ -1437,7 +1437,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.AOI_Stage_2_T_180_Position, out Object AOI_Stage_T_2_Teaching_Position_obj);
             Double AOI_Stage_T_2_Teaching_Position = Double.Parse(String.Format("{0}", AOI_Stage_T_2_Teaching_Position_obj));
 
-            return AOI_Stage_T_2_Current_Position == AOI_Stage_T_2_Teaching_Position;
+            return Math.Abs(AOI_Stage_T_2_Current_Position - AOI_Stage_T_2_Teaching_Position) <= _equip.Setting.Inposition_Offset;
         }
         #endregion
 

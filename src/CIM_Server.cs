@@ -161,9 +161,13 @@ namespace TALVIZO
             if (received_data.ToString().Contains("\r\n"))
             {
                 string[] recv_items = received_data.ToString().Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                commandlist.Enqueue(new ReceivedCommand(events.stateobject.workSocket, recv_items[0]));
+                for (int i = 0; i < recv_items.Length - 1; i++)
+                {
+                    commandlist.Enqueue(new ReceivedCommand(events.stateobject.workSocket, recv_items[i]));
+                }
 
                 received_data.Clear();
+                received_data.Append(recv_items[recv_items.Length - 1]);
             }
         }
         public void Command_trigger()

@@ -60,7 +60,7 @@ namespace TALVIZO
         public static SharedmemoryAddressInfo OK_Out_Cnt = new SharedmemoryAddressInfo(4631, MemberTypes.Word, 1);
         public static SharedmemoryAddressInfo NG_Out_Cnt = new SharedmemoryAddressInfo(4639, MemberTypes.Word, 1);
 
-        public static SharedmemoryAddressInfo TactTime = new SharedmemoryAddressInfo(4639, MemberTypes.Word, 1);
+        public static SharedmemoryAddressInfo TactTime = new SharedmemoryAddressInfo(4649, MemberTypes.Word, 1);
         public static SharedmemoryAddressInfo BuzzerOn = new SharedmemoryAddressInfo(4647, MemberTypes.Bit, 1);
         public static SharedmemoryAddressInfo RecipeChanged = new SharedmemoryAddressInfo(4648, MemberTypes.Bit, 1);
 

@@ -25,7 +25,7 @@ namespace TALVIZO
 
             User_Info info;
 
-            if (User_Info_Manager.Instance.Try_Get_User_Info(tb_ID.Text, out info) && info.Password == tb_Password.Text)
+            if (User_Info_Manager.Instance.Try_Get_User_Info(tb_ID.Text, out info) && User_Info_Manager.Instance.Check_Password(info, tb_Password.Text))
             {
                 // The user goes to the equipment first: Form_Maintenance_User_Info.Set_User_Level
                 // reads _equip.User.Level while the frame hands the level to its screens.

@@ -298,10 +298,9 @@ namespace TALVIZO
         public bool Get_Conveyor_In_Complete_Sensor_Check() { return _equip.Board_Control.IO_manager.Get_Input(InputData.LD_Tray_Out_Conveyor_In_Complete_Sensor); } // empty tray met. complete sensor
 
         /// <summary>
-        /// This reads the same input as Get_Conveyor_In_Sensor_Check, so both getters always return
-        /// the same value.
+        /// The lift in sensor and the lift in-complete sensor are separate inputs at the lift end.
         /// </summary>
-        public bool Get_Lift_In_Sensor_Check() { return _equip.Board_Control.IO_manager.Get_Input(InputData.LD_Tray_Out_Conveyor_In_Sensor); } // lift in sensor // CLAS2.0 => Conveyor In_Sensor 센서 같이 체크함.
+        public bool Get_Lift_In_Sensor_Check() { return _equip.Board_Control.IO_manager.Get_Input(InputData.LD_Tray_Out_Conveyor_Lift_in_Sensor); } // lift in sensor
         public bool Get_Lift_In_Complete_Sensor_Check() { return _equip.Board_Control.IO_manager.Get_Input(InputData.LD_Tray_Out_Conveyor_Lift_in_Complete_Sensor); } // lift in compl. sensor
 
         /// <summary>

@@ -1059,9 +1059,8 @@ namespace TALVIZO
                     break;
 
                 case En_LD_Tray_In.S3100_LD_HANDLER_1_POSITION_WAIT:
-                    // Position match is exact equality on double values. The handler must stop
-                    // exactly on the recipe BCR X and Y values.
-                    if (_equip.loader.ld_handler_1.LD_Handler_1_X.Position == _equip.Cur_Tray_Info_Recipe.LD_Tray_In_BCR_X && _equip.loader.ld_handler_1.LD_Handler_1_Y.Position == _equip.Cur_Tray_Info_Recipe.LD_Tray_In_BCR_Y)
+                    // The handler must stop within Inposition_Offset of the recipe BCR X and Y values.
+                    if (_equip.loader.ld_handler_1.LD_Handler_1_X.Is_Inposition(_equip.Cur_Tray_Info_Recipe.LD_Tray_In_BCR_X, _equip.Setting.Inposition_Offset) && _equip.loader.ld_handler_1.LD_Handler_1_Y.Is_Inposition(_equip.Cur_Tray_Info_Recipe.LD_Tray_In_BCR_Y, _equip.Setting.Inposition_Offset))
                         LD_Tray_In_Seq = En_LD_Tray_In.S3200_TRAY_ID_READ_WAIT;
                     break;
 

@@ -448,12 +448,12 @@ namespace TALVIZO
                     }
                     break;
                 case ConveyorInSteps.S0350_EQP_LOAD_STATUS_OFF:
-                    equipment.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Request_For_Transfer_LD_ULD, false);
+                    equipment.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Moving_Load_Status, false);
                     Step = ConveyorInSteps.S0360_EQP_LOAD_STATUS_OFF_CHECK;
                     break;
 
                 case ConveyorInSteps.S0360_EQP_LOAD_STATUS_OFF_CHECK:
-                    if (!equipment.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_In_Request_For_Transfer_LD_ULD))
+                    if (!equipment.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_In_Moving_Load_Status))
                     {
                         Step = ConveyorInSteps.S0370_AGV_CONVEYOR_OFF_LOAD_STATUS_OFF_LOAD_ENABLE_OFF_CEHCK;
                     }

@@ -647,9 +647,9 @@ namespace TALVIZO
 
                     // The axis reaching the full process position without being stopped by the
                     // in-sensors means no tray stack was met on the way up, so the lift goes
-                    // straight to unloading. This test uses exact equality with the commanded
-                    // position, not Is_Inposition.
-                    if (MotorZ.MotionComplete && MotorZ.Position == _loadTrayInPosition)
+                    // straight to unloading, once the axis is within the in-position offset of the
+                    // commanded position.
+                    if (MotorZ.MotionComplete && MotorZ.Is_Inposition(_loadTrayInPosition, equipment.Setting.Inposition_Offset))
                     {
                         Step = LiftInSteps.S3000_TRAY_UNLOADING_START;
                     }
@@ -1029,6 +1029,8 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S1530_PANEL_IN_DATA_CIM_SEND:
+                    // The host answers this request with TINRT: an earlier tray's answer is cleared first.
+                    equipment.cim_server.Set_Command_Ack(En_Cim_Command.TINRT, false);
                     if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S1999_LIFT_LOAD_END;
@@ -1048,7 +1050,7 @@ namespace TALVIZO
                     {
                         if (equipment.cim_client.Get_Command_Result(En_Cim_Command.TINRQ))
                         {
-                            Step = LiftInSteps.S1999_LIFT_LOAD_END;
+                            Step = LiftInSteps.S1540_CIM_SERVER_RESULT_CHECK;
                         }
                         else
                         {
@@ -1522,6 +1524,8 @@ namespace TALVIZO
                     break;
 
                 case LiftInSteps.S2530_PANEL_IN_DATA_CIM_SEND:
+                    // The host answers this request with TINRT: an earlier tray's answer is cleared first.
+                    equipment.cim_server.Set_Command_Ack(En_Cim_Command.TINRT, false);
                     if (equipment.cim_mode != En_Cim_Mode.Online)
                     {
                         Step = LiftInSteps.S2999_LIFT_UP_END;
@@ -1542,7 +1546,7 @@ namespace TALVIZO
                     {
                         if (equipment.cim_client.Get_Command_Result(En_Cim_Command.TINRQ))
                         {
-                            Step = LiftInSteps.S2999_LIFT_UP_END;
+                            Step = LiftInSteps.S2540_CIM_SERVER_RESULT_CHECK;
                         }
                         else
                         {

@@ -729,8 +729,8 @@ namespace TALVIZO
                             IsMotorX2LoadPosition &&
                             IsMotorY1LoadPosition &&
                             IsMotorY2LoadPosition &&
-                            MotorT1.MotionComplete &&
-                            MotorT2.MotionComplete)
+                            IsMotorT1LoadPosition &&
+                            IsMotorT2LoadPosition)
                         {
                             Step = PreAlignSteps.S1400_PANEL_EXIST_CHECK;
                         }

@@ -138,13 +138,13 @@ namespace TALVIZO
                 // The card gets up to 5 seconds to go idle after loading. After that,
                 // initialization is reported as failed and IsInitialize stays false.
                 DateTime Init_Time = DateTime.Now;
-                bool busy;
+                ushort Busy = 0, Position = 0;
                 do
                 {
-                    Get_Busy(out busy);
+                    RTC4Wrap.get_status(out Busy, out Position);
                     if ((DateTime.Now - Init_Time).TotalSeconds > 5)
                         throw new Exception("init time out. (5sec)");
-                } while (busy);
+                } while (Busy != 0);
                 _equip.Write_Scanner_Log("Scanner Init Success");
                 // This is set only after both files have loaded and the card has gone idle. Every
                 // other public method except Get_Position checks it and returns false or does

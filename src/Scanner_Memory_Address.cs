@@ -17,7 +17,7 @@ namespace TALVIZO
         }
 
         /// <summary>
-        /// Reads every public field of Base_Memory_Address by reflection and returns them in the
+        /// Reads every public field of Scanner_Memory_Address by reflection and returns them in the
         /// order GetFields yields, which the runtime does not guarantee. Each field must be static
         /// and hold a SharedmemoryAddressInfo, or the cast throws.
         /// </summary>
@@ -25,7 +25,7 @@ namespace TALVIZO
         {
             List<SharedmemoryAddressInfo> info = new List<SharedmemoryAddressInfo>();
 
-            FieldInfo[] field = typeof(Base_Memory_Address).GetFields();
+            FieldInfo[] field = typeof(Scanner_Memory_Address).GetFields();
 
             foreach (var item in field)
             {
@@ -36,7 +36,7 @@ namespace TALVIZO
         }
 
         /// <summary>
-        /// Returns only the public field names of Input_Memory_Address, not the values.
+        /// Returns only the public field names of Scanner_Memory_Address, not the values.
         /// </summary>
         public static string[] Get_Name_of_Memory_Address()
         {
@@ -44,7 +44,7 @@ namespace TALVIZO
             List<string> info = new List<string>();
             info.Clear();
 
-            FieldInfo[] field = typeof(Input_Memory_Address).GetFields();
+            FieldInfo[] field = typeof(Scanner_Memory_Address).GetFields();
 
             foreach (var item in field)
             {
@@ -75,15 +75,15 @@ namespace TALVIZO
         public static SharedmemoryAddressInfo Scanner_Laser_Off_Delay = new SharedmemoryAddressInfo(4627, MemberTypes.Ushort);
 
         public static SharedmemoryAddressInfo Scanner_Jump_Delay = new SharedmemoryAddressInfo(4629, MemberTypes.Int);
-        public static SharedmemoryAddressInfo Scanner_Mark_Delay = new SharedmemoryAddressInfo(4631, MemberTypes.Int);
-        public static SharedmemoryAddressInfo Scanner_Polygon_Delay = new SharedmemoryAddressInfo(4633, MemberTypes.Int);
+        public static SharedmemoryAddressInfo Scanner_Mark_Delay = new SharedmemoryAddressInfo(4633, MemberTypes.Int);
+        public static SharedmemoryAddressInfo Scanner_Polygon_Delay = new SharedmemoryAddressInfo(4637, MemberTypes.Int);
 
-        public static SharedmemoryAddressInfo Scanner_Style = new SharedmemoryAddressInfo(4635, MemberTypes.Short);
+        public static SharedmemoryAddressInfo Scanner_Style = new SharedmemoryAddressInfo(4641, MemberTypes.Short);
 
         /// <summary>
-        /// String slot with a length argument of 30, starting at 4639.
+        /// String slot with a length argument of 30, starting at 4643.
         /// </summary>
-        public static SharedmemoryAddressInfo Scanner_Ctb_File_Path = new SharedmemoryAddressInfo(4639, MemberTypes.String, 30);
+        public static SharedmemoryAddressInfo Scanner_Ctb_File_Path = new SharedmemoryAddressInfo(4643, MemberTypes.String, 30);
 
     }
 }

@@ -76,17 +76,17 @@ namespace TALVIZO
 
          if (process_area_degree == 0)
          {
-            float recipe_area_start_x = -(temp_x);
-            float recipe_area_start_y = -(temp_y);
-            float recipe_area_end_x = temp_x;
-            float recipe_area_end_y = temp_y;
+            process_area_start_x = -(temp_x);
+            process_area_start_y = -(temp_y);
+            process_area_end_x = temp_x;
+            process_area_end_y = temp_y;
          }
          else
          {
-            float recipe_area_start_x = -(cos2);
-            float recipe_area_start_y = -sin2;
-            float recipe_area_end_x = cos2;
-            float recipe_area_end_y = sin2;
+            process_area_start_x = -(cos2);
+            process_area_start_y = -sin2;
+            process_area_end_x = cos2;
+            process_area_end_y = sin2;
          }
 
 

@@ -337,10 +337,10 @@ namespace TALVIZO
                     di.Create();
                 }
 
-                // FileMode.Create truncates an existing file as soon as it is opened. Any
-                // exception raised while the text is being built, such as a short Row_Data list,
-                // therefore leaves this file empty rather than unchanged.
-                using (FileStream fs = new FileStream(Recipe_Path + change_recipe.Name + ".ini", FileMode.Create))
+                // The file is opened without truncating and emptied only once the whole text is
+                // built, so an exception while building it, such as a short Row_Data list, leaves
+                // the file unchanged.
+                using (FileStream fs = new FileStream(Recipe_Path + change_recipe.Name + ".ini", FileMode.OpenOrCreate))
                 {
                     using (StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("ks_c_5601-1987")))
                     {
@@ -418,6 +418,7 @@ namespace TALVIZO
                             sb_data.AppendLine($"{Pick_Position_Y_Key}={change_recipe.ULD_Tray_Ng_Row_Data[i].Pick_Position_Y}");
                         }
 
+                        fs.SetLength(0);
                         sw.Write(sb_data);
                     }
                 }
@@ -454,8 +455,8 @@ namespace TALVIZO
                 }
 
                 // The destination file is overwritten in full with the source's values. Only NAME
-                // and CREATE_TIME differ from the source.
-                using (FileStream fs = new FileStream(Recipe_Path + dest_recipe_name + ".ini", FileMode.Create))
+                // and CREATE_TIME differ from the source. It is emptied only once the text is built.
+                using (FileStream fs = new FileStream(Recipe_Path + dest_recipe_name + ".ini", FileMode.OpenOrCreate))
                 {
                     using (StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("ks_c_5601-1987")))
                     {
@@ -526,6 +527,7 @@ namespace TALVIZO
                             sb_data.AppendLine($"{Pick_Position_Y_Key}={source_recipe.ULD_Tray_Ng_Row_Data[i].Pick_Position_Y}");
                         }
 
+                        fs.SetLength(0);
                         sw.Write(sb_data);
                     }
                 }

@@ -849,8 +849,8 @@ namespace TALVIZO
 
                 case En_ULD_Handler_2_Move.S3220_ULD_HANDLER_2_POSITION_CHECK:
                     {
-                        // The sequence only returns to idle when both axes read exactly the stay
-                        // position.
+                        // The sequence only returns to idle when both axes read the stay position
+                        // within Inposition_Offset.
                         if (Get_Is_Position_X_Stay() && Get_Is_Position_Y_Stay())
                         {
                             ULD_Handler_2_Seq = En_ULD_Handler_2_Move.S3999_MOVE_TO_STAY_END;
@@ -1184,7 +1184,7 @@ namespace TALVIZO
 
                 case En_ULD_Handler_2_Picker_1.S2100_ULD_HANDLER_2_POSITION_CHECK:
                     {
-                        // The picker goes down only with both axes exactly at the AOI position.
+                        // The picker goes down only with both axes at the AOI position.
                         // The move sequence checks this too; it is read again here because this
                         // sequence can be started on its own.
                         if (Get_Is_Position_X_AOI() && Get_Is_Position_Y_AOI())
@@ -1646,7 +1646,7 @@ namespace TALVIZO
 
                 case En_ULD_Handler_2_Picker_2.S2100_ULD_HANDLER_2_POSITION_CHECK:
                     {
-                        // Both axes must be exactly at the AOI position before picker 2 goes down.
+                        // Both axes must be at the AOI position before picker 2 goes down.
                         if (Get_Is_Position_X_AOI() && Get_Is_Position_Y_AOI())
                         {
                             ULD_Handler_2_Picker_2_Seq = En_ULD_Handler_2_Picker_2.S2110_PICKER_2_VACUUM_CHECK;
@@ -1827,9 +1827,8 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_X_Stay_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            // True only when the read value equals the parameter exactly. Any difference, however
-            // small, keeps the waiting step from advancing.
-            return current_Position == target_Position;
+            // True only when the read value lies within Inposition_Offset of the parameter.
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_Y_Stay()
@@ -1839,7 +1838,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_Y_Stay_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_X_AOI()
@@ -1849,7 +1848,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_X_AOI_Stage_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_Y_AOI()
@@ -1859,7 +1858,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_Y_AOI_Stage_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_X_Ablation_1()
@@ -1869,7 +1868,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_X_Ablation_Stage_1_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_Y_Ablation_1()
@@ -1879,7 +1878,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_Y_Ablation_Stage_1_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_X_Ablation_2()
@@ -1889,7 +1888,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_X_Ablation_Stage_2_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public bool Get_Is_Position_Y_Ablation_2()
@@ -1899,7 +1898,7 @@ namespace TALVIZO
             double current_Position = double.Parse(data.ToString());
             _equip.sm.Get_Value(Position_Parameter_Address.ULD_Handler_2_Y_Ablation_Stage_2_Position, out data);
             double target_Position = double.Parse(string.Format("{0}", data));
-            return current_Position == target_Position;
+            return Math.Abs(current_Position - target_Position) <= _equip.Setting.Inposition_Offset;
         }
 
         public double Get_Position_Y_Stay()

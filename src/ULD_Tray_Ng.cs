@@ -625,10 +625,10 @@ namespace TALVIZO
                     }
                     break;
                 case En_ULD_Tray_NG.S3100_ULD_HANDLER_1_POSITION_WAIT:
-                    // Exact equality with the recipe reader coordinates. The wait lasts until the
-                    // handler stops on those values.
-                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Position == _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ng_BCR_X &&
-                       _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Position == _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ng_BCR_Y)
+                    // Match within Inposition_Offset of the recipe reader coordinates. The wait lasts
+                    // until the handler stops on those values.
+                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Is_Inposition(_equip.Cur_Tray_Info_Recipe.ULD_Tray_Ng_BCR_X, _equip.Setting.Inposition_Offset) &&
+                       _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Is_Inposition(_equip.Cur_Tray_Info_Recipe.ULD_Tray_Ng_BCR_Y, _equip.Setting.Inposition_Offset))
                         ULD_Tray_NG_Seq = En_ULD_Tray_NG.S3200_TRAY_ID_READ_WAIT;
                     break;
                 case En_ULD_Tray_NG.S3200_TRAY_ID_READ_WAIT:

@@ -661,10 +661,10 @@ namespace TALVIZO
                     }
                     break;
                 case En_ULD_Tray_OK.S3100_ULD_HANDLER_1_POSITION_WAIT:
-                    // This is an exact match on both axes against the recipe barcode position. A
-                    // handler that stops close but not exactly there holds this step.
-                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Position == _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_BCR_X
-                        && _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Position == _equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_BCR_Y)
+                    // This is a match within Inposition_Offset on both axes against the recipe
+                    // barcode position.
+                    if (_equip.unloader.uld_handler_1.ULD_Handler_1_X.Is_Inposition(_equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_BCR_X, _equip.Setting.Inposition_Offset)
+                        && _equip.unloader.uld_handler_1.ULD_Handler_1_Y.Is_Inposition(_equip.Cur_Tray_Info_Recipe.ULD_Tray_Ok_BCR_Y, _equip.Setting.Inposition_Offset))
                         ULD_Tray_OK_Seq = En_ULD_Tray_OK.S3200_TRAY_ID_READ_WAIT;
                     break;
                 case En_ULD_Tray_OK.S3200_TRAY_ID_READ_WAIT:

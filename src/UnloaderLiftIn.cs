@@ -646,11 +646,11 @@ namespace TALVIZO
                         }
                     }
 
-                    // An exact floating-point equality with the process height means the lift
+                    // Reaching the process height, within the in-position offset, means the lift
                     // reached the top without the tray sensors stopping it. This is treated as
                     // having no trays, so the lift goes straight to unloading.
                     if (MotorZ.MotionComplete &&
-                        MotorZ.Position == _loadTrayInPosition)
+                        MotorZ.Is_Inposition(_loadTrayInPosition, equipment.Setting.Inposition_Offset))
                     {
                         Step = LiftInSteps.S3000_TRAY_UNLOADING_START;
                     }
@@ -1468,18 +1468,16 @@ namespace TALVIZO
                     }
                     break;
 
-                // This step drives the loader conveyor's Y aligner, while the next step uses the
-                // unloader conveyor's X aligner.
                 case LiftInSteps.S3230_ALIGN_Y_FORWARD:
-                    if (equipment.loader.ConveyorIn.AlignerY.IsWorkEnd)
+                    if (equipment.unloader.ConveyorIn.AlignerY.IsWorkEnd)
                     {
-                        if (equipment.loader.ConveyorIn.AlignerY.IsForward)
+                        if (equipment.unloader.ConveyorIn.AlignerY.IsForward)
                         {
                             Step = LiftInSteps.S3240_ALIGN_X_BACKWARD;
                         }
                         else
                         {
-                            equipment.loader.ConveyorIn.AlignerY.Forward();
+                            equipment.unloader.ConveyorIn.AlignerY.Forward();
                         }
                     }
                     break;

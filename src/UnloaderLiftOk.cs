@@ -929,7 +929,7 @@ namespace TALVIZO
                     {
                         Step = LiftOutSteps.S1999_LIFT_MOVE_END;
                     }
-                    else if (!equipment.cim_client.Send_Panel_Tray_In("E123456", this.TrayID, "", "", En_Port_ID.P03))
+                    else if (equipment.cim_client.Send_Panel_Tray_In("E123456", this.TrayID, "", "", En_Port_ID.P03))
                     {
                         Step = LiftOutSteps.S1625_PANEL_IN_DATA_CIM_SEND_CHECK;
                     }

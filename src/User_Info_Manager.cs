@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using Microsoft.Win32;
 
 namespace TALVIZO
@@ -13,6 +14,10 @@ namespace TALVIZO
         Dictionary<string, User_Info> User_Infos;
         private string file_path;
         private string str_extension = ".xml";
+        // Passwords are saved as a salted hash, "PBKDF2$salt$hash". A file saved before holds the
+        // plain text, which Check_Password still compares as such.
+        private const string str_hash_prefix = "PBKDF2$";
+        private const int hash_iterations = 100000;
 
         Xml_Manager<User_Info> xml_manager = new Xml_Manager<User_Info>();
 
@@ -142,9 +147,12 @@ namespace TALVIZO
         {
             if (!Exist_User_Info(info.ID))
             {
-                if (xml_manager.Try_Save_File(file_path + info.ID + str_extension, info))
+                User_Info saved = info.Clone();
+                saved.Password = Hash_Password(info.Password);
+
+                if (xml_manager.Try_Save_File(file_path + info.ID + str_extension, saved))
                 {
-                    User_Infos.Add(info.ID, info.Clone());
+                    User_Infos.Add(info.ID, saved);
                     return true;
                 }
 
@@ -176,6 +184,9 @@ namespace TALVIZO
             {
                 User_Infos[ID] = info.Clone();
                 User_Infos[ID].ID = ID;
+                // A record taken from this manager already holds the hash.
+                if (!info.Password.StartsWith(str_hash_prefix, StringComparison.Ordinal))
+                    User_Infos[ID].Password = Hash_Password(info.Password);
 
                 if (xml_manager.Try_Save_File(file_path + ID + str_extension, User_Infos[ID]))
                 {
@@ -231,6 +242,26 @@ namespace TALVIZO
             }
 
             return users.ToArray();
+        }
+
+        private string Hash_Password(string password)
+        {
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(password, 16, hash_iterations, HashAlgorithmName.SHA256))
+            {
+                return str_hash_prefix + Convert.ToBase64String(kdf.Salt) + "$" + Convert.ToBase64String(kdf.GetBytes(32));
+            }
+        }
+
+        public bool Check_Password(User_Info info, string password)
+        {
+            if (!info.Password.StartsWith(str_hash_prefix, StringComparison.Ordinal))
+                return info.Password == password;
+
+            string[] parts = info.Password.Split('$');
+            using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(password, Convert.FromBase64String(parts[1]), hash_iterations, HashAlgorithmName.SHA256))
+            {
+                return parts[2] == Convert.ToBase64String(kdf.GetBytes(32));
+            }
         }
 
         #endregion

@@ -234,7 +234,8 @@ namespace TALVIZO.Tests
         }
 
         // Main-screen operator actions: Tray unloading from Main works in Stop; the in-lifts keep their unloading
-        // steps through the Stop mode that runs them (they fell back to S0000_WAIT in the same scan).
+        // steps through the Stop mode that runs them (they fell back to S0000_WAIT in the same scan); the unloader's
+        // lift drives its own conveyor's Y aligner (it drove the loader's).
         [Fact]
         public void Tray_Unloading_In_Stop_Keeps_The_In_Lift_Unloading()
         {
@@ -244,10 +245,12 @@ namespace TALVIZO.Tests
                 Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
                 Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Stop));
                 Assert.True(Wait(() => Equip.loader.LiftIn.UnitMode == En_Equipment_Mode.Stop && Equip.unloader.LiftIn.UnitMode == En_Equipment_Mode.Stop));
+                Assert.True(Equip.unloader.ConveyorIn.AlignerY.Backward() && Wait(() => Equip.unloader.ConveyorIn.AlignerY.IsBackward));
                 Assert.True(Equip.loader.LiftIn.Unload());
                 Assert.True(Equip.unloader.LiftIn.Unload());
                 Assert.True(Wait(() => Equip.loader.LiftIn.Step > LiftInSteps.S3100_CONVEYOR_LIFT_SENSOR_CHECK && Equip.unloader.LiftIn.Step > LiftInSteps.S3100_CONVEYOR_LIFT_SENSOR_CHECK), Equip.loader.LiftIn.Step + " " + Equip.unloader.LiftIn.Step);
                 Assert.True(Equip.loader.LiftIn.Step <= LiftInSteps.S3999_TRAY_UNLOADING_END);
+                Assert.True(Wait(() => Equip.unloader.ConveyorIn.AlignerY.IsForward), Equip.unloader.LiftIn.Step.ToString());
             }
             finally
             {
@@ -281,6 +284,55 @@ namespace TALVIZO.Tests
             }
         }
 
+        // Vehicle loading at the loader and unloader in-conveyors: the handshake ends with the equipment's load status
+        // off again (it cleared the request a second time and left the load status on).
+        [Fact]
+        public void Conveyor_In_Vehicle_Loading_Ends_With_The_Load_Status_Off()
+        {
+            object recipe_Name = Apply_Recipe();
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Moving_Load_Status, true);
+                Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status, true);
+                typeof(LoaderConveyorIn).GetProperty("Step").SetValue(Equip.loader.ConveyorIn, ConveyorInSteps.S0330_EQP_CONVEYOR_RUN_OFF);
+                typeof(UnloaderConveyorIn).GetProperty("Step").SetValue(Equip.unloader.ConveyorIn, ConveyorInSteps.S0330_EQP_CONVEYOR_RUN_OFF);
+                Assert.True(Wait(() => Equip.loader.ConveyorIn.IsWorkEnd && Equip.unloader.ConveyorIn.IsWorkEnd));
+                Assert.False(Equip.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_In_Moving_Load_Status));
+                Assert.False(Equip.Board_Control.IO_manager.Get_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status));
+            }
+            finally
+            {
+                Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Moving_Load_Status, false);
+                Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status, false);
+                Put_Back(recipe_Name);
+            }
+        }
+
+        // Unloader in-lift rising with no trays: a stop a little off the process height still counts as reaching it
+        // (an exact comparison kept the lift up check waiting for ever).
+        [Fact]
+        public void Unloader_In_Lift_Up_With_No_Trays_Goes_To_Unloading()
+        {
+            UnloaderLiftIn lift = Equip.unloader.LiftIn;
+            En_Equipment_Mode unit_Mode = lift.UnitMode;
+            object recipe_Name = Apply_Recipe();
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                typeof(UnloaderLiftIn).GetField("_loadTrayInPosition", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lift, lift.MotorZ.Position + 0.01);
+                lift.Step = LiftInSteps.S1305_LIFT_UP_CHECK;
+                lift.UnitMode = En_Equipment_Mode.Manual;
+                Assert.True(Wait(() => lift.Step >= LiftInSteps.S3000_TRAY_UNLOADING_START, 3000), lift.Step.ToString());
+            }
+            finally
+            {
+                lift.UnitMode = unit_Mode;
+                lift.Step = LiftInSteps.S0000_WAIT;
+                Put_Back(recipe_Name);
+            }
+        }
+
         // The step values Equipment and the units test as numbers: light-curtain muting (ConveyorIn 1..22,
         // ConveyorOut 16..34), the conveyors' keep and belt ranges, the power measurement and its pause
         // ranges, the in-lifts' Stop ranges, and AblationStage1's tests of stage 2's step (10..25, 16<..25,
@@ -302,6 +354,43 @@ namespace TALVIZO.Tests
             Assert.Equal(new[] { 10, 17, 25, 29, 30, 37, 42, 48 }, new[] { AblationStageSteps.S2300_READ_BCR_START, AblationStageSteps.S3120_FINE_ALIGN_LEFT_WAIT,
                 AblationStageSteps.S3999_FINE_ALIGN_END, AblationStageSteps.S4110_ABLATION_STATUS_CHECK, AblationStageSteps.S4120_ABLATION_LEFT_START,
                 AblationStageSteps.S4999_ABLATION_END, AblationStageSteps.S5120_PLASMA_LEFT_START, AblationStageSteps.S5230_PLASMA_WAIT }.Select(s => (int)s));
+        }
+
+        // Auto run, pre-align load: the load check sends the stages back to their loading moves while a T axis has
+        // stopped off its loading position (T was only checked for motion complete, and the panel place came next).
+        [Fact]
+        public void Pre_Align_Load_Waits_For_T_At_The_Loading_Position()
+        {
+            Pre_Align_Stage stage = Equip.before.PreAlignStage;
+            DIT.SharedMemory.SharedmemoryAddressInfo[] slots = { Position_Parameter_Address.Align_Stage_1_X_Cell_Loading_Position,
+                Position_Parameter_Address.Align_Stage_1_Y_Cell_Loading_Position, Position_Parameter_Address.Align_Stage_1_T_0_Position,
+                Position_Parameter_Address.Align_Stage_2_X_Cell_Loading_Position, Position_Parameter_Address.Align_Stage_2_Y_Cell_Loading_Position,
+                Position_Parameter_Address.Align_Stage_2_T_0_Position };
+            Axis[] axes = { stage.MotorX1, stage.MotorY1, stage.MotorT1, stage.MotorX2, stage.MotorY2, stage.MotorT2 };
+            object[] old = slots.Select(Value).ToArray();
+            object recipe_Name = Apply_Recipe();
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                Assert.True(Wait(() => stage.UnitMode == En_Equipment_Mode.Pause && axes.All(a => a.MotionComplete)));
+                for (int i = 0; i < slots.Length; i++)
+                {
+                    // Every axis at its loading position but T1, 1 degree off.
+                    Equip.sm.Set_Value(slots[i], axes[i].Position + (i == 2 ? 1 : 0));
+                }
+                stage.Step = PreAlignSteps.S1110_POSITION_CHECK;
+                stage.Seq_Load();
+                Assert.Equal(PreAlignSteps.S1100_MOVE_STAY_POSITION, stage.Step);
+            }
+            finally
+            {
+                stage.Step = PreAlignSteps.S0000_WAIT;
+                for (int i = 0; i < slots.Length; i++)
+                {
+                    Equip.sm.Set_Value(slots[i], old[i]);
+                }
+                Put_Back(recipe_Name);
+            }
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using log4net;
@@ -24,6 +25,7 @@ namespace TALVIZO.Tests
             TcpListener host = new TcpListener(IPAddress.Parse("127.0.7.1"), 5572);
             host.Start();
             CIM_Client client = new CIM_Client(equipment, "127.0.7.1", 5572);
+            CIM_Client equipment_Client = equipment.cim_client;
             try
             {
                 using (TcpClient link = host.AcceptTcpClient())
@@ -52,10 +54,41 @@ namespace TALVIZO.Tests
                     Wait(() => client.Get_Command_Ack(En_Cim_Command.PTSTR) && client.Get_Command_Ack(En_Cim_Command.ONLRT));
                     Assert.True(client.Get_Command_Result(En_Cim_Command.PTSTR));
                     Assert.Equal(En_Cim_Mode.Offline, equipment.cim_mode);
+
+                    // Online, the OK out-lift's tray-in report (PTINR) and the in-lift's tray-in request (TINRQ) wait for
+                    // the host's ack; the in-lift then waits for the host's TINRT for that tray, for each tray anew.
+                    equipment.cim_mode = En_Cim_Mode.Online;
+                    equipment.cim_client = client;
+                    UnloaderLiftOk lift_Ok = equipment.unloader.LiftOk;
+                    MethodInfo loading = typeof(UnloaderLiftOk).GetMethod("LoadingTray", BindingFlags.NonPublic | BindingFlags.Instance);
+                    lift_Ok.Step = LiftOutSteps.S1620_PANEL_IN_DATA_CIM_SEND;
+                    Wait(() => { loading.Invoke(lift_Ok, null); return lift_Ok.Step == LiftOutSteps.S1625_PANEL_IN_DATA_CIM_SEND_CHECK; });
+                    Answer(link, Uid_Of(reader, "PTINR") + ",PTINR,ACK,0\r\n");
+                    Wait(() => { loading.Invoke(lift_Ok, null); return lift_Ok.Step == LiftOutSteps.S1999_LIFT_MOVE_END; });
+                    LoaderLiftIn lift_In = equipment.loader.LiftIn;
+                    lift_In.sequenceChangedTime.Reset();
+                    using (TcpClient server_Link = new TcpClient("127.0.7.1", equipment.cim_server.Port))
+                    {
+                        foreach (string tray in new[] { "T1", "T2" })
+                        {
+                            lift_In.TrayID = tray;
+                            lift_In.Step = LiftInSteps.S1530_PANEL_IN_DATA_CIM_SEND;
+                            Wait(() => { lift_In.LoadingTray(); return lift_In.Step == LiftInSteps.S1535_PANEL_IN_DATA_CIM_SEND_CHECK; });
+                            Answer(link, Uid_Of(reader, "TINRQ") + ",TINRQ,ACK,0\r\n");
+                            Wait(() => { lift_In.LoadingTray(); return lift_In.Step != LiftInSteps.S1535_PANEL_IN_DATA_CIM_SEND_CHECK; });
+                            lift_In.LoadingTray();
+                            Assert.Equal(LiftInSteps.S1540_CIM_SERVER_RESULT_CHECK, lift_In.Step);
+                            Answer(server_Link, "H1,TINRT,REQ," + tray + ",0,1,1,0\r\n");
+                            Wait(() => { lift_In.LoadingTray(); return lift_In.Step == LiftInSteps.S1999_LIFT_LOAD_END; });
+                        }
+                    }
                 }
             }
             finally
             {
+                equipment.cim_client = equipment_Client;
+                equipment.unloader.LiftOk.Step = LiftOutSteps.S0000_WAIT;
+                equipment.loader.LiftIn.Step = LiftInSteps.S0000_WAIT;
                 client.Dispose();
                 host.Stop();
                 equipment.cim_mode = En_Cim_Mode.Offline;
@@ -63,7 +96,8 @@ namespace TALVIZO.Tests
         }
 
         // CIM: the CIM server answers the host's ONLCK with ACK 0 for ONL and 1 otherwise, drops a line it
-        // cannot take without stopping, and an ERTQK is answered and raises its earthquake alarm.
+        // cannot take without stopping, and an ERTQK is answered and raises its earthquake alarm; two lines that
+        // come in one read are both answered.
         [Fact]
         public void Cim_Server_Answers_Host_Commands_And_Raises_The_Earthquake_Alarm()
         {
@@ -90,6 +124,10 @@ namespace TALVIZO.Tests
                     Answer(host, "H4,ERTQK,REQ,1\r\n");
                     Assert.Equal("H4,ERTQK,ACK,0", reader.ReadLine());
                     Assert.Contains(Alarm_Manager.Instance.Occured_List, a => a.Code == En_Alarm_List.AL_0901_EARTHQUAKE_LEVEL_1);
+                    Answer(host, "H5,ONLCK,REQ,ONL\r\nH6,ONLCK,REQ,OFL\r\n");
+                    Assert.Equal("H5,ONLCK,ACK,0", reader.ReadLine());
+                    Wait(() => !server.Get_Command_Result(En_Cim_Command.ONLCK));
+                    Assert.Equal("H6,ONLCK,ACK,1", reader.ReadLine());
                 }
             }
             finally
@@ -214,6 +252,13 @@ namespace TALVIZO.Tests
         {
             byte[] bytes = Encoding.ASCII.GetBytes(text);
             link.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
+        // The UID of the next line the host gets for the command; the equipment's other reports are passed over.
+        private static string Uid_Of(StreamReader reader, string command)
+        {
+            string[] items = reader.ReadLine().Split(',');
+            return items[1] == command ? items[0] : Uid_Of(reader, command);
         }
 
         private static void Wait(Func<bool> condition)

@@ -213,6 +213,20 @@ namespace TALVIZO.Tests
             }
         }
 
+        // Parameter › Position: the sensor lamps are recoloured on the thread that owns the screen, not on its worker.
+        [Fact]
+        public void Position_Screen_Recolours_Lamps_On_Its_Own_Thread()
+        {
+            System.Windows.Forms.Form screen = Frame.Screen_Parameter_Position;
+            System.Windows.Forms.Label lamp = (System.Windows.Forms.Label)screen.GetType().GetField("lb_LD_Tray_TR_Vacuum_On", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+            Assert.NotEqual(IntPtr.Zero, screen.Handle);
+            int thread = 0;
+            lamp.BackColor = System.Drawing.Color.Red;
+            lamp.BackColorChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
+            Assert.True(Program_Fixture.Wait(() => lamp.BackColor != System.Drawing.Color.Red));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
+        }
+
         // An axis moves on the board through Axis: absolute and relative moves end on target, a jog runs until
         // Move_Stop, a speed of 0 is refused with its message, and with the key switch off the speed is capped at 30.
         [Fact]
@@ -265,6 +279,10 @@ namespace TALVIZO.Tests
                 Assert.Equal(rows[i][0] + "_Position", slots[2 * i]);
                 Assert.Equal(rows[i][0] + "_Velocity", slots[2 * i + 1]);
             }
+            // Nothing listens at the SQL Server's address: the failed load is shown as an interlock.
+            Interlock_Manager.Interlock_Msgs.Clear();
+            Program_Fixture.Frame.Screen_Parameter_Position.Get_Position_Parameter_from_DB();
+            Assert.True(Queued("Please check database."));
         }
     }
 }

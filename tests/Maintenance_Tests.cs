@@ -135,13 +135,21 @@ namespace TALVIZO.Tests
         [Fact]
         public void Saved_User_Loads_Again_In_A_Fresh_Manager()
         {
+            // The registry must point at the test folder before the manager is first made.
+            Program_Fixture.Prepare();
             User_Info user = new User_Info { ID = "MT_RELOAD", Name = "Reload", Password = "pw", Level = En_User_Level.Engeener };
             Assert.True(User_Info_Manager.Instance.Create_User_Info(user));
             try
             {
                 User_Info loaded = new User_Info_Manager().Get_User_Info("MT_RELOAD");
                 Assert.NotNull(loaded);
-                Assert.Equal(new[] { "Reload", "pw", "Engeener" }, new[] { loaded.Name, loaded.Password, loaded.Level.ToString() });
+                Assert.Equal(new[] { "Reload", "Engeener" }, new[] { loaded.Name, loaded.Level.ToString() });
+                Assert.True(User_Info_Manager.Instance.Check_Password(loaded, "pw") && !User_Info_Manager.Instance.Check_Password(loaded, "pW"));
+                // The password is saved hashed; a file saved with the plain text before still logs in.
+                string file = Path.Combine(Program_Fixture.Folder, "USER_INFO", "MT_RELOAD.xml");
+                Assert.DoesNotContain("<Password>pw</Password>", File.ReadAllText(file));
+                Assert.True(Xml_Manager<User_Info>.Try_Save_Data(file, user));
+                Assert.True(User_Info_Manager.Instance.Check_Password(new User_Info_Manager().Get_User_Info("MT_RELOAD"), "pw"));
                 Assert.False(User_Info_Manager.Instance.Create_User_Info(user));
             }
             finally
@@ -214,6 +222,7 @@ namespace TALVIZO.Tests
 
         // Maintenance › Laser: with the scanner card set up as the program does for an applied recipe, the Laser
         // screen sets the jump speed on the card; the card's limits refuse a laser off delay above 8000.
+        // A first Initialize waits until the card is idle; a recipe built from a process area size spans that area.
         [Fact]
         public void Laser_Screen_Sets_Scanner_Values_Through_The_Card()
         {
@@ -221,7 +230,19 @@ namespace TALVIZO.Tests
             Form screen = frame.Screen_Maintenance_Laser;
             Label result = Get<Label>(screen, "lb_Result");
             Assert.NotEqual(En_Equipment_Mode.Auto, frame._equip.equip_mode);
+            typeof(Scanner).GetField("IsInitialize", Any).SetValue(frame._equip.scanner, false);
+            RTC4Wrap.set_start_list(1);
+            RTC4Wrap.set_jump_speed(10);
+            RTC4Wrap.jump_abs(20000, 0);
+            RTC4Wrap.jump_abs(0, 0);
+            RTC4Wrap.set_end_of_list();
+            RTC4Wrap.execute_list(1);
             Assert.True(frame._equip.scanner.Initialize(Path.Combine(Program_Fixture.Folder, "none.ctb")));
+            RTC4Wrap.get_status(out ushort busy, out ushort position);
+            Assert.Equal(0, busy);
+            Scanner_Recipe recipe = new Scanner_Recipe(100, 100, 0.5f, 0.5f, 0.1f);
+            Assert.Equal(12, recipe.Recipe_Pos_Info.Count);
+            Assert.Equal(new short[] { -25, -25, -25, 25 }, new[] { recipe.Recipe_Pos_Info[0].x, recipe.Recipe_Pos_Info[0].y, recipe.Recipe_Pos_Info[1].x, recipe.Recipe_Pos_Info[1].y });
 
             Get<TextBox>(screen, "tb_Jump_Speed").Text = "1000";
             Click(Get<Button>(screen, "btn_Set_Jump_Speed"));
@@ -234,6 +255,20 @@ namespace TALVIZO.Tests
             Get<TextBox>(screen, "tb_Laser_Off_Delay").Text = "100";
             Click(Get<Button>(screen, "btn_Set_Laser_Delay"));
             Assert.Equal("Laser Delay : OK", result.Text);
+        }
+
+        // Maintenance › Initialize: the axis labels are recoloured on the thread that owns the screen, not on its worker.
+        [Fact]
+        public void Initialize_Screen_Recolours_Labels_On_Its_Own_Thread()
+        {
+            Form screen = Program_Fixture.Frame.Screen_Maintenance_Initialize;
+            Label label = Get<Label>(screen, "lb_Load_Tray_Lift_In");
+            Assert.NotEqual(IntPtr.Zero, screen.Handle);
+            int thread = 0;
+            label.BackColor = System.Drawing.Color.Red;
+            label.BackColorChanged += (s, e) => thread = Thread.CurrentThread.ManagedThreadId;
+            Assert.True(Wait(() => label.BackColor != System.Drawing.Color.Red));
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread);
         }
     }
 }

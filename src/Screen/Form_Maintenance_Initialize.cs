@@ -87,7 +87,8 @@ namespace TALVIZO.Screen
         }
 
         /// <summary>
-        /// Polls every 10 ms until the form is disposed, and each pass recolours every axis label.
+        /// Polls every 10 ms until the form is disposed. The axis labels are recoloured by
+        /// UI_Update on the UI thread.
         /// </summary>
         private void Data_Update_Th_Set()
         {
@@ -97,7 +98,6 @@ namespace TALVIZO.Screen
 
                 DateTime dt = DateTime.Now;
 
-                Init_Back_Color_Set();
                 TimeSpan ts = DateTime.Now - dt;
             }
         }
@@ -127,6 +127,7 @@ namespace TALVIZO.Screen
         private delegate void UI_Update_Delegate();
         private void UI_Update()
         {
+            if (!this.IsHandleCreated) { update_check = false; return; }
             if (this.InvokeRequired)
             {
                 // Posts this method to the UI thread and returns at once, so update_check stays
@@ -137,7 +138,7 @@ namespace TALVIZO.Screen
             {
                 try
                 {
-                    
+                    Init_Back_Color_Set();
                 }
                 catch (Exception ex) { }
                 finally

@@ -15,7 +15,7 @@ namespace TALVIZO.Screen
 				this._DBPassword,
 				this._DBname
 			});
-			// Every failure ends here silently, so the caller cannot tell a load failed.
+			// Every failure ends here and is shown as an interlock, which pauses the equipment.
 			try
 			{
 				using (SqlConnection sqlConnection = new SqlConnection(connectionString))
@@ -52,8 +52,8 @@ namespace TALVIZO.Screen
 									this.position_parameters.Add(new Parameter_Position(position_Name, position_Num, motor_Axis, description, position, velocity));
 									// Slots are used two per kept row, in Position_Num order. If
 									// the address array is shorter than twice the kept rows, the
-									// exception is swallowed by the outer catch and the list stays
-									// partly filled.
+									// outer catch shows the interlock and the list stays partly
+									// filled.
 									this._Parent.sm.Set_Value(array[num++], float.Parse(string.Format("{0}", position)));
 									this._Parent.sm.Set_Value(array[num++], float.Parse(string.Format("{0}", velocity)));
 								}
@@ -74,6 +74,7 @@ namespace TALVIZO.Screen
 			}
 			catch (Exception)
 			{
+				Interlock_Manager.Add_Interlock_Msg("Position Parameter Load Fail.", "Please check database.");
 			}
 		}
 

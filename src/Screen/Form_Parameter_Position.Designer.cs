@@ -501,6 +501,8 @@ namespace TALVIZO.Screen
         {
             try
             {
+                if (!this.IsHandleCreated) return;
+                if (this.InvokeRequired) { BeginInvoke(new UI_Update_Delegate(Data_Update)); return; }
                 UI_Update_Out();
                 UI_Update_In();
             }

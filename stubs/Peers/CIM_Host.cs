@@ -96,7 +96,7 @@ namespace Peers
 
         /// <summary>
         /// Sends "UID,CMD,REQ,args" to the program's CIM server and waits up to 2 s for its answer
-        /// before the next message may go (the server takes one line per read).
+        /// before the next message may go.
         /// </summary>
         private static void Send_To_Program(string command_and_args)
         {
