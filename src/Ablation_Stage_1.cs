@@ -148,7 +148,7 @@ namespace TALVIZO
       get
       {
         // A pick is allowed only while the move sequence is waiting at S0100, all four cup vacuum
-        // sensors are off (the stage is empty), and Y is exactly at the load position.
+        // sensors are off (the stage is empty), and Y is at the load position.
         if (Ablation_Stage_1_Move_Seq != En_Ablation_Stage_1_Move.S0100_ABLATION_1_PICK_WAIT)
           return false;
         else if (!(!Get_Vacuum_1_1_Check() && !Get_Vacuum_1_2_Check()) || (Get_Vacuum_2_1_Check() || Get_Vacuum_2_2_Check()))
@@ -166,7 +166,7 @@ namespace TALVIZO
       get
       {
         // A place is allowed only at S4200, with at least one cup pair fully held, and with Y
-        // exactly at the unload position.
+        // at the unload position.
         if (Ablation_Stage_1_Move_Seq != En_Ablation_Stage_1_Move.S4200_ULD_HANDLER_2_PLACE_START)
           return false;
         else if ((!Get_Vacuum_1_1_Check() || !Get_Vacuum_1_2_Check())
@@ -316,9 +316,9 @@ namespace TALVIZO
           break;
 
         case En_Ablation_Stage_1_Move.S0310_ABLATION_STAGE_1_BCR_POSITION_CHECK:
-          // Exact double equality: this state holds until the reported position equals the recipe
-          // value bit for bit.
-          if (Ablation_Stage_Y_1.Position == _equip.Cur_Vision_Info_Recipe.Ablation_MCR_1_Y)
+          // This state holds until the reported position lies within Inposition_Offset of the
+          // recipe value.
+          if (Ablation_Stage_Y_1.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Ablation_MCR_1_Y, _equip.Setting.Inposition_Offset))
             Ablation_Stage_1_Move_Seq = En_Ablation_Stage_1_Move.S0320_BCR_READ_WAIT;
           break;
 
@@ -362,7 +362,7 @@ namespace TALVIZO
           break;
 
         case En_Ablation_Stage_1_Move.S1110_ABLATION_STAGE_1_POSITION_CHECK:
-          if (Ablation_Stage_Y_1.Position == _equip.Cur_Vision_Info_Recipe.Fine_Align_1_Left_Y)
+          if (Ablation_Stage_Y_1.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Fine_Align_1_Left_Y, _equip.Setting.Inposition_Offset))
             Ablation_Stage_1_Move_Seq = En_Ablation_Stage_1_Move.S1120_FINE_ALIGN_WAIT;
             break;
 
@@ -380,7 +380,7 @@ namespace TALVIZO
             break;
 
         case En_Ablation_Stage_1_Move.S1210_ABALTION_STAGE_1_POSITION_CHECK:
-          if (Ablation_Stage_Y_1.Position == _equip.Cur_Vision_Info_Recipe.Fine_Align_1_Right_Y)
+          if (Ablation_Stage_Y_1.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Fine_Align_1_Right_Y, _equip.Setting.Inposition_Offset))
             Ablation_Stage_1_Move_Seq = En_Ablation_Stage_1_Move.S1220_FINE_ALIGN_WAIT;
             break;
 
@@ -431,7 +431,7 @@ namespace TALVIZO
           break;
 
         case En_Ablation_Stage_1_Move.S2120_ABLATION_STAGE_1_POSITION_CHECK:
-          if (Ablation_Stage_Y_1.Position == _equip.Cur_Process_Info_Recipe.Ablation_1_Y_Scanner)
+          if (Ablation_Stage_Y_1.Is_Inposition(_equip.Cur_Process_Info_Recipe.Ablation_1_Y_Scanner, _equip.Setting.Inposition_Offset))
             Ablation_Stage_1_Move_Seq = En_Ablation_Stage_1_Move.S2130_ABLATION_WAIT;
           break;
 
@@ -482,7 +482,7 @@ namespace TALVIZO
           break;
 
         case En_Ablation_Stage_1_Move.S3120_ABLATION_STAGE_1_POSITION_CHECK:
-          if (Ablation_Stage_Y_1.Position == _equip.Cur_Process_Info_Recipe.Ablation_1_Y_Plasma)
+          if (Ablation_Stage_Y_1.Is_Inposition(_equip.Cur_Process_Info_Recipe.Ablation_1_Y_Plasma, _equip.Setting.Inposition_Offset))
             Ablation_Stage_1_Move_Seq = En_Ablation_Stage_1_Move.S3130_PLASMA_WAIT;
           break;
 
@@ -534,7 +534,7 @@ namespace TALVIZO
           break;
 
         case En_Ablation_Stage_1_Move.S4120_ABLATION_STAGE_1_POSITION_CHECK:
-          // This is the same exact-equality test as the other position checks, but against the
+          // This is the same in-position test as the other position checks, but against the
           // stored unload position.
           if (Get_Is_Position_Y_1_Unload())
           {
@@ -1243,10 +1243,9 @@ namespace TALVIZO
       _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_1_Y_Load_Position, out valueObject);
       double load_Position = double.Parse(string.Format("{0}", valueObject));
 
-      // Exact equality of two parsed doubles: a position that differs by any amount, however
-      // small, reads as not at load. The sequences wait on this, so they hold until the values
-      // match exactly.
-      return (current_Position == load_Position);
+      // A position more than Inposition_Offset away reads as not at load. The sequences wait on
+      // this, so they hold until the axis is within that offset.
+      return (Math.Abs(current_Position - load_Position) <= _equip.Setting.Inposition_Offset);
     }
 
     public bool Get_Is_Position_Y_1_Ablation()
@@ -1260,7 +1259,7 @@ namespace TALVIZO
       _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_1_Y_Ablation_Position, out valueObject);
       double ablation_Positoin = double.Parse(string.Format("{0}", valueObject));
 
-      return (current_Position == ablation_Positoin);
+      return (Math.Abs(current_Position - ablation_Positoin) <= _equip.Setting.Inposition_Offset);
     }
 
     public bool Get_Position_Y_1_Plasma()
@@ -1274,7 +1273,7 @@ namespace TALVIZO
       _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_1_Y_Plasma_Position, out valueObject);
       double plasma_Position = double.Parse(string.Format("{0}", valueObject));
 
-      return (current_Position == plasma_Position);
+      return (Math.Abs(current_Position - plasma_Position) <= _equip.Setting.Inposition_Offset);
     }
 
     public bool Get_Is_Position_Y_1_Unload()
@@ -1286,7 +1285,7 @@ namespace TALVIZO
       _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_1_Y_Unload_Position, out valueObject);
       double unload_Position = double.Parse(string.Format("{0}", valueObject));
 
-      return (current_Position == unload_Position);
+      return (Math.Abs(current_Position - unload_Position) <= _equip.Setting.Inposition_Offset);
     }
 
     /// <summary>

@@ -373,9 +373,9 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Move.S0310_ABLATION_STAGE_2_BCR_POSITION_CHECK:
-                    // Exact equality between the actual and the target position is required. Any
-                    // remaining offset keeps the carrier polling here.
-                    if (Ablation_Stage_Y_2.Position == _equip.Cur_Vision_Info_Recipe.Ablation_MCR_2_Y)
+                    // The actual position must lie within Inposition_Offset of the target. A larger
+                    // offset keeps the carrier polling here.
+                    if (Ablation_Stage_Y_2.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Ablation_MCR_2_Y, _equip.Setting.Inposition_Offset))
                         Abaltion_Stage_2_Move_Seq = En_Ablation_Stage_2_Move.S0320_BCR_READ_WAIT;
                     break;
 
@@ -422,7 +422,7 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Move.S1110_ABLATION_STAGE_2_POSITION_CHECK:
-                    if (Ablation_Stage_Y_2.Position == _equip.Cur_Vision_Info_Recipe.Fine_Align_2_Left_Y)
+                    if (Ablation_Stage_Y_2.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Fine_Align_2_Left_Y, _equip.Setting.Inposition_Offset))
                         Abaltion_Stage_2_Move_Seq = En_Ablation_Stage_2_Move.S1120_FINE_ALIGN_WAIT;
                     break ;
 
@@ -439,7 +439,7 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Move.S1210_ABALTION_STAGE_2_POSITION_CHECK:
-                    if (Ablation_Stage_Y_2.Position == _equip.Cur_Vision_Info_Recipe.Fine_Align_2_Right_Y)
+                    if (Ablation_Stage_Y_2.Is_Inposition(_equip.Cur_Vision_Info_Recipe.Fine_Align_2_Right_Y, _equip.Setting.Inposition_Offset))
                         Abaltion_Stage_2_Move_Seq = En_Ablation_Stage_2_Move.S1220_FINE_ALIGN_WAIT;
                     break ;
 
@@ -838,8 +838,8 @@ namespace TALVIZO
                     break;
 
                 case En_Ablation_Stage_2_Picker_1.S1100_ABLATION_STAGE_2_POSITION_CHECK:
-                    // Uses the parameter-table unload Y with exact equality, the same check as in
-                    // S4120.
+                    // Uses the parameter-table unload Y within Inposition_Offset, the same check as
+                    // in S4120.
                     if (Get_Is_Position_Y_2_Unload())
                     {
                         Ablation_Stage_2_Picker_1_Seq = En_Ablation_Stage_2_Picker_1.S1110_ULD_HANDLER_2_POSITION_CHECK;
@@ -1303,9 +1303,9 @@ namespace TALVIZO
         }
 
         /// <summary>
-        /// Exact double equality between the actual Y and the stored load Y. It is true only when
-        /// the two parse to the same value. String.Format turns a null parameter into an empty
-        /// string, which makes double.Parse throw a FormatException.
+        /// True when the actual Y lies within Inposition_Offset of the stored load Y. String.Format
+        /// turns a null parameter into an empty string, which makes double.Parse throw a
+        /// FormatException.
         /// </summary>
         public bool Get_Is_Position_Y_2_Load()
         {
@@ -1317,7 +1317,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_2_Y_Load_Position, out _value);
             var LoadY = double.Parse(String.Format("{0}", _value));
 
-            if (posY == LoadY)
+            if (Math.Abs(posY - LoadY) <= _equip.Setting.Inposition_Offset)
             {
                 return true;
             }
@@ -1328,7 +1328,7 @@ namespace TALVIZO
         }
         
         /// <summary>
-        /// Same exact comparison against the stored ablation Y. The sequences above use the recipe
+        /// Same comparison against the stored ablation Y. The sequences above use the recipe
         /// scanner Y instead.
         /// </summary>
         public bool Get_Is_Position_Y_2_Ablation()
@@ -1341,7 +1341,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_2_Y_Ablation_Position, out _value);
             var AblY = double.Parse(String.Format("{0}", _value));
 
-            if (posY == AblY)
+            if (Math.Abs(posY - AblY) <= _equip.Setting.Inposition_Offset)
             {
                 return true;
             }
@@ -1352,7 +1352,7 @@ namespace TALVIZO
         }
         
         /// <summary>
-        /// Same exact comparison against the stored plasma Y.
+        /// Same comparison against the stored plasma Y.
         /// </summary>
         public bool Get_Is_Position_Y_2_Plasma()
         {
@@ -1364,7 +1364,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_2_Y_Plasma_Position, out _value);
             var PlasY = double.Parse(String.Format("{0}", _value));
 
-            if (posY == PlasY)
+            if (Math.Abs(posY - PlasY) <= _equip.Setting.Inposition_Offset)
             {
                 return true;
             }
@@ -1375,7 +1375,7 @@ namespace TALVIZO
         }
         
         /// <summary>
-        /// Same exact comparison against the stored unload Y. The move states and the place runs of
+        /// Same comparison against the stored unload Y. The move states and the place runs of
         /// both pickers use it.
         /// </summary>
         public bool Get_Is_Position_Y_2_Unload()
@@ -1388,7 +1388,7 @@ namespace TALVIZO
             _equip.sm.Get_Value(Position_Parameter_Address.Ablation_Stage_2_Y_Unload_Position, out _value);
             var UnlY = double.Parse(String.Format("{0}", _value));
 
-            if (posY == UnlY)
+            if (Math.Abs(posY - UnlY) <= _equip.Setting.Inposition_Offset)
             {
                 return true;
             }

@@ -110,9 +110,9 @@ namespace TALVIZO
 
                 var curr = DateTime.Now - old;
             }
-            catch( Exception )
+            catch( Exception ex )
             {
-
+                log4net.LogManager.GetLogger( "Exception" ).Debug( string.Format( "Alarm_Occurred_Manager Data_Update : {0}", ex.Message ) );
             }
         }
     }

@@ -8,8 +8,8 @@ using System.Text;
 namespace TALVIZO
 {
     /// <summary>
-    /// Digital output module; Status mirrors outputs only after Get_Ouput, and the writes below do
-    /// not update it.
+    /// Digital output module; Status mirrors the outputs read by Get_Ouput and the bits written by
+    /// Set_Output(bit, check) and Set_Output_Bit.
     /// </summary>
     public class DO : Slave
     {
@@ -101,8 +101,8 @@ namespace TALVIZO
         }
         
         /// <summary>
-        /// Rewrites the whole output image from the cached Status with one bit changed, so any
-        /// output changed since the last Get_Ouput is overwritten with the cached value.
+        /// Rewrites the whole output image from the cached Status with one bit changed, and keeps
+        /// that bit in Status.
         /// </summary>
         public bool Set_Output(int bit, bool check)
         {
@@ -120,7 +120,10 @@ namespace TALVIZO
 
                     MC_STATUS Ret_Code = NMCSDKLib.MC_IO_WRITE(this.Board_Id, this.Device_Id, 0, this.datasize, Output);
                     if (Ret_Code == MC_STATUS.MC_OK)
+                    {
+                        Status[bit] = check;
                         return true;
+                    }
                     else
                         throw new Exception(string.Format("BoardID : {0}, AxisID : {1}, ", this.Board_Id, this.Device_Id) + Ret_Code);
 
@@ -154,7 +157,10 @@ namespace TALVIZO
                     
                     MC_STATUS Ret_Code = NMCSDKLib.MC_IO_WRITE_BIT(this.Board_Id, this.Device_Id, bitoffset, byteoffset, check);
                     if (Ret_Code == MC_STATUS.MC_OK)
+                    {
+                        Status[bit] = check;
                         return true;
+                    }
                     else
                         throw new Exception(string.Format("BoardID : {0}, AxisID : {1}, ", this.Board_Id, this.Device_Id) + Ret_Code);
                 }

@@ -374,9 +374,9 @@ namespace TALVIZO
                 case ConveyorInSteps.S0210_EQP_CONVEYOR_RUN_ON_CHECK:
                     if (equipment.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_In_Conveyor_In_Operation))
                     {
-                        // The belt jogs in the negative direction to draw the tray in from the
-                        // vehicle before the load-enable output is dropped.
-                        JogNegative();
+                        // The belt jogs in the positive direction, the loading direction, to draw
+                        // the tray in from the vehicle before the load-enable output is dropped.
+                        JogPositive();
                         Step = ConveyorInSteps.S0220_EQP_LOAD_ENABLE_OFF;
                     }
                     else

@@ -877,10 +877,10 @@ namespace TALVIZO
                     equipment.sm.Get_Value(Position_Parameter_Address.LD_Tray_In_Z_Process_Position, out posi2);
                     double lastpos = double.Parse(string.Format("{0}", posi2));
                     // The tray count is derived from how far below the process position the top of
-                    // the stack sits, truncated toward zero. Example: process 100.0, axis 84.6 and
-                    // pitch 5.0 give 15.4 / 5.0 = 3.08, so 3 trays. A pitch of zero in the recipe
-                    // would make this division invalid.
-                    int ttlCount = (int)((lastpos - MotorZ.Position) / equipment.Cur_Main_Recipe.tray_info.LD_Tray_In_Tray_Pitch);
+                    // the stack sits, rounded to the nearest whole tray. Example: process 100.0, axis
+                    // 84.6 and pitch 5.0 give 15.4 / 5.0 = 3.08, so 3 trays, and 2.9999 also gives 3.
+                    // A pitch of zero in the recipe would make this division invalid.
+                    int ttlCount = (int)Math.Round((lastpos - MotorZ.Position) / equipment.Cur_Main_Recipe.tray_info.LD_Tray_In_Tray_Pitch);
 
                     equipment.LoaderInTrayCount = ttlCount;
                     // _trayCount records the count seen at this load. ExecuteAuto starts a new up

@@ -370,9 +370,8 @@ namespace TALVIZO
 
          if (ablation_style == Ablation_Style.TOP_TO_BOTTOM_ZIGZAG)
          {
-            // The main pitch is scaled by the working Y here, while distance_start is used exactly
-            // as stored.
-            temp_distsnce = distance * temp_working_y;
+            // The main pitch is used as stored, like distance_start, in the region's units.
+            temp_distsnce = distance;
 
             for (i = temp_process_start_y; i <= temp_process_start_y + temp_height_y; )
             {
@@ -405,9 +404,9 @@ namespace TALVIZO
                   }
                }
 
-               // Lines before number repeat_start advance by the dense pitch, and later lines
-               // advance by the normal pitch.
-               if ((index_start + 1) < repeat_start)
+               // Steps 1 to repeat_start use the dense pitch, and every step after that uses the
+               // normal pitch.
+               if ((index_start + 1) <= repeat_start)
                {
                   i += temp_distance_start;
                }
@@ -434,10 +433,10 @@ namespace TALVIZO
                // The rotated coordinates are negated here, which mirrors the line through the
                // origin. Y is then shifted by half of the scaled end Y.
                s_process_start_x = (short)(float)(Math.Round(-((i * cos - temp_process_start_y * sin) * temp_working_x), 3, MidpointRounding.AwayFromZero));
-               s_process_start_y = (short)((float)(Math.Round(-((i * sin + temp_process_start_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_x), 3, MidpointRounding.AwayFromZero)));
+               s_process_start_y = (short)((float)(Math.Round(-((i * sin + temp_process_start_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_y), 3, MidpointRounding.AwayFromZero)));
 
                s_process_end_x = (short)(float)(Math.Round(-((i * cos - temp_process_end_y * sin) * temp_working_x), 3, MidpointRounding.AwayFromZero));
-               s_process_end_y = (short)((float)(Math.Round(-((i * sin + temp_process_end_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_x), 3, MidpointRounding.AwayFromZero)));
+               s_process_end_y = (short)((float)(Math.Round(-((i * sin + temp_process_end_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_y), 3, MidpointRounding.AwayFromZero)));
 
                if (ablation_style == Ablation_Style.LEFT_RIGHT_ZIGZAG)
                {
@@ -550,11 +549,12 @@ namespace TALVIZO
 
          if (ablation_style == Ablation_Style.TOP_TO_BOTTOM_ZIGZAG)
          {
-            // Unlike the forward fill, the main pitch here is used unscaled.
+            // As in the forward fill, the main pitch here is used unscaled.
             temp_distsnce = distance;
 
-            // The loop counts down and stops once i passes start + height.
-            for (i = temp_process_start_y; i >= temp_process_start_y + temp_height_y; )
+            // The loop counts down and stops once i passes start − height, the end Y, as in the
+            // X-stepping branch below.
+            for (i = temp_process_start_y; i >= temp_process_start_y - temp_height_y; )
             {
                s_process_start_x = (short)((float)(Math.Round((temp_process_start_x * cos - i * sin) * temp_working_x, 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_x / 2 * temp_working_x), 3, MidpointRounding.AwayFromZero)));
                s_process_start_y = (short)(float)(Math.Round((temp_process_start_x * sin + i * cos) * temp_working_y, 3, MidpointRounding.AwayFromZero));
@@ -577,9 +577,9 @@ namespace TALVIZO
                   }
                }
 
-               // Lines before number repeat_end step down by distance_end, and later lines step
-               // down by distance.
-               if ((index_start + 1) < repeat_end)
+               // Steps 1 to repeat_end step down by distance_end, and every step after that
+               // steps down by distance.
+               if ((index_start + 1) <= repeat_end)
                {
                   i -= temp_distance_end;
                }
@@ -604,10 +604,10 @@ namespace TALVIZO
             {
 
                s_process_start_x = (short)(float)(Math.Round(-((i * cos - temp_process_start_y * sin) * temp_working_x), 3, MidpointRounding.AwayFromZero));
-               s_process_start_y = (short)((float)(Math.Round(-((i * sin + temp_process_start_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_x), 3, MidpointRounding.AwayFromZero)));
+               s_process_start_y = (short)((float)(Math.Round(-((i * sin + temp_process_start_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_y), 3, MidpointRounding.AwayFromZero)));
 
                s_process_end_x = (short)(float)(Math.Round(-((i * cos - temp_process_end_y * sin) * temp_working_x), 3, MidpointRounding.AwayFromZero));
-               s_process_end_y = (short)((float)(Math.Round(-((i * sin + temp_process_end_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_x), 3, MidpointRounding.AwayFromZero)));
+               s_process_end_y = (short)((float)(Math.Round(-((i * sin + temp_process_end_y * cos) * temp_working_y), 3, MidpointRounding.AwayFromZero)) - (float)(Math.Round(-(temp_process_end_y / 2 * temp_working_y), 3, MidpointRounding.AwayFromZero)));
 
                if (ablation_style == Ablation_Style.LEFT_RIGHT_ZIGZAG)
                {

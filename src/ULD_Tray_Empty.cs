@@ -362,10 +362,9 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            // Exact equality works because the target was rounded to three
-                            // decimals in Get_Up_Position. The reported actual position must match
-                            // that rounded value exactly, or the step keeps waiting.
-                            if (this.Get_Current_Position_Z() == position)
+                            // The actual position must lie within Inposition_Offset of the target
+                            // from Get_Up_Position, or the step keeps waiting.
+                            if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset)
                             {
                                 this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S0320_LIFT_UP_SENSOR_CHECK;
                             }
@@ -389,14 +388,14 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            // It advances only when the axis has stopped, sits exactly at the
-                            // computed up position, and both level-2 sensors see the stack top.
+                            // It advances only when the axis has stopped, sits at the computed up
+                            // position, and both level-2 sensors see the stack top.
                             // This matches the condition that is_Tray_Place_Enable later requires.
-                            if (this.Get_Current_Position_Z() == position && this.Get_Lift_Up_2_1_Sensor_Check() && this.Get_Lift_Up_2_2_Sensor_Check())
+                            if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset && this.Get_Lift_Up_2_1_Sensor_Check() && this.Get_Lift_Up_2_2_Sensor_Check())
                             {
                                 this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S0400_ALIGN_TOP_FWD;
                             }
-                            else if (this.Get_Current_Position_Z() == position && (!this.Get_Lift_Up_2_1_Sensor_Check() || !this.Get_Lift_Up_2_2_Sensor_Check()))
+                            else if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset && (!this.Get_Lift_Up_2_1_Sensor_Check() || !this.Get_Lift_Up_2_2_Sensor_Check()))
                             {
                                 
                             }
@@ -768,7 +767,7 @@ namespace TALVIZO
                 case En_ULD_Tray_Empty.S2310_LIFT_UP_CHECK:
 
                     // This is the same completion logic as S0310: continuous motion skips the
-                    // exact-position test.
+                    // position test.
                     if (this.ULD_Tray_Empty_Z.ContinuousMotion)
                     {
                         this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S2320_LIFT_UP_SENSOR_CHECK;
@@ -779,7 +778,7 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            if (this.Get_Current_Position_Z() == position)
+                            if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset)
                             {
                                 this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S2320_LIFT_UP_SENSOR_CHECK;
                             }
@@ -801,13 +800,13 @@ namespace TALVIZO
 
                         if (this.Get_Up_Position(out position))
                         {
-                            // The same rule as S0320: stopped, exactly on target, and both level-2
-                            // sensors on.
-                            if (this.Get_Current_Position_Z() == position && this.Get_Lift_Up_2_1_Sensor_Check() && this.Get_Lift_Up_2_2_Sensor_Check())
+                            // The same rule as S0320: stopped, on target, and both level-2 sensors
+                            // on.
+                            if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset && this.Get_Lift_Up_2_1_Sensor_Check() && this.Get_Lift_Up_2_2_Sensor_Check())
                             {
                                 this.ULD_Tray_Empty_Seq = En_ULD_Tray_Empty.S2330_LIFT_IN_PANEL_DATA_SET;
                             }
-                            else if (this.Get_Current_Position_Z() == position && (!this.Get_Lift_Up_2_1_Sensor_Check() || !this.Get_Lift_Up_2_2_Sensor_Check()))
+                            else if (System.Math.Abs(this.Get_Current_Position_Z() - position) <= this._equip.Setting.Inposition_Offset && (!this.Get_Lift_Up_2_1_Sensor_Check() || !this.Get_Lift_Up_2_2_Sensor_Check()))
                             {
 
                             }
@@ -1128,7 +1127,7 @@ namespace TALVIZO
 
             // The value is rounded to three decimals through a string. Example: 455.00000001
             // becomes 455.000. The callers compare this rounded value with the actual position
-            // using ==. The format and parse use the current culture, which must read its own
+            // within Inposition_Offset. The format and parse use the current culture, which must read its own
             // output back.
             position = double.Parse(position.ToString("F3"));
 
@@ -1343,8 +1342,8 @@ namespace TALVIZO
             return position;
         }
         /// <summary>
-        /// This compares the actual position with the stored wait parameter, both rounded to three
-        /// decimals. A larger offset makes it return false, and the unload steps then keep waiting.
+        /// This compares the actual position with the stored wait parameter within Inposition_Offset.
+        /// A larger offset makes it return false, and the unload steps then keep waiting.
         /// </summary>
         public bool Get_Is_Position_Z_Wait()
         {
@@ -1360,7 +1359,7 @@ namespace TALVIZO
             // string and Parse throws.
             double stop_position = double.Parse(string.Format("{0}", o));
 
-            return System.Math.Round(position, 3) == System.Math.Round(stop_position, 3);
+            return System.Math.Abs(position - stop_position) <= this._equip.Setting.Inposition_Offset;
         }
         /// <summary>
         /// The process position is the base height. Get_Up_Position subtracts pitch × count from

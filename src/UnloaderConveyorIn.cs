@@ -349,10 +349,11 @@ namespace TALVIZO
                 case ConveyorInSteps.S0210_EQP_CONVEYOR_RUN_ON_CHECK:
                     if (equipment.Board_Control.IO_manager.Get_Output(OutputData.AGV_ULD_Empty_Conveyor_In_Operation) == true)
                     {
-                        // The belt starts running in the negative direction as soon as "conveyor
-                        // in operation" is confirmed, before the vehicle reports its own conveyor
-                        // running. The tray is then pulled in until the complete sensor trips.
-                        JogNegative();
+                        // The belt starts running in the positive direction, the loading direction,
+                        // as soon as "conveyor in operation" is confirmed, before the vehicle
+                        // reports its own conveyor running. The tray is then pulled in until the
+                        // complete sensor trips.
+                        JogPositive();
                         Step = ConveyorInSteps.S0220_EQP_LOAD_ENABLE_OFF;
                     }
                     else

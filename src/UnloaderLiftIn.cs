@@ -882,10 +882,10 @@ namespace TALVIZO
                     equipment.sm.Get_Value(Position_Parameter_Address.ULD_Tray_Empty_Z_Process_Position, out valObj_1);
                     double pos = double.Parse(string.Format("{0}", valObj_1));
                     // The tray count comes from how far below the process height the lift stopped,
-                    // divided by the recipe pitch. The cast to int truncates toward zero, so a
-                    // stop at 2.9 pitches counts as 2. Example: (300 - 262.5) / 12.5 = 3. A null
+                    // divided by the recipe pitch and rounded to the nearest whole tray, so a stop
+                    // at 2.9 pitches counts as 3. Example: (300 - 262.5) / 12.5 = 3. A null
                     // tray_info or a zero pitch is not guarded here, unlike in TrayInPosition.
-                    int cnt = (int)((pos - MotorZ.Position) / equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Empty_Tray_Pitch);
+                    int cnt = (int)Math.Round((pos - MotorZ.Position) / equipment.Cur_Main_Recipe.tray_info.ULD_Tray_Empty_Tray_Pitch);
                     equipment.UnloaderInTrayCount = cnt;
                     // _trayCount and UnloaderInTrayCount are set to the same value. ExecuteAuto
                     // and is_Tray_Place_Enable treat the lift as settled only while the two stay

@@ -284,25 +284,42 @@ namespace TALVIZO.Tests
             }
         }
 
-        // Vehicle loading at the loader and unloader in-conveyors: the handshake ends with the equipment's load status
-        // off again (it cleared the request a second time and left the load status on).
+        // Vehicle loading at the loader and unloader in-conveyors: the belts draw the tray in, in the positive
+        // direction as the loading into the lift does (they ran negative, away from the complete sensor), and the
+        // handshake ends with the equipment's load status off again (it cleared the request a second time and left
+        // the load status on).
         [Fact]
         public void Conveyor_In_Vehicle_Loading_Ends_With_The_Load_Status_Off()
         {
             object recipe_Name = Apply_Recipe();
+            Parameter_Setting setting = Parameter_System_Manager.Instance.Get_Setting();
+            double speed = setting.Conveyor_Speed;
+            Axis[] belts = { Equip.loader.ConveyorIn.MotorX, Equip.unloader.ConveyorIn.MotorX };
+            double[] start = belts.Select(b => b.Position).ToArray();
             try
             {
                 Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                setting.Conveyor_Speed = 10;
+                Parameter_System_Manager.Instance.Save_System_Setting(setting);
                 Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Moving_Load_Status, true);
                 Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status, true);
-                typeof(LoaderConveyorIn).GetProperty("Step").SetValue(Equip.loader.ConveyorIn, ConveyorInSteps.S0330_EQP_CONVEYOR_RUN_OFF);
-                typeof(UnloaderConveyorIn).GetProperty("Step").SetValue(Equip.unloader.ConveyorIn, ConveyorInSteps.S0330_EQP_CONVEYOR_RUN_OFF);
+                typeof(LoaderConveyorIn).GetProperty("Step").SetValue(Equip.loader.ConveyorIn, ConveyorInSteps.S0200_EQP_CONVEYOR_RUN_ON);
+                typeof(UnloaderConveyorIn).GetProperty("Step").SetValue(Equip.unloader.ConveyorIn, ConveyorInSteps.S0200_EQP_CONVEYOR_RUN_ON);
+                Assert.True(Wait(() => Equip.loader.ConveyorIn.Step == ConveyorInSteps.S0240_AGV_CONVEYOR_RUN_ON_CHECK
+                    && Equip.unloader.ConveyorIn.Step == ConveyorInSteps.S0240_AGV_CONVEYOR_RUN_ON_CHECK && !belts.Any(b => b.MotionComplete)));
+                Assert.True(Wait(() => belts[0].Position > start[0] + 0.1 && belts[1].Position > start[1] + 0.1), belts[0].Position + " " + belts[1].Position);
+                typeof(LoaderConveyorIn).GetProperty("Step").SetValue(Equip.loader.ConveyorIn, ConveyorInSteps.S0310_CONVEYOR_STOP);
+                typeof(UnloaderConveyorIn).GetProperty("Step").SetValue(Equip.unloader.ConveyorIn, ConveyorInSteps.S0310_CONVEYOR_STOP);
                 Assert.True(Wait(() => Equip.loader.ConveyorIn.IsWorkEnd && Equip.unloader.ConveyorIn.IsWorkEnd));
                 Assert.False(Equip.Board_Control.IO_manager.Get_Output(OutputData.AGV_LD_In_Moving_Load_Status));
                 Assert.False(Equip.Board_Control.IO_manager.Get_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status));
             }
             finally
             {
+                setting.Conveyor_Speed = speed;
+                Parameter_System_Manager.Instance.Save_System_Setting(setting);
+                Equip.loader.ConveyorIn.Stop();
+                Equip.unloader.ConveyorIn.Stop();
                 Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_LD_In_Moving_Load_Status, false);
                 Equip.Board_Control.IO_manager.Set_Output(OutputData.AGV_ULD_Empty_Moving_Load_Status, false);
                 Put_Back(recipe_Name);
@@ -329,6 +346,50 @@ namespace TALVIZO.Tests
             {
                 lift.UnitMode = unit_Mode;
                 lift.Step = LiftInSteps.S0000_WAIT;
+                Put_Back(recipe_Name);
+            }
+        }
+
+        // Tray count of the in-lifts: a stack top found a hair above its nominal height, one pitch per tray below
+        // the process position, still counts every tray (the count was truncated, one tray short).
+        [Fact]
+        public void In_Lifts_Count_A_Stack_Found_A_Hair_Above_Its_Nominal_Height()
+        {
+            object recipe_Name = Apply_Recipe();
+            Main_Recipe recipe = Main_Recipe_Manager.Instance.Get_Recipe("M_Auto_Run");
+            recipe.tray_info.LD_Tray_In_Tray_Pitch = 5;
+            recipe.tray_info.ULD_Tray_Empty_Tray_Pitch = 5;
+            Main_Recipe_Manager.Instance.Save_Recipe("M_Auto_Run", recipe);
+            Lift[] lifts = { Equip.loader.LiftIn, Equip.unloader.LiftIn };
+            DIT.SharedMemory.SharedmemoryAddressInfo[] process = { Position_Parameter_Address.LD_Tray_In_Z_Process_Position,
+                Position_Parameter_Address.ULD_Tray_Empty_Z_Process_Position };
+            object[] old = process.Select(Value).ToArray();
+            int[] counts = { Equip.LoaderInTrayCount, Equip.UnloaderInTrayCount };
+            try
+            {
+                Assert.True(Equip.Set_Equipment_Mode(En_Equipment_Mode.Pause));
+                Assert.True(Wait(() => lifts.All(l => l.UnitMode == En_Equipment_Mode.Pause)));
+                for (int i = 0; i < lifts.Length; i++)
+                {
+                    Equip.sm.Set_Value(process[i], lifts[i].MotorZ.Position + 3 * 5 - 0.0001);
+                }
+                // The count step runs once, as the paused units do not run their loading steps themselves.
+                Equip.loader.LiftIn.Step = LiftInSteps.S1350_TRAY_COUNT_SET;
+                Equip.unloader.LiftIn.Step = LiftInSteps.S1350_TRAY_COUNT_SET;
+                Equip.loader.LiftIn.LoadingTray();
+                typeof(UnloaderLiftIn).GetMethod("LoadingTray", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Equip.unloader.LiftIn, null);
+                Assert.Equal(new[] { 3, 3 }, new[] { Equip.LoaderInTrayCount, Equip.UnloaderInTrayCount });
+            }
+            finally
+            {
+                for (int i = 0; i < lifts.Length; i++)
+                {
+                    Equip.sm.Set_Value(process[i], old[i]);
+                }
+                Equip.loader.LiftIn.Step = LiftInSteps.S0000_WAIT;
+                Equip.unloader.LiftIn.Step = LiftInSteps.S0000_WAIT;
+                Equip.LoaderInTrayCount = counts[0];
+                Equip.UnloaderInTrayCount = counts[1];
                 Put_Back(recipe_Name);
             }
         }

@@ -67,11 +67,18 @@ namespace TALVIZO.Tests
                 Assert.True(Wait(() => output.status && frame._equip.Board_Control.IO_manager.Get_Output(OutputData.Reserved_01F)));
                 Click(Get<Label>(output, "lb_State"));
                 Assert.True(Wait(() => !output.status && !frame._equip.Board_Control.IO_manager.Get_Output(OutputData.Reserved_01F)));
+
+                // A module's image writes keep the bits written before (the second write put the first bit back).
+                DO module = new DO(0, (ushort)OutputAxis.Slave5, 32);
+                Assert.True(module.Get_Ouput() && module.Set_Output(19, true) && module.Set_Output(20, true));
+                Assert.True(frame._equip.Board_Control.IO_manager.Get_Output(OutputData.Reserved_093) && frame._equip.Board_Control.IO_manager.Get_Output(OutputData.Reserved_094));
             }
             finally
             {
                 Inputs("Reserved_004=0", "Analog300_1=0");
                 frame._equip.Board_Control.IO_manager.Set_Output(OutputData.Reserved_01F, false);
+                frame._equip.Board_Control.IO_manager.Set_Output(OutputData.Reserved_093, false);
+                frame._equip.Board_Control.IO_manager.Set_Output(OutputData.Reserved_094, false);
             }
             Assert.True(Wait(() => !inputs[(int)InputData.Reserved_004].status && analog.value == 0));
         }
@@ -243,6 +250,15 @@ namespace TALVIZO.Tests
             Scanner_Recipe recipe = new Scanner_Recipe(100, 100, 0.5f, 0.5f, 0.1f);
             Assert.Equal(12, recipe.Recipe_Pos_Info.Count);
             Assert.Equal(new short[] { -25, -25, -25, 25 }, new[] { recipe.Recipe_Pos_Info[0].x, recipe.Recipe_Pos_Info[0].y, recipe.Recipe_Pos_Info[1].x, recipe.Recipe_Pos_Info[1].y });
+            // The pattern recipes Ablation builds: two dense lines, then the hatch pitch, over the region both ways
+            // (the hatch was scaled by the work area, a line came twice, the reverse bound lay outside the region),
+            // and an X-stepping line centred by the work area's Y size.
+            recipe = new Scanner_Recipe(100, 100, 0, 0, 0.5f, 0.5f, 0.125f, 0, 0, 0.0625f, 0, 2, 0, Scanner_Recipe.Ablation_Style.TOP_TO_BOTTOM_ZIGZAG, 0, false);
+            Assert.Equal(new short[] { 0, 6, 12, 25, 37, 50 }, recipe.Recipe_Pos_Info.Where((p, i) => i % 2 == 0).Select(p => p.y));
+            recipe = new Scanner_Recipe(100, 100, 0, 0.5f, 0.5f, 0, 0.125f, 0, 0, 0, 0.0625f, 0, 2, Scanner_Recipe.Ablation_Style.TOP_TO_BOTTOM_ZIGZAG, 0, true);
+            Assert.Equal(new short[] { 50, 43, 37, 25, 12, 0 }, recipe.Recipe_Pos_Info.Where((p, i) => i % 2 == 0).Select(p => p.y));
+            recipe = new Scanner_Recipe(100, 200, 0, 0, 0.5f, 0.5f, 0.25f, 0, 0, 0, 0, 0, 0, Scanner_Recipe.Ablation_Style.LEFT_TO_RIGHT, 0, false);
+            Assert.Equal(new short[] { 0, 50, 0, -50 }, new[] { recipe.Recipe_Pos_Info[0].x, recipe.Recipe_Pos_Info[0].y, recipe.Recipe_Pos_Info[1].x, recipe.Recipe_Pos_Info[1].y });
 
             Get<TextBox>(screen, "tb_Jump_Speed").Text = "1000";
             Click(Get<Button>(screen, "btn_Set_Jump_Speed"));

@@ -145,7 +145,9 @@ namespace TALVIZO.Screen
                 foreach (SharedmemoryAddressInfo item in Analog_Data_Memory_Address.Get_Address_Infos())
                 {
                     // The index advances even when a read fails, keeping Analogs[n] paired with
-                    // the nth address info. A failed read keeps the old value.
+                    // the nth address info. A failed read keeps the old value. Addresses past the
+                    // last whole group of eight have no control (see Init_AnalogData).
+                    if (db_idx >= Analogs.Count) break;
                     object val = 0;
                     if (_Parent.sm.Get_Value(item, out val))
                     {
